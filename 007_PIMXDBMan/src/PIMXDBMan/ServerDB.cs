@@ -1,0 +1,439 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.IO;
+using System.Diagnostics;
+using System.Windows.Forms;
+using TORVITIA.Base;
+
+namespace PIMXDBMan
+{
+	/// <summary>
+	/// Clase utilizada para administrar el Servidor de MySQL, para opedaciones
+	/// sde backup, copiar, modificar, etc.
+	/// Trabaja en el subproceso actual
+	/// </summary>
+	public class ServerDB
+	{
+		public class DatosRecibidosEventArgs : EventArgs
+		{
+			private string _data;
+
+			public string Data
+			{
+				get { return _data; }
+				set { _data = value; }
+			}
+			
+			public DatosRecibidosEventArgs()
+				: base()
+			{
+			}
+
+			public DatosRecibidosEventArgs(string data) :
+				this()
+			{
+				_data = data;
+			}
+		}
+		
+		public delegate void DatosRecibidosEventHandler(object sender,
+			DatosRecibidosEventArgs e);
+		
+		private string _srvInstPath;
+		private string _hostName;
+		private Process _procSrv;
+
+		/// <summary>
+		/// Evento que salta cuando el proceso del servidor recibe datos.
+		/// Ya sea de la entrada o la salida estándar.
+		/// </summary>
+		public event DatosRecibidosEventHandler DatosRecibidos;
+
+		/// <summary>
+		/// Nombre del host
+		/// </summary>
+		public string HostName
+		{
+			get { return _hostName; }
+		}
+
+		/// <summary>
+		/// Nombre del Driver ODBC para MySQL
+		/// </summary>
+		public string Driver
+		{
+			get { return "{MySQL ODBC 3.51 Driver}"; }
+		}
+		
+		/// <summary>
+		/// Carpeta del ejecutable mySQLd.exe
+		/// [Hasta ahora se trabaja siempre en localhost]
+		/// </summary>
+		public string ServerInstallPath
+		{
+			get { return _srvInstPath; }
+			set { _srvInstPath = value; }
+		}
+		
+		/// <summary>
+		/// Inicializa teniendo en cuenta la carpeta pasada como parámetro hacia
+		/// el ejecutable de mySQL
+		/// </summary>
+		/// <param name="p_SrvInstPath"></param>
+		public ServerDB(string p_SrvInstPath)
+			: this(p_SrvInstPath, "localhost")
+		{
+		}
+		
+		public ServerDB(string p_SrvInstPath, string p_Host)
+		{
+			_srvInstPath = p_SrvInstPath;
+			_hostName = p_Host;
+			
+			// The trailing backslash is needed because every later path is built by plain
+			// concatenation, as in "C:\mysql" + "bin\".
+			if (!_srvInstPath.EndsWith(@"\"))
+				_srvInstPath += @"\";
+			if (!Directory.Exists(_srvInstPath))
+				throw new TORVITIAException(MensajesEx.NoMySQLDir);
+			// The server executable name comes from the "mysqld" configuration entry, so the check
+			// follows whatever file that entry names.
+			if (!File.Exists(_srvInstPath + @"bin\" +
+				Convert.ToString(PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("mysqld"))))
+				throw new TORVITIAException(MensajesEx.NoMySQLFile);
+			_procSrv = new Process();
+			
+			inicializarProcSrv();
+		}
+		
+		/// <summary>
+		/// Verifica que el servidor esté OK, usando el comando ping, para determinar
+		/// el estado de ejecución.
+		/// </summary>
+		/// <returns></returns>
+		public bool IsAlive()
+		{
+			// Uses no credentials: ping exits with 0 whenever the server answers, even if access
+			// is denied.
+			Process retVal = new Process();
+			retVal.StartInfo.WorkingDirectory = _srvInstPath + @"bin\";
+			retVal.StartInfo.FileName = retVal.StartInfo.WorkingDirectory +
+				@"mysqladmin.exe";
+			retVal.StartInfo.Arguments = "ping";
+			retVal.StartInfo.CreateNoWindow = true;
+			retVal.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+			retVal.Start();
+			retVal.WaitForExit();
+			return retVal.ExitCode == 0;
+		}
+
+		/// <summary>
+		/// Devuelve información sobre la conexión, fundamentalmente, el estado de la
+		/// misma. Es una implementación del comando de administración STATUS de MySQL
+		/// </summary>
+		/// <returns></returns>
+		public string GetStatus()
+		{
+			Process retVal = new Process();
+			retVal.StartInfo.WorkingDirectory = _srvInstPath + @"bin\";
+			retVal.StartInfo.FileName = retVal.StartInfo.WorkingDirectory +
+				@"mysqladmin.exe";
+			// Output is redirected and read to the end before WaitForExit, so a full pipe cannot
+			// block the child while we wait.
+			retVal.StartInfo.Arguments = getArgsUserPassPort();
+			retVal.StartInfo.Arguments += " version";
+			retVal.StartInfo.UseShellExecute = false;
+			retVal.StartInfo.CreateNoWindow = true;
+			retVal.StartInfo.RedirectStandardOutput = true;
+			retVal.Start();
+			string tmpRV = retVal.StandardOutput.ReadToEnd();
+			retVal.WaitForExit();
+			// Drops the first line of the version output; the newline is kept at the start of the
+			// result. If no newline is found, IndexOf returns -1 and Remove throws.
+			if (tmpRV.Length > 0)
+				tmpRV = tmpRV.Remove(0, tmpRV.IndexOf('\n'));
+			return tmpRV;
+		}
+		
+		/// <summary>
+		/// Inicia el proceso handler del servidor, y comienza a recibir las
+		/// salidas y entradas estandar de este.
+		/// </summary>
+		public void Start()
+		{
+			// The process object is reused, so Start must come before BeginOutputReadLine and
+			// BeginErrorReadLine, which need a running process with redirected streams.
+			_procSrv.Start();
+			try
+			{
+				// A second call to the async read methods on the same process throws, so failures
+				// here are ignored.
+				_procSrv.BeginOutputReadLine();
+				_procSrv.BeginErrorReadLine();
+			}
+			catch
+			{
+			}
+		}
+		
+		/// <summary>
+		/// Detiene la ejecución del servidor, de la manera más segura posible, utilizando
+		/// el ejecutable de administración del servidor.
+		/// </summary>
+		public bool Stop()
+		{
+			Process procStop = new Process();
+			// This path repeats the backslash already added in the constructor, giving
+			// "...\\bin\\"; Windows accepts the doubled separator.
+			procStop.StartInfo.WorkingDirectory = _srvInstPath + "\\bin\\";
+			procStop.StartInfo.FileName = procStop.StartInfo.WorkingDirectory +
+				"mysqladmin.exe";
+			procStop.StartInfo.Arguments = getArgsUserPassPort();
+			procStop.StartInfo.Arguments += " shutdown";
+			procStop.StartInfo.UseShellExecute = false;
+			procStop.StartInfo.RedirectStandardError = true;
+			procStop.StartInfo.CreateNoWindow = true;
+			procStop.Start();
+			procStop.WaitForExit();
+			
+			try
+			{
+				// Como puede que esté registrado, desreferencio
+				_procSrv.CancelOutputRead();
+			}
+			catch
+			{
+			}
+
+			// Standard error is read only after WaitForExit, so a large error output could fill
+			// the pipe first.
+			DatosRecibidosEventArgs ev = new DatosRecibidosEventArgs(
+				procStop.StandardError.ReadToEnd());
+			if (DatosRecibidos != null)
+			{
+				DatosRecibidos(this, ev);
+			}
+
+			// Counts as stopped when mysqladmin exits with 0 or writes nothing to standard error.
+			return (procStop.ExitCode == 0) || (ev.Data.Trim() == "");
+		}
+
+		/// <summary>
+		/// Devuelve el contenido de la salida estándar hasta ese momento
+		/// </summary>
+		/// <returns></returns>
+		public string LeerSalidaProceso()
+		{
+			// Blocks until the server closes its output. This clashes with the async read begun in
+			// Start, since sync and async reads cannot be mixed on one stream.
+			return _procSrv.StandardOutput.ReadToEnd();
+		}
+
+		/// <summary>
+		/// Devuelve una nueva instancia de una Base de Datos asociada a este
+		/// server
+		/// </summary>
+		/// <param name="p_Nombre"></param>
+		/// <returns></returns>
+		public BaseDatos GetBaseDatos(string p_Nombre)
+		{
+			BaseDatos retVal = new BaseDatos(this, p_Nombre);
+			return retVal;
+		}
+		
+		/// <summary>
+		/// Backs up the database named by the "CONXBase" configuration entry.
+		/// </summary>
+		public void GenerarBackup(string p_FilePath)
+		{
+			GenerarBackup(p_FilePath, Convert.ToString(
+				PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("CONXBase")));
+		}
+
+		public void GenerarBackup(string p_FilePath, string p_DBName)
+		{
+			Process procDump = new Process();
+			procDump.StartInfo.WorkingDirectory = _srvInstPath + "\\bin\\";
+			procDump.StartInfo.FileName = procDump.StartInfo.WorkingDirectory +
+				"mysqldump.exe";
+			procDump.StartInfo.Arguments = getArgsUserPassPort();
+			procDump.StartInfo.Arguments += " " + quoteArg(p_DBName);
+			procDump.StartInfo.UseShellExecute = false;
+			procDump.StartInfo.RedirectStandardError = true;
+			procDump.StartInfo.RedirectStandardOutput = true;
+			procDump.StartInfo.CreateNoWindow = true;
+			procDump.Start();
+
+			// The file is overwritten and written as UTF-8 line by line while mysqldump is still
+			// running, so its output pipe keeps draining.
+			System.IO.StreamWriter sw = new StreamWriter(p_FilePath, false,
+				new UTF8Encoding());
+			while (!procDump.StandardOutput.EndOfStream)
+			{
+				sw.WriteLine(procDump.StandardOutput.ReadLine());
+			}
+			sw.Close();
+			
+			procDump.WaitForExit();
+			// A nonzero exit throws after the file has already been written, so a partial dump may
+			// stay on disk.
+			if (procDump.ExitCode != 0)
+				throw new Exception(MensajesEx.BKUPErr + "\n\r" +
+					procDump.StandardError.ReadToEnd());
+		}
+		
+		public void RunScriptFile(string p_FilePath, string p_DBName)
+		{
+			Process procRead = new Process();
+			procRead.StartInfo.WorkingDirectory = _srvInstPath + "\\bin\\";
+			procRead.StartInfo.FileName = procRead.StartInfo.WorkingDirectory +
+				"mysql.exe";
+			procRead.StartInfo.Arguments = getArgsUserPassPort();
+			procRead.StartInfo.Arguments += " --database=" + quoteArg(p_DBName);
+			procRead.StartInfo.UseShellExecute = false;
+			procRead.StartInfo.RedirectStandardError = true;
+			procRead.StartInfo.RedirectStandardInput = true;
+			procRead.StartInfo.CreateNoWindow = true;
+			procRead.Start();
+
+			System.IO.StreamReader sr = new StreamReader(p_FilePath,
+				new UTF8Encoding());
+			while (!sr.EndOfStream)
+			{
+				// Script lines are fed through standard input; "exit" is sent afterwards so mysql
+				// ends and WaitForExit returns.
+				procRead.StandardInput.WriteLine(sr.ReadLine());
+			}
+			sr.Close();
+			procRead.StandardInput.WriteLine("exit");
+			procRead.WaitForExit();
+			if (procRead.ExitCode != 0)
+				throw new Exception(MensajesEx.ScriptErr + "\n\r" +
+					procRead.StandardError.ReadToEnd());
+		}
+
+		public void ExecuteCommand(string p_Comando, string p_DBName)
+		{
+			Process procCommand = new Process();
+			procCommand.StartInfo.WorkingDirectory = _srvInstPath + "\\bin\\";
+			procCommand.StartInfo.FileName = procCommand.StartInfo.WorkingDirectory +
+				"mysql.exe";
+			procCommand.StartInfo.Arguments = getArgsUserPassPort();
+			// A null database name runs the command with no default database.
+			if (p_DBName != null)
+				procCommand.StartInfo.Arguments += " --database=" + quoteArg(p_DBName);
+			procCommand.StartInfo.UseShellExecute = false;
+			procCommand.StartInfo.RedirectStandardError = true;
+			procCommand.StartInfo.RedirectStandardInput = true;
+			procCommand.StartInfo.CreateNoWindow = true;
+			procCommand.Start();
+
+			// The command is sent as one line of input followed by "exit". On failure the error
+			// uses the backup message text.
+			procCommand.StandardInput.WriteLine(p_Comando);
+			procCommand.StandardInput.WriteLine("exit");
+			procCommand.WaitForExit();
+			if (procCommand.ExitCode != 0)
+				throw new Exception(MensajesEx.BKUPErr + "\n\r" +
+					procCommand.StandardError.ReadToEnd());
+		}
+
+		/// <summary>
+		/// Cambia la password del servidor, y guarda la nueva en el registro
+		/// </summary>
+		/// <param name="p_NuevaPass"></param>
+		public void CambiarPass(string p_NuevaPass)
+		{
+			Process pocChgPass = new Process();
+			pocChgPass.StartInfo.WorkingDirectory = _srvInstPath + "\\bin\\";
+			pocChgPass.StartInfo.FileName = pocChgPass.StartInfo.WorkingDirectory +
+				"mysqladmin.exe";
+			pocChgPass.StartInfo.Arguments = getArgsUserPassPort();
+			//vuelvo a ponerle la clave en el comando
+			pocChgPass.StartInfo.Arguments += " password \"" +
+				p_NuevaPass.Replace("\"", "\\\"") + "\"";
+			pocChgPass.StartInfo.UseShellExecute = false;
+			pocChgPass.StartInfo.RedirectStandardError = true;
+			pocChgPass.StartInfo.CreateNoWindow = true;
+			pocChgPass.Start();
+			pocChgPass.WaitForExit();
+			if (pocChgPass.ExitCode != 0)
+				throw new Exception(pocChgPass.StandardError.ReadToEnd());
+			// The configuration is saved only after mysqladmin succeeds, so the stored password
+			// never gets ahead of the server's.
+			PIMXDBGlobal.ConfigPIMXDB.SetParamValue("CONXPass", p_NuevaPass);
+			PIMXDBGlobal.ConfigPIMXDB.GuardarConfig();
+		}
+
+		private void inicializarProcSrv()
+		{
+			_procSrv.StartInfo.WorkingDirectory = _srvInstPath + @"bin\";
+			_procSrv.StartInfo.FileName = _procSrv.StartInfo.WorkingDirectory +
+				Convert.ToString(PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("mysqld"));
+			// --console makes mysqld write its log to the redirected streams, which are then
+			// passed on through DatosRecibidos.
+			_procSrv.StartInfo.Arguments = "--console";
+			_procSrv.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+			_procSrv.StartInfo.RedirectStandardOutput = true;
+			_procSrv.StartInfo.RedirectStandardError = true;
+			_procSrv.StartInfo.UseShellExecute = false;
+			_procSrv.StartInfo.CreateNoWindow = true;
+			_procSrv.OutputDataReceived +=
+				new DataReceivedEventHandler(_procSrv_OutputDataReceived);
+			_procSrv.ErrorDataReceived +=
+				new DataReceivedEventHandler(_procSrv_ErrorDataReceived);
+		}
+
+		void _procSrv_ErrorDataReceived(object sender, DataReceivedEventArgs e)
+		{
+			// e.Data is null when the stream closes, so handlers can get a null Data.
+			if (DatosRecibidos != null)
+			{
+				DatosRecibidos(this, new DatosRecibidosEventArgs(e.Data));
+			}
+		}
+
+		void _procSrv_OutputDataReceived(object sender, DataReceivedEventArgs e)
+		{
+			if (DatosRecibidos != null)
+			{
+				DatosRecibidos(this, new DatosRecibidosEventArgs(e.Data));
+			}
+		}
+
+		private string getArgsUserPassPort()
+		{
+			string retVal = "";
+			// Only the user is always present. Password and port are added only when not blank,
+			// and any error reading them is ignored, so the arguments may hold just --user.
+			retVal = "--user=" + quoteArg(Convert.ToString(
+				PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("CONXUser")));
+			try
+			{
+				string tmp1;
+				tmp1 = Convert.ToString(PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("CONXPass"));
+				if (tmp1.Trim() != "")
+					retVal += " --password=" + quoteArg(tmp1);
+				// El puerto no es obligatorio
+				tmp1 = Convert.ToString(PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("CONXPort"));
+				if (tmp1.Trim() != "")
+					retVal += " --port=" + tmp1;
+			}
+			catch
+			{
+			}
+			return retVal;
+		}
+
+		private static string quoteArg(string p_Valor)
+		{
+			// Null becomes an empty string, which leaves no argument at all. Otherwise the value
+			// is wrapped in quotes, e.g. ab"c becomes "ab\"c".
+			if (p_Valor == null)
+				return "";
+			return "\"" + p_Valor.Replace("\"", "\\\"") + "\"";
+		}
+
+	}
+}
