@@ -1,0 +1,43 @@
+using System;
+using System.Data.Odbc;
+using CyriZo.TORVITIA.Base.Datos;
+
+namespace CyriZo.TORVITIA.Tests
+{
+    /// <summary>
+    /// The private MariaDB that tests/run.sh starts: its port and user come from the environment.
+    /// </summary>
+    public static class Db
+    {
+        public static string Port { get { return Environment.GetEnvironmentVariable("TORVITIA_TEST_PORT") ?? "3306"; } }
+        public static string User { get { return Environment.GetEnvironmentVariable("TORVITIA_TEST_USER") ?? "root"; } }
+        public static string Pass { get { return Environment.GetEnvironmentVariable("TORVITIA_TEST_PASS") ?? ""; } }
+        public static string Base { get { return Environment.GetEnvironmentVariable("TORVITIA_TEST_DB") ?? "torvitia"; } }
+
+        public static string ConnString(string p_Base)
+        {
+            return SQLConv.ArmarConexString("{MySQL ODBC 3.51 Driver}", "127.0.0.1", Port, p_Base, User, Pass);
+        }
+
+        /// <summary>
+        /// Opens the shared connection of the program on the test database.
+        /// </summary>
+        public static OdbcConnection Connect()
+        {
+            if (GlobalTORVITIABase.ConexionTORVITIA == null || GlobalTORVITIABase.ConexionTORVITIA.State != System.Data.ConnectionState.Open)
+            {
+                GlobalTORVITIABase.ConexionTORVITIA = new OdbcConnection(ConnString(Base));
+                GlobalTORVITIABase.ConexionTORVITIA.Open();
+            }
+            return GlobalTORVITIABase.ConexionTORVITIA;
+        }
+
+        public static void Exec(string p_Sql)
+        {
+            using (OdbcCommand cmd = new OdbcCommand(p_Sql, Connect()))
+            {
+                cmd.ExecuteNonQuery();
+            }
+        }
+    }
+}
