@@ -1,4 +1,4 @@
-namespace PIMXDBMan
+namespace CyriZo.TORVITIA.Base
 {
 	/// <summary>
 	/// Pairs a display text with the value it stands for; ToString returns the display text so list
