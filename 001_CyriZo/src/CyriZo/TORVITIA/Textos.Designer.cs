@@ -166,6 +166,18 @@ namespace CyriZo.TORVITIA {
             }
         }
         
+        internal static string TxtBlanco {
+            get {
+                return ResourceManager.GetString("TxtBlanco", resourceCulture);
+            }
+        }
+        
+        internal static string TxtColumn {
+            get {
+                return ResourceManager.GetString("TxtColumn", resourceCulture);
+            }
+        }
+        
         internal static string TxtConectando {
             get {
                 return ResourceManager.GetString("TxtConectando", resourceCulture);
@@ -262,6 +274,12 @@ namespace CyriZo.TORVITIA {
             }
         }
         
+        internal static string TxtNext {
+            get {
+                return ResourceManager.GetString("TxtNext", resourceCulture);
+            }
+        }
+        
         internal static string TxtNiguno {
             get {
                 return ResourceManager.GetString("TxtNiguno", resourceCulture);
@@ -280,9 +298,21 @@ namespace CyriZo.TORVITIA {
             }
         }
         
+        internal static string TxtOK {
+            get {
+                return ResourceManager.GetString("TxtOK", resourceCulture);
+            }
+        }
+        
         internal static string TxtOut {
             get {
                 return ResourceManager.GetString("TxtOut", resourceCulture);
+            }
+        }
+        
+        internal static string TxtRegistros {
+            get {
+                return ResourceManager.GetString("TxtRegistros", resourceCulture);
             }
         }
         
@@ -295,6 +325,12 @@ namespace CyriZo.TORVITIA {
         internal static string TxtSee {
             get {
                 return ResourceManager.GetString("TxtSee", resourceCulture);
+            }
+        }
+        
+        internal static string TxtSinAsignar {
+            get {
+                return ResourceManager.GetString("TxtSinAsignar", resourceCulture);
             }
         }
         
