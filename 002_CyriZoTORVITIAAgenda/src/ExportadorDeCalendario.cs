@@ -106,7 +106,7 @@ namespace CyriZo.TORVITIA.Agenda
                 {
                     query = "SELECT *";
                     query = query + " FROM eventos";
-                    query = query + " LEFT JOIN tiposesvento ON evetev_Cod = tev_Cod";
+                    query = query + " LEFT JOIN tiposevento ON evetev_Cod = tev_Cod";
                     query = query + " LEFT JOIN tipofrecuencia ON evetfr_Cod = tfr_Cod";
                     if (this._eveWhere.Trim() != "")
                     {

@@ -5,13 +5,13 @@ using System.Globalization;
 using System.Resources;
 
 
-namespace TORVITIA
+namespace CyriZo.TORVITIA
 {
     [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
     [DebuggerNonUserCode]
     internal class MensajesEx
     {
-        private const string nomEnsamblado = "TORVITIA.MensajesEx";
+        private const string nomEnsamblado = "CyriZo.TORVITIA.MensajesEx";
         private static ResourceManager resourceMan;
         private static CultureInfo resourceCulture;
 
@@ -60,11 +60,32 @@ namespace TORVITIA
                 return ResourceManager.GetString("DelEnviProp", resourceCulture);
             }
         }
+        internal static string EncripDetalle
+        {
+            get
+            {
+                return ResourceManager.GetString("EncripDetalle", resourceCulture);
+            }
+        }
         internal static string Export
         {
             get
             {
                 return ResourceManager.GetString("Export", resourceCulture);
+            }
+        }
+        internal static string ExportEventos
+        {
+            get
+            {
+                return ResourceManager.GetString("ExportEventos", resourceCulture);
+            }
+        }
+        internal static string ExportTareas
+        {
+            get
+            {
+                return ResourceManager.GetString("ExportTareas", resourceCulture);
             }
         }
         internal static string FileNoExists

@@ -5,8 +5,6 @@ using System.Data;
 using System.Data.Odbc;
 
 using CyriZo.TORVITIA.Base.Datos;
-using CyriZo.TORVITIA.Base.Multimedia;
-using CyriZo.TORVITIA.Base.Tareas;
 using CyriZo.TORVITIA.Base;
 
 
