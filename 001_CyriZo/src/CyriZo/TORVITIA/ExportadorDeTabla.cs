@@ -4,24 +4,29 @@ using System.Data.Odbc;
 using System.Collections;
 using System.IO;
 using System.Xml;
-using TORVITIA.Base.Datos;
+using CyriZo.TORVITIA.Base;
+using CyriZo.TORVITIA.Base.Datos;
 
-namespace TORVITIA
+namespace CyriZo.TORVITIA
 {
 	/// <summary>
 	/// ExportadorDeTabla
 	/// </summary>
-	internal class ExportadorDeTabla
+	public class ExportadorDeTabla
 	{
 		#region tipos
 		/// <summary>
 		/// Excel has no case in exportarTabla, so exporting with it would run the query and write
 		/// nothing.
 		/// </summary>
-		private enum EnumTipoExport { Texto, Excel, XML};		  //modificable: Para agregar/modificar tipos exportacion
+		public enum EnumTipoExport { TextoPlano, Excel, XML};		  //modificable: Para agregar/modificar tipos exportacion
 		public struct ConfigExpTexto {
-			public string SeparadorCpos;						
-			public bool TitulosPriFila;
+			public string FieldsSeparator;						
+			public bool TitlesFirstLine;
+			/// <summary>
+			/// Encierra los títulos y los valores de texto, p.ej. '"' da "Ana"; vacío no encierra.
+			/// </summary>
+			public string TextSeparator;
 		}
 		public struct ConfigExpXML {						
             /// <summary>
@@ -51,9 +56,9 @@ namespace TORVITIA
 		/// <summary>
 		/// String a reemplazar si el valor es DBNull.Value
 		/// </summary>
-		public string ValorSiNull;	   
-		public ConfigExpTexto ConfiguracionTexto;
-		public ConfigExpXML ConfiguracionXML;
+		public string ValueIfNull;	   
+		public ConfigExpTexto ConfigurationText;
+		public ConfigExpXML ConfigurationXML;
 		#endregion 
 
 		#region constructor 
@@ -64,7 +69,7 @@ namespace TORVITIA
 		{
 			Columnas = new ArrayList();
 			FilePath = "";
-			ValorSiNull = "";			//Inicialização
+			ValueIfNull = "";			//Inicialização
 		}
 		#endregion 
 		
@@ -73,14 +78,14 @@ namespace TORVITIA
 		/// <summary>
 		/// Exportar a Texto
 		/// </summary>
-		public void ExportarATexto()
+		public void ExportToText()
 		{
-			this.exportarTabla(EnumTipoExport.Texto);
+			this.exportarTabla(EnumTipoExport.TextoPlano);
 		}
 		/// <summary>
 		/// Exportar a XML
 		/// </summary>
-		public void ExportarAXML()
+		public void ExportToXML()
 		{
 			this.exportarTabla(EnumTipoExport.XML);
 		}
@@ -102,7 +107,7 @@ namespace TORVITIA
 					switch(p_TipoExp)
 					{
                         // Texto
-						case EnumTipoExport.Texto:
+						case EnumTipoExport.TextoPlano:
 							exportarTxtIN(Reader);
 							break;
                         // XML:
@@ -146,7 +151,7 @@ namespace TORVITIA
 			// remain open and partially written.
 			sw = new StreamWriter(FilePath, false); //false: no concatena (sobreescribe)
 		
-			if (this.ConfiguracionTexto.TitulosPriFila)
+			if (this.ConfigurationText.TitlesFirstLine)
 			{
 				linea = "";
 				bool TitPrimero = true;
@@ -155,8 +160,8 @@ namespace TORVITIA
 				{
 					//titulo de cada campo
 					if (TitPrimero) { TitPrimero = false; }
-					else { linea += this.ConfiguracionTexto.SeparadorCpos; }
-					linea += datoLista.ShowVal;
+					else { linea += this.ConfigurationText.FieldsSeparator; }
+					linea += this.ConfigurationText.TextSeparator + datoLista.ShowVal + this.ConfigurationText.TextSeparator;
 				}
 				//Escribir linea de fila de titulos
 				sw.WriteLine(linea); 
@@ -173,7 +178,7 @@ namespace TORVITIA
 					//Se preguntó por FirstRow
 					//porque empieza a agregar por lo menos un separador.
 					if (BPrimero) { BPrimero = false; }
-					else { linea += this.ConfiguracionTexto.SeparadorCpos; }
+					else { linea += this.ConfigurationText.FieldsSeparator; }
 
 					// A value starting with '<' is a literal written between its first and last
 					// characters; "<N/A>" gives "N/A". The closing character is never checked, and
@@ -191,11 +196,14 @@ namespace TORVITIA
 						// the result set lacks that column.
 						if (p_Reader.IsDBNull(p_Reader.GetOrdinal(datoLista.Valor)))
 						{
-							linea += this.ValorSiNull;
+							linea += this.ValueIfNull;
 						}
 						else
 						{
-							linea += p_Reader.GetValue(p_Reader.GetOrdinal(datoLista.Valor)).ToString();
+							string Valor = p_Reader.GetValue(p_Reader.GetOrdinal(datoLista.Valor)).ToString();
+							if (p_Reader.GetFieldType(p_Reader.GetOrdinal(datoLista.Valor)) == typeof(string))
+								Valor = this.ConfigurationText.TextSeparator + Valor + this.ConfigurationText.TextSeparator;
+							linea += Valor;
 						}
 					}
 				}
@@ -218,19 +226,19 @@ namespace TORVITIA
 			myXmlTextWriter.Formatting = Formatting.Indented;
 		
 			myXmlTextWriter.WriteStartDocument();
-			myXmlTextWriter.WriteStartElement(this.ConfiguracionXML.NombreElemPpal);	//elemento principal
+			myXmlTextWriter.WriteStartElement(this.ConfigurationXML.NombreElemPpal);	//elemento principal
 						
 			//Ciclo que carga datos del documento
 			while (p_Reader.Read())
 			{
 				//elemento de registro
-				myXmlTextWriter.WriteStartElement(this.ConfiguracionXML.NombreElemRegistro);
+				myXmlTextWriter.WriteStartElement(this.ConfigurationXML.NombreElemRegistro);
 				//crea elemento por cada campo
 				foreach (DatoDeList datoLista in this.Columnas)
 				{
 					//con caracteres que no se puede armar el Nodo lo editamos en el armado de la columna
 					//porque con el manejo de indexOf es complicado.
-					if (this.ConfiguracionXML.MostrarDescCampo)
+					if (this.ConfigurationXML.MostrarDescCampo)
 					{
 						// Only spaces, '%', '<' and '>' are replaced; other characters not allowed
 						// in XML names still make WriteElementString throw.
@@ -254,7 +262,7 @@ namespace TORVITIA
 					{
 						if (p_Reader.IsDBNull(p_Reader.GetOrdinal(datoLista.Valor)))
 						{
-							myXmlTextWriter.WriteElementString(Val, this.ValorSiNull);
+							myXmlTextWriter.WriteElementString(Val, this.ValueIfNull);
 						}
 						else
 						{
