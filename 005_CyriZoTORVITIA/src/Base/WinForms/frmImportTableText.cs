@@ -81,6 +81,10 @@ namespace CyriZo.TORVITIA.Base.WinForms
                 cboCharSet.DisplayMember = "ShowVal";
                 cboCharSet.ValueMember = "Valor";
 
+                // The importer starts with no delimiters while Comma starts checked; this hands it
+                // the checked ones before the first preview.
+                checkDelimiter_CheckedChanged(this, EventArgs.Empty);
+
                 // presentar los campos para asociar
                 loadFieldsAsocGrid();
 
