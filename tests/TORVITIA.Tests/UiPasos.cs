@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CyriZo.TORVITIA.Tests
+{
+    /// <summary>
+    /// Tests that open windows share this collection, so they run one at a time.
+    /// </summary>
+    [CollectionDefinition("WinForms")]
+    public class WinFormsCollection { }
+
+    /// <summary>
+    /// Closes each message box (MessageBox.Show, MsgValida, MsgError) that opens while it lives,
+    /// answering Respuesta, and keeps its text. Works inside the modal loop of the test's dialog.
+    /// </summary>
+    public sealed class MsgBoxCloser : IDisposable
+    {
+        public readonly List<string> Textos = new List<string>();
+        public DialogResult Respuesta = DialogResult.OK;
+        readonly Timer _timer = new Timer();
+
+        public MsgBoxCloser()
+        {
+            _timer.Interval = 50;
+            _timer.Tick += delegate
+            {
+                Form box = Abierto();
+                if (box == null) return;
+                FieldInfo texto = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                Textos.Add(texto != null ? (string)texto.GetValue(box) : box.Text);
+                box.DialogResult = Respuesta;
+            };
+            _timer.Start();
+        }
+
+        /// <summary>
+        /// The message box open now, or null (under Mono it is a Form in Application.OpenForms).
+        /// </summary>
+        public static Form Abierto()
+        {
+            foreach (Form f in Application.OpenForms)
+                if (f.GetType().Name == "MessageBoxForm") return f;
+            return null;
+        }
+
+        public void Dispose()
+        {
+            _timer.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Runs the steps of a test one after the other inside the modal loops the code opens; a step
+    /// that opens a dialog lets the next step act on it. Each step has its own timer, because
+    /// Mono does not fire a timer again while its tick handler runs. Steps wait while a message
+    /// box is open. The last step must close the test's dialog. Check rethrows a step's failure.
+    /// </summary>
+    public sealed class UiPasos
+    {
+        readonly Action[] _pasos;
+        readonly List<Timer> _timers = new List<Timer>();
+        int _sig;
+        Exception _error;
+
+        public UiPasos(params Action[] p_Pasos)
+        {
+            _pasos = p_Pasos;
+            Siguiente();
+        }
+
+        void Siguiente()
+        {
+            Timer t = new Timer();
+            _timers.Add(t);
+            t.Interval = 150;
+            t.Tick += delegate
+            {
+                if (MsgBoxCloser.Abierto() != null || _error != null) return;
+                t.Stop();
+                Action paso = _pasos[_sig++];
+                if (_sig < _pasos.Length) Siguiente();
+                try { paso(); }
+                catch (Exception ex)
+                {
+                    _error = ex;
+                    Form[] abiertos = new Form[Application.OpenForms.Count];
+                    ((System.Collections.ICollection)Application.OpenForms).CopyTo(abiertos, 0);
+                    foreach (Form f in abiertos) f.Close();
+                }
+            };
+            t.Start();
+        }
+
+        public void Check()
+        {
+            foreach (Timer t in _timers) t.Dispose();
+            if (_error != null) throw new Exception("UI step failed", _error);
+            Assert.Equal(_pasos.Length, _sig);
+        }
+
+        /// <summary>
+        /// The control of that name anywhere in the form.
+        /// </summary>
+        public static T Ctl<T>(Control p_Form, string p_Name) where T : Control
+        {
+            return (T)p_Form.Controls.Find(p_Name, true)[0];
+        }
+
+        /// <summary>
+        /// Clicks a button even on a tab page not shown.
+        /// </summary>
+        public static void Click(Control p_Form, string p_Name)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Ctl<Button>(p_Form, p_Name), new object[] { EventArgs.Empty });
+        }
+    }
+}
