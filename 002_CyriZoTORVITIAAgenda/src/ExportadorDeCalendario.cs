@@ -156,7 +156,7 @@ namespace CyriZo.TORVITIA.Agenda
 
         private void prepararArchivoDestino(String p_FilePath)
         {
-            String carpeta = p_FilePath.Substring(0, p_FilePath.LastIndexOf("\\"));
+            String carpeta = p_FilePath.Substring(0, p_FilePath.LastIndexOfAny(new char[] { '\\', '/' }));
 
             // Si no existe, se crea la carpeta destino
             if (!System.IO.Directory.Exists(carpeta))

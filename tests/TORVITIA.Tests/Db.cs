@@ -2,6 +2,9 @@ using System;
 using System.Data.Odbc;
 using CyriZo.TORVITIA.Base.Datos;
 
+// Every test shares the program's one connection (GlobalTORVITIABase.ConexionTORVITIA): run them one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace CyriZo.TORVITIA.Tests
 {
     /// <summary>

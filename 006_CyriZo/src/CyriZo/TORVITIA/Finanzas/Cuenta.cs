@@ -67,6 +67,7 @@ namespace CyriZo.TORVITIA.Finanzas
             {
                 Codigo = reader.GetString(reader.GetOrdinal("cta_Cod"));
                 Desc = reader.GetString(reader.GetOrdinal("cta_Desc"));
+                Signo = reader.GetInt32(reader.GetOrdinal("cta_Signo"));
                 if (reader["ctagct_Cod"] == DBNull.Value)
                     Grupo_Cod = null;
                 else
