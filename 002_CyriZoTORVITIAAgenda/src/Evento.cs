@@ -116,7 +116,7 @@ namespace CyriZo.TORVITIA.Agenda
             }
             else
             {
-                this.Contacto_ID = p_Reader.GetInt32(p_Reader.GetOrdinal("evecon_ID"));
+                this.Contacto_ID = p_Reader.GetInt64(p_Reader.GetOrdinal("evecon_ID"));
             }
         }
 	}

@@ -102,7 +102,7 @@ namespace CyriZo.TORVITIA.Agenda
             }
             else
             {
-                this.Event_ID = p_Reader.GetInt32(p_Reader.GetOrdinal("tareve_ID"));
+                this.Event_ID = p_Reader.GetInt64(p_Reader.GetOrdinal("tareve_ID"));
             }
             this.Accomplishment = p_Reader.GetByte(p_Reader.GetOrdinal("tar_Cumplim"));
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Odbc;
 using System.IO;
 using System.Security.Cryptography;
 using CyriZo.TORVITIA.Agenda;
@@ -179,11 +180,11 @@ namespace CyriZo.TORVITIA.Tests
         }
 
         /// <summary>
-        /// NULL columns come back as the values the screens test for: null or "" texts, MinValue
-        /// dates, 0 ids.
+        /// Nullable columns, through Cargar and through the query class: NULL comes back as null or
+        /// "" texts, MinValue dates and 0 ids; a set id comes back as it is.
         /// </summary>
         [Fact]
-        public void NullColumns_ReadAsEmptyValues()
+        public void NullableColumns_ReadBackAsNullOrValue()
         {
             Contacto c = NuevoContacto("Solo" + FinanzasDataTests.Cod(), null, 0);
             Contacto leido = Consultas.GetInstance().GetContactById(c.ID);
@@ -192,17 +193,32 @@ namespace CyriZo.TORVITIA.Tests
             Assert.Equal(DateTime.MinValue, leido.Birthdate);
             Assert.Equal(0, leido.Group_ID);
 
-            Tarea t = NuevaTarea("sin vencimiento");
-            Tarea cargada = new Tarea();
-            cargada.ID = t.ID;
-            Assert.True(cargada.Cargar());
-            Tarea consultada = Consultas.GetInstance().GetTaskById(t.ID);
-            foreach (Tarea x in new Tarea[] { cargada, consultada })
+            Db.Exec("INSERT eventos (eve_Desc, eve_Notas, eve_FecHora, eve_FecHoraIng, evetfr_Cod, evetev_Cod, evecon_ID)"
+                + " VALUES ('con contacto', '', '2030-01-02 10:00:00', NOW(), 'UNI', 'X', " + c.ID + ")");
+            Evento ev = new Evento();
+            ev.ID = Convert.ToInt64(new OdbcCommand("SELECT MAX(eve_ID) FROM eventos", Db.Connect()).ExecuteScalar());
+            Assert.True(ev.Cargar());
+            Assert.Equal(DateTime.MinValue, ev.FechaHoraFin);
+            Assert.Equal(c.ID, ev.Contacto_ID);
+            Assert.Equal(c.ID, Consultas.GetInstance().GetEventById(ev.ID).Contacto_ID);
+
+            Tarea suelta = NuevaTarea("sin vencimiento");
+            Tarea ligada = NuevaTarea("ligada");
+            ligada.Event_ID = ev.ID;
+            ligada.Contact_ID = c.ID;
+            Acciones.GetInstance().UpdateTarea(ligada);
+            foreach (Tarea t in new Tarea[] { suelta, ligada })
             {
-                Assert.Equal(DateTime.MinValue, x.DateTimeDue);
-                Assert.Null(x.Group_Cod);
-                Assert.Equal(0, x.Contact_ID);
-                Assert.Equal(0, x.Event_ID);
+                Tarea cargada = new Tarea();
+                cargada.ID = t.ID;
+                Assert.True(cargada.Cargar());
+                foreach (Tarea x in new Tarea[] { cargada, Consultas.GetInstance().GetTaskById(t.ID) })
+                {
+                    Assert.Equal(DateTime.MinValue, x.DateTimeDue);
+                    Assert.Null(x.Group_Cod);
+                    Assert.Equal(t.Contact_ID, x.Contact_ID);
+                    Assert.Equal(t.Event_ID, x.Event_ID);
+                }
             }
         }
     }

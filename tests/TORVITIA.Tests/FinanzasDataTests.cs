@@ -22,9 +22,10 @@ namespace CyriZo.TORVITIA.Tests
         }
 
         /// <summary>
-        /// A stored account of a new type (a group only when asked), as the account form saves it.
+        /// A stored account of a new type (a group and a contact only when asked), as the account
+        /// form saves it.
         /// </summary>
-        static Cuenta NuevaCuenta(string p_Cod, bool p_ConGrupo)
+        static Cuenta NuevaCuenta(string p_Cod, bool p_Completa)
         {
             TipoCuenta tipo = new TipoCuenta();
             tipo.Codigo = Cod();
@@ -38,8 +39,9 @@ namespace CyriZo.TORVITIA.Tests
             c.Tipo_Cod = tipo.Codigo;
             c.SaldoInicial = 12.5;
             c.Notas = "notas";
-            if (p_ConGrupo)
+            if (p_Completa)
             {
+                c.Contacto_ID = 7;
                 GrupoCuenta grupo = new GrupoCuenta();
                 grupo.Codigo = Cod();
                 grupo.Desc = "Grupo";
@@ -61,6 +63,7 @@ namespace CyriZo.TORVITIA.Tests
             Assert.Equal(-1, leida.Signo);
             Assert.Equal(c.Tipo_Cod, leida.Tipo_Cod);
             Assert.Equal(c.Grupo_Cod, leida.Grupo_Cod);
+            Assert.Equal(7, leida.Contacto_ID);
             Assert.Equal(12.5, leida.SaldoInicial);
             Assert.Equal("notas", leida.Notas);
 

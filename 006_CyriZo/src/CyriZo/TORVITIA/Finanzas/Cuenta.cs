@@ -77,7 +77,7 @@ namespace CyriZo.TORVITIA.Finanzas
                 if (reader["ctacon_ID"] == DBNull.Value)
                     Contacto_ID = 0;
                 else
-                    Contacto_ID = reader.GetInt32(reader.GetOrdinal("ctacon_ID"));
+                    Contacto_ID = reader.GetInt64(reader.GetOrdinal("ctacon_ID"));
                 Tipo_Cod = reader.GetString(reader.GetOrdinal("ctatct_Cod"));
                 SaldoInicial = reader.GetDouble(reader.GetOrdinal("cta_SaldoInicial"));
                 // Notas is read without a NULL check, so a NULL value throws here.
