@@ -26,17 +26,15 @@ namespace CyriZo.TORVITIA.Tests
             _dir = Path.Combine(Path.GetTempPath(), "torvitia-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(_dir);
             string def = Path.Combine(_dir, "defaultcfg.xml");
-            File.WriteAllText(def, "<config><param name=\"AGEContactDisplayFormat\" type=\"System.String\">{name} {lastname}</param>"
-                + "<param name=\"DateFormat\" type=\"System.String\">dd/MM/yyyy</param></config>");
+            File.WriteAllText(def, "<config><param name=\"AGEContactDisplayFormat\" type=\"System.String\">{name} {lastname}</param></config>");
             GlobalTORVITIABase.InicializarConfig(Path.Combine(_dir, "user", "config.xml"), def);
         }
 
-        static Contacto NuevoContacto(string p_Nombre, string p_Apellido, long p_Grupo)
+        static Contacto NuevoContacto(string p_Nombre, string p_Apellido)
         {
             Contacto c = new Contacto();
             c.Name = p_Nombre;
             c.LastName = p_Apellido;
-            c.Group_ID = p_Grupo;
             Acciones.GetInstance().InsertContacto(c);
             return c;
         }
@@ -105,8 +103,8 @@ namespace CyriZo.TORVITIA.Tests
         public void vCardExport_TwoContacts_WriteTwoCards()
         {
             string apellido = FinanzasDataTests.Cod();
-            Contacto a = NuevoContacto("Ana", apellido, 0);
-            Contacto b = NuevoContacto("Luis", apellido, 0);
+            Contacto a = NuevoContacto("Ana", apellido);
+            Contacto b = NuevoContacto("Luis", apellido);
 
             new ContactvCardExporter().ExportContactsFromQuery("SELECT * FROM contactos WHERE con_ID IN (" + a.ID + ", " + b.ID + ")", _dir);
 
@@ -149,7 +147,7 @@ namespace CyriZo.TORVITIA.Tests
         public void ContactImport_TwoLines_OneMatchFound()
         {
             string cod = FinanzasDataTests.Cod();
-            Contacto existente = NuevoContacto("Imp" + cod, "Viejo", 0);
+            Contacto existente = NuevoContacto("Imp" + cod, "Viejo");
             string archivo = Path.Combine(_dir, "contactos.txt");
             File.WriteAllText(archivo, "Imp" + cod + ";Nuevo;\r\nOtro" + cod + ";Segundo;Grupo" + cod + "\r\n");
 
@@ -186,7 +184,7 @@ namespace CyriZo.TORVITIA.Tests
         [Fact]
         public void NullableColumns_ReadBackAsNullOrValue()
         {
-            Contacto c = NuevoContacto("Solo" + FinanzasDataTests.Cod(), null, 0);
+            Contacto c = NuevoContacto("Solo" + FinanzasDataTests.Cod(), null);
             Contacto leido = Consultas.GetInstance().GetContactById(c.ID);
             Assert.Null(leido.LastName);
             Assert.Equal("", leido.Address);
