@@ -106,7 +106,7 @@ namespace CyriZo.TORVITIA.Agenda
                 {
                     query = "SELECT *";
                     query = query + " FROM eventos";
-                    query = query + " LEFT JOIN tiposesvento ON evetev_Cod = tev_Cod";
+                    query = query + " LEFT JOIN tiposevento ON evetev_Cod = tev_Cod";
                     query = query + " LEFT JOIN tipofrecuencia ON evetfr_Cod = tfr_Cod";
                     if (this._eveWhere.Trim() != "")
                     {
@@ -156,7 +156,7 @@ namespace CyriZo.TORVITIA.Agenda
 
         private void prepararArchivoDestino(String p_FilePath)
         {
-            String carpeta = p_FilePath.Substring(0, p_FilePath.LastIndexOf("\\"));
+            String carpeta = p_FilePath.Substring(0, p_FilePath.LastIndexOfAny(new char[] { '\\', '/' }));
 
             // Si no existe, se crea la carpeta destino
             if (!System.IO.Directory.Exists(carpeta))
