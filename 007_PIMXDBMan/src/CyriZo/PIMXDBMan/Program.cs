@@ -134,7 +134,7 @@ namespace CyriZo.PIMXDBMan
         {
             // Removes the last path segment of UserAppDataPath, so the configuration is shared
             // across versions.
-            return Application.UserAppDataPath.Substring(0, Application.UserAppDataPath.LastIndexOf("\\"));
+            return Path.GetDirectoryName(Application.UserAppDataPath);
         }
 
         public static string getMySQLInstallPath()

@@ -1,9 +1,9 @@
 using System;
-using TORVITIA.Base;
-using TORVITIA.Base.Datos;
+using CyriZo.TORVITIA.Base;
+using CyriZo.TORVITIA.Base.Datos;
 using System.Windows.Forms;
 
-namespace PIMXDBMan
+namespace CyriZo.PIMXDBMan
 {
 	/// <summary>
 	/// Clase donde se mantienen las variables globales, e inicializa el registro.
@@ -18,18 +18,18 @@ namespace PIMXDBMan
 		/// <summary>
 		/// Instancia para la clase del Servidor local de BD
 		/// </summary>
-		public static ServerDB ServidorLocal;
+		public static ServerDB ServerLocal;
 		
 		/// <summary>
 		/// p_Ruta is not used; the install path always comes from the "ServerInstPath"
 		/// configuration entry.
 		/// </summary>
-		public static void AbrirServidor(string p_Ruta)
+		public static void OpenServidor(string p_Ruta)
 		{
-			// ServidorLocal is cleared first, so if the constructor throws it stays null rather
+			// ServerLocal is cleared first, so if the constructor throws it stays null rather
 			// than keeping the old server.
-			ServidorLocal = null;
-			ServidorLocal = new ServerDB(
+			ServerLocal = null;
+			ServerLocal = new ServerDB(
 				Convert.ToString(ConfigPIMXDB.GetParamValueStr("ServerInstPath")));
 		}
 

@@ -1,4 +1,4 @@
-namespace PIMXDBMan {
+namespace CyriZo.PIMXDBMan {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -26,7 +26,7 @@ namespace PIMXDBMan {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PIMXDBMan.Mensajes", typeof(Mensajes).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("CyriZo.PIMXDBMan.Mensajes", typeof(Mensajes).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
@@ -89,6 +89,12 @@ namespace PIMXDBMan {
             }
         }
         
+        internal static string PassOK {
+            get {
+                return ResourceManager.GetString("PassOK", resourceCulture);
+            }
+        }
+        
         internal static string PrgBeginCreate {
             get {
                 return ResourceManager.GetString("PrgBeginCreate", resourceCulture);
@@ -101,6 +107,12 @@ namespace PIMXDBMan {
             }
         }
         
+        internal static string PrgInstallServ {
+            get {
+                return ResourceManager.GetString("PrgInstallServ", resourceCulture);
+            }
+        }
+        
         internal static string PrgOverW {
             get {
                 return ResourceManager.GetString("PrgOverW", resourceCulture);
@@ -110,6 +122,12 @@ namespace PIMXDBMan {
         internal static string PrgRestoreDefs {
             get {
                 return ResourceManager.GetString("PrgRestoreDefs", resourceCulture);
+            }
+        }
+        
+        internal static string PrgUninstallServ {
+            get {
+                return ResourceManager.GetString("PrgUninstallServ", resourceCulture);
             }
         }
         

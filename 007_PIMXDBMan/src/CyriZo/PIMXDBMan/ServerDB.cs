@@ -4,9 +4,10 @@ using System.Text;
 using System.IO;
 using System.Diagnostics;
 using System.Windows.Forms;
-using TORVITIA.Base;
+using CyriZo.TORVITIA.Base;
+using CyriZo.SO;
 
-namespace PIMXDBMan
+namespace CyriZo.PIMXDBMan
 {
 	/// <summary>
 	/// Clase utilizada para administrar el Servidor de MySQL, para opedaciones
@@ -15,7 +16,7 @@ namespace PIMXDBMan
 	/// </summary>
 	public class ServerDB
 	{
-		public class DatosRecibidosEventArgs : EventArgs
+		public class ReceivedDataEventArgs : EventArgs
 		{
 			private string _data;
 
@@ -25,20 +26,20 @@ namespace PIMXDBMan
 				set { _data = value; }
 			}
 			
-			public DatosRecibidosEventArgs()
+			public ReceivedDataEventArgs()
 				: base()
 			{
 			}
 
-			public DatosRecibidosEventArgs(string data) :
+			public ReceivedDataEventArgs(string data) :
 				this()
 			{
 				_data = data;
 			}
 		}
 		
-		public delegate void DatosRecibidosEventHandler(object sender,
-			DatosRecibidosEventArgs e);
+		public delegate void ReceivedDataEventHandler(object sender,
+			ReceivedDataEventArgs e);
 		
 		private string _srvInstPath;
 		private string _hostName;
@@ -48,7 +49,7 @@ namespace PIMXDBMan
 		/// Evento que salta cuando el proceso del servidor recibe datos.
 		/// Ya sea de la entrada o la salida estándar.
 		/// </summary>
-		public event DatosRecibidosEventHandler DatosRecibidos;
+		public event ReceivedDataEventHandler ReceivedData;
 
 		/// <summary>
 		/// Nombre del host
@@ -93,13 +94,13 @@ namespace PIMXDBMan
 			
 			// The trailing backslash is needed because every later path is built by plain
 			// concatenation, as in "C:\mysql" + "bin\".
-			if (!_srvInstPath.EndsWith(@"\"))
-				_srvInstPath += @"\";
+			if (!_srvInstPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
+				_srvInstPath += Path.DirectorySeparatorChar;
 			if (!Directory.Exists(_srvInstPath))
 				throw new TORVITIAException(MensajesEx.NoMySQLDir);
 			// The server executable name comes from the "mysqld" configuration entry, so the check
 			// follows whatever file that entry names.
-			if (!File.Exists(_srvInstPath + @"bin\" +
+			if (!File.Exists(_srvInstPath + "bin" + Path.DirectorySeparatorChar +
 				Convert.ToString(PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("mysqld"))))
 				throw new TORVITIAException(MensajesEx.NoMySQLFile);
 			_procSrv = new Process();
@@ -117,7 +118,7 @@ namespace PIMXDBMan
 			// Uses no credentials: ping exits with 0 whenever the server answers, even if access
 			// is denied.
 			Process retVal = new Process();
-			retVal.StartInfo.WorkingDirectory = _srvInstPath + @"bin\";
+			retVal.StartInfo.WorkingDirectory = _srvInstPath + "bin" + Path.DirectorySeparatorChar;
 			retVal.StartInfo.FileName = retVal.StartInfo.WorkingDirectory +
 				@"mysqladmin.exe";
 			retVal.StartInfo.Arguments = "ping";
@@ -136,7 +137,7 @@ namespace PIMXDBMan
 		public string GetStatus()
 		{
 			Process retVal = new Process();
-			retVal.StartInfo.WorkingDirectory = _srvInstPath + @"bin\";
+			retVal.StartInfo.WorkingDirectory = _srvInstPath + "bin" + Path.DirectorySeparatorChar;
 			retVal.StartInfo.FileName = retVal.StartInfo.WorkingDirectory +
 				@"mysqladmin.exe";
 			// Output is redirected and read to the end before WaitForExit, so a full pipe cannot
@@ -184,9 +185,7 @@ namespace PIMXDBMan
 		public bool Stop()
 		{
 			Process procStop = new Process();
-			// This path repeats the backslash already added in the constructor, giving
-			// "...\\bin\\"; Windows accepts the doubled separator.
-			procStop.StartInfo.WorkingDirectory = _srvInstPath + "\\bin\\";
+			procStop.StartInfo.WorkingDirectory = _srvInstPath + "bin" + Path.DirectorySeparatorChar;
 			procStop.StartInfo.FileName = procStop.StartInfo.WorkingDirectory +
 				"mysqladmin.exe";
 			procStop.StartInfo.Arguments = getArgsUserPassPort();
@@ -208,11 +207,11 @@ namespace PIMXDBMan
 
 			// Standard error is read only after WaitForExit, so a large error output could fill
 			// the pipe first.
-			DatosRecibidosEventArgs ev = new DatosRecibidosEventArgs(
+			ReceivedDataEventArgs ev = new ReceivedDataEventArgs(
 				procStop.StandardError.ReadToEnd());
-			if (DatosRecibidos != null)
+			if (ReceivedData != null)
 			{
-				DatosRecibidos(this, ev);
+				ReceivedData(this, ev);
 			}
 
 			// Counts as stopped when mysqladmin exits with 0 or writes nothing to standard error.
@@ -254,7 +253,7 @@ namespace PIMXDBMan
 		public void GenerarBackup(string p_FilePath, string p_DBName)
 		{
 			Process procDump = new Process();
-			procDump.StartInfo.WorkingDirectory = _srvInstPath + "\\bin\\";
+			procDump.StartInfo.WorkingDirectory = _srvInstPath + "bin" + Path.DirectorySeparatorChar;
 			procDump.StartInfo.FileName = procDump.StartInfo.WorkingDirectory +
 				"mysqldump.exe";
 			procDump.StartInfo.Arguments = getArgsUserPassPort();
@@ -286,7 +285,7 @@ namespace PIMXDBMan
 		public void RunScriptFile(string p_FilePath, string p_DBName)
 		{
 			Process procRead = new Process();
-			procRead.StartInfo.WorkingDirectory = _srvInstPath + "\\bin\\";
+			procRead.StartInfo.WorkingDirectory = _srvInstPath + "bin" + Path.DirectorySeparatorChar;
 			procRead.StartInfo.FileName = procRead.StartInfo.WorkingDirectory +
 				"mysql.exe";
 			procRead.StartInfo.Arguments = getArgsUserPassPort();
@@ -316,7 +315,7 @@ namespace PIMXDBMan
 		public void ExecuteCommand(string p_Comando, string p_DBName)
 		{
 			Process procCommand = new Process();
-			procCommand.StartInfo.WorkingDirectory = _srvInstPath + "\\bin\\";
+			procCommand.StartInfo.WorkingDirectory = _srvInstPath + "bin" + Path.DirectorySeparatorChar;
 			procCommand.StartInfo.FileName = procCommand.StartInfo.WorkingDirectory +
 				"mysql.exe";
 			procCommand.StartInfo.Arguments = getArgsUserPassPort();
@@ -346,7 +345,7 @@ namespace PIMXDBMan
 		public void CambiarPass(string p_NuevaPass)
 		{
 			Process pocChgPass = new Process();
-			pocChgPass.StartInfo.WorkingDirectory = _srvInstPath + "\\bin\\";
+			pocChgPass.StartInfo.WorkingDirectory = _srvInstPath + "bin" + Path.DirectorySeparatorChar;
 			pocChgPass.StartInfo.FileName = pocChgPass.StartInfo.WorkingDirectory +
 				"mysqladmin.exe";
 			pocChgPass.StartInfo.Arguments = getArgsUserPassPort();
@@ -368,11 +367,11 @@ namespace PIMXDBMan
 
 		private void inicializarProcSrv()
 		{
-			_procSrv.StartInfo.WorkingDirectory = _srvInstPath + @"bin\";
+			_procSrv.StartInfo.WorkingDirectory = _srvInstPath + "bin" + Path.DirectorySeparatorChar;
 			_procSrv.StartInfo.FileName = _procSrv.StartInfo.WorkingDirectory +
 				Convert.ToString(PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("mysqld"));
 			// --console makes mysqld write its log to the redirected streams, which are then
-			// passed on through DatosRecibidos.
+			// passed on through ReceivedData.
 			_procSrv.StartInfo.Arguments = "--console";
 			_procSrv.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 			_procSrv.StartInfo.RedirectStandardOutput = true;
@@ -388,17 +387,17 @@ namespace PIMXDBMan
 		void _procSrv_ErrorDataReceived(object sender, DataReceivedEventArgs e)
 		{
 			// e.Data is null when the stream closes, so handlers can get a null Data.
-			if (DatosRecibidos != null)
+			if (ReceivedData != null)
 			{
-				DatosRecibidos(this, new DatosRecibidosEventArgs(e.Data));
+				ReceivedData(this, new ReceivedDataEventArgs(e.Data));
 			}
 		}
 
 		void _procSrv_OutputDataReceived(object sender, DataReceivedEventArgs e)
 		{
-			if (DatosRecibidos != null)
+			if (ReceivedData != null)
 			{
-				DatosRecibidos(this, new DatosRecibidosEventArgs(e.Data));
+				ReceivedData(this, new ReceivedDataEventArgs(e.Data));
 			}
 		}
 
@@ -425,6 +424,62 @@ namespace PIMXDBMan
 			}
 			return retVal;
 		}
+
+		#region Servicio
+		/// <summary>
+		/// Nombre del servicio con el que se instala el servidor
+		/// </summary>
+		private const string NOMBRE_SERVICIO = "MySQL";
+
+		/// <summary>
+		/// Consulta al administrador de servicios si el servidor está instalado como servicio
+		/// </summary>
+		public ServiceInstalled GetServiceStatus()
+		{
+			string v_salida;
+			if (ejecutarSC("query " + NOMBRE_SERVICIO, out v_salida) != 0)
+				return ServiceInstalled.No;
+			if (v_salida.Contains("RUNNING"))
+				return ServiceInstalled.Running;
+			return ServiceInstalled.Stopped;
+		}
+
+		/// <summary>
+		/// Instala el servidor (el ejecutable de la entrada "mysqld") como servicio de inicio
+		/// automático
+		/// </summary>
+		public void InstallService()
+		{
+			string v_salida;
+			if (ejecutarSC("create " + NOMBRE_SERVICIO + " binPath= " + quoteArg(quoteArg(
+				_procSrv.StartInfo.FileName)) + " start= auto", out v_salida) != 0)
+				throw new Exception(v_salida);
+		}
+
+		public void UninstallService()
+		{
+			string v_salida;
+			if (ejecutarSC("delete " + NOMBRE_SERVICIO, out v_salida) != 0)
+				throw new Exception(v_salida);
+		}
+
+		/// <summary>
+		/// Ejecuta el administrador de servicios (sc.exe) y devuelve su código de salida
+		/// </summary>
+		private int ejecutarSC(string p_Args, out string p_Salida)
+		{
+			Process procSC = new Process();
+			procSC.StartInfo.FileName = "sc.exe";
+			procSC.StartInfo.Arguments = p_Args;
+			procSC.StartInfo.UseShellExecute = false;
+			procSC.StartInfo.RedirectStandardOutput = true;
+			procSC.StartInfo.CreateNoWindow = true;
+			procSC.Start();
+			p_Salida = procSC.StandardOutput.ReadToEnd();
+			procSC.WaitForExit();
+			return procSC.ExitCode;
+		}
+		#endregion
 
 		private static string quoteArg(string p_Valor)
 		{
