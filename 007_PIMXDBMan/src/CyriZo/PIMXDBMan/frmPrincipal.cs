@@ -236,8 +236,13 @@ namespace CyriZo.PIMXDBMan
 
         private void frmPrincipal_Load(object sender, EventArgs e)
         {
+            // Program opens the server before this form, so chequearServer only refreshes it:
+            // its output is subscribed here.
+            if (PIMXDBGlobal.ServerLocal != null)
+            {
+                PIMXDBGlobal.ServerLocal.ReceivedData += ServidorLocal_DatosRecibidos;
+            }
             chequearServer();
-            refreshServiceStatus();
         }
 
         private void btnPlay_Click(object sender, EventArgs e)
