@@ -85,6 +85,12 @@ namespace CyriZo.PIMXDBMan
                     if (str == "--start")
                     {
                         PIMXDBGlobal.ServerLocal.Start();
+                        // Start returns as soon as the process runs: wait (up to 30 s) until the
+                        // server answers, so that --createdb finds it.
+                        for (int i = 0; i < 60 && !PIMXDBGlobal.ServerLocal.IsAlive(); i++)
+                        {
+                            Thread.Sleep(500);
+                        }
                         break;
                     }
                 }

@@ -200,6 +200,7 @@ namespace CyriZo.PIMXDBMan
 			{
 				// Como puede que esté registrado, desreferencio
 				_procSrv.CancelOutputRead();
+				_procSrv.CancelErrorRead();
 			}
 			catch
 			{
