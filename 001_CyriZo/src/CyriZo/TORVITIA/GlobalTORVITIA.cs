@@ -1,6 +1,7 @@
 using System;
 using CyriZo.TORVITIA.Base.Datos;
 using CyriZo.TORVITIA.Base;
+using CyriZo.TORVITIA.Base.WinForms;
 using CyriZo.TORVITIA.Properties;
 using System.Windows.Forms;
 using System.Data.Odbc;
@@ -100,6 +101,36 @@ namespace CyriZo.TORVITIA
             }
             return res;
 
+        }
+        /// <summary>
+        /// Inicializa el environment: Busca todos
+        /// los parámetros de configuracion.
+        /// </summary>
+        public static void InicializarEnviron(string p_UserConfig, string p_DefaultConfig)
+        {
+            // Verificar si existe identificacion del Usuario 
+            if (!System.IO.File.Exists(p_UserConfig))
+            {
+                //No existe archivo -> Verificar si existe el default
+                if (!System.IO.File.Exists(p_DefaultConfig))
+                {
+                    // Without a user config and without a default to copy there is nothing to
+                    // start from, so startup is aborted.
+                    throw new TORVITIAException(MensajesEx.NoEnvirDef.Replace("{0}", "'" + p_DefaultConfig + "'"));
+                }
+                SetearDefaultsEnviron(p_UserConfig, p_DefaultConfig);
+            }
+            // Leer personalizacion
+            GlobalWinForms.EntornoTORVITIA = new TORVITIAEnvironment(p_UserConfig);
+        }
+        /// <summary>
+        /// Copia p_DefaultConfig sobre p_UserConfig
+        /// para reinicializarlo.
+        /// </summary>
+        public static void SetearDefaultsEnviron(string p_UserConfig, string p_DefaultConfig)
+        {
+            // Overwrite is true, so any existing user config is replaced entirely by the default.
+            System.IO.File.Copy(p_DefaultConfig, p_UserConfig, true);
         }
         /// <summary>
         /// Lanza el programa PIMXDBMan; si no existe lanza una excepción

@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.Globalization;
-using TORVITIA.Base;
-using TORVITIA.Base.Datos;
+using CyriZo.TORVITIA.Base;
+using CyriZo.TORVITIA.Base.Datos;
 
-namespace TORVITIA
+namespace CyriZo.TORVITIA
 {
     static class Program
     {
@@ -114,7 +114,7 @@ namespace TORVITIA
             }
             catch (Exception exc)
             {
-                MsgError.MostrarError(exc);
+                MsgError.ShowError(exc);
             }
         }
         
