@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.Odbc;
 using System.IO;
 using System.Reflection;
-using System.Resources;
 using System.Windows.Forms;
 using System.Xml;
 using CyriZo.TORVITIA.Agenda.Datos;
@@ -30,11 +29,6 @@ namespace CyriZo.TORVITIA.Tests
             File.WriteAllText(def, "<config><param name=\"AGEContactDisplayFormat\" type=\"System.String\">{name} {lastname}</param>"
                 + "<param name=\"DateFormat\" type=\"System.String\">dd/MM/yyyy</param></config>");
             GlobalTORVITIABase.InicializarConfig(Path.Combine(_dir, "user", "config.xml"), def);
-        }
-
-        static string Msg(string p_Clave)
-        {
-            return new ResourceManager("CyriZo.TORVITIA.Mensajes", typeof(frmGrillaStd).Assembly).GetString(p_Clave);
         }
 
         static SortedList<string, ColumnaGrilla> Columnas()
@@ -91,7 +85,7 @@ namespace CyriZo.TORVITIA.Tests
                 f.Mostrar("SELECT 'A1' AS cod, 'Uno' AS des, NULL AS nota UNION ALL SELECT 'B2', 'Dos', 'x'",
                     Columnas(), "tabla", ExportadorDeTabla.EnumTipoExport.TextoPlano);
                 pasos.Check();
-                Assert.Equal(new[] { Msg("ExportOK"), Msg("ExportOK") }, msgs.Textos);
+                Assert.Equal(new[] { Mensajes.ExportOK, Mensajes.ExportOK }, msgs.Textos);
             }
 
             // The columns in the chosen order, the separator, titles and text separator; a null is
@@ -199,7 +193,7 @@ namespace CyriZo.TORVITIA.Tests
                 imp.ShowDialog();
                 pasos.Check();
 
-                Assert.Equal(new[] { Msg("ValSelColumna"), Msg("ValDestArchReq"), Msg("ValAsocField") }, msgs.Textos);
+                Assert.Equal(new[] { Mensajes.ValSelColumna, Mensajes.ValDestArchReq, Mensajes.ValAsocField }, msgs.Textos);
                 Assert.Empty(Directory.GetFiles(_dir, "x*"));
             }
         }

@@ -63,7 +63,13 @@ namespace CyriZo.TORVITIA.Base.WinForms
         public object SelectedValue
         {
             get { return this.cboTabla.SelectedValue; }
-            set { this.cboTabla.SelectedValue = value ?? ""; }
+            set
+            {
+                this.cboTabla.SelectedValue = value ?? "";
+                // Mono leaves a row chosen when none has the value.
+                if (value == null || !value.Equals(this.cboTabla.SelectedValue))
+                    this.cboTabla.SelectedIndex = -1;
+            }
         }
 
         public int SelectedIndex
