@@ -143,6 +143,17 @@ namespace CyriZo.TORVITIA
                     break;
             }
         }
+
+        /// <summary>
+        /// Ctrl+A marca todos los ítems de la lista; Supr o Retroceso los desmarca.
+        /// </summary>
+        protected void CheckedListBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Control && e.KeyCode == Keys.A)
+                this.setearCheckItems((CheckedListBox)sender, true);
+            else if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)
+                this.setearCheckItems((CheckedListBox)sender, false);
+        }
         #endregion
 
         #region × LABELS

@@ -1,4 +1,4 @@
-namespace TORVITIA
+namespace CyriZo.TORVITIA
 {
     partial class frmFILDetalleMovs
     {

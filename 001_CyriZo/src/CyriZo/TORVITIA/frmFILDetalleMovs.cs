@@ -2,10 +2,11 @@
 
 using System;
 using System.Windows.Forms;
+using CyriZo.TORVITIA.Base.WinForms;
 
 #endregion
 
-namespace TORVITIA
+namespace CyriZo.TORVITIA
 {
     public partial class frmFILDetalleMovs : FormFILBase
     {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using CyriZo.TORVITIA.Base;
-using TORVITIAConfig = CyriZo.TORVITIA.GlobalTORVITIABase.TORVITIAConfig;
 
 using Conj = CyriZo.TORVITIA.Finanzas.Datos.Consultas;
 using Acc = CyriZo.TORVITIA.Finanzas.Datos.Acciones;
@@ -103,7 +102,7 @@ namespace CyriZo.TORVITIA.Finanzas
       // Accounts are sorted by how many records used them in the last 30 days, most used first.
       // Accounts with no use in that window get a count of 0 and go last. Both combos share this
       // query, so they list accounts in the same order.
-      if (TORVITIAConfig.GetParamValueBool("FINCtasMasUsadas"))
+      if (GlobalTORVITIABase.TORVITIAConfig.GetParamValueBool("FINCtasMasUsadas"))
       {
         // Ordenando por orden de aparicion en los últimos 30 días
         sSQL += " ORDER BY (";
@@ -120,7 +119,7 @@ namespace CyriZo.TORVITIA.Finanzas
       cargarArbolLabels(trvLabels);
 
       // Fecha
-      dtpFecha.CustomFormat = TORVITIAConfig.GetParamValueStr("DateFormat") + " - HH:mm";
+      dtpFecha.CustomFormat = GlobalTORVITIABase.TORVITIAConfig.GetParamValueStr("DateFormat") + " - HH:mm";
     }
 
     protected override bool ValidationData()
@@ -134,7 +133,7 @@ namespace CyriZo.TORVITIA.Finanzas
       }
 
       // The balance check runs only when the FINForceBalance setting is on.
-      if (TORVITIAConfig.GetParamValueBool("FINForceBalance"))
+      if (GlobalTORVITIABase.TORVITIAConfig.GetParamValueBool("FINForceBalance"))
       {
         Double totO = 0;
         Double totD = 0;

@@ -6,13 +6,13 @@ using System.Data;
 using System.Data.Odbc;
 using System.Drawing;
 using System.Windows.Forms;
-using TORVITIA.Base;
-using TORVITIA.Base.WinForms;
-using TORVITIA.Finanzas;
+using CyriZo.TORVITIA.Base;
+using CyriZo.TORVITIA.Base.WinForms;
+using CyriZo.TORVITIA.Finanzas;
 
 #endregion 
 
-namespace TORVITIA.Finanzas
+namespace CyriZo.TORVITIA.Finanzas
 {
     /// <summary>
     /// Descripción breve de frmDATTipoMovim.
@@ -35,13 +35,13 @@ namespace TORVITIA.Finanzas
 
         /// <summary>
         /// Cast of the base element; valid only because the constructor stores a TipoMovim in
-        /// _elemento, so replacing that element with another type breaks every member here.
+        /// _element, so replacing that element with another type breaks every member here.
         /// </summary>
         private TipoMovim _TipoMovim
         {
             get
             {
-                return (TipoMovim)_elemento;
+                return (TipoMovim)_element;
             }
         }
         public string TipoMovim_Cod
@@ -64,7 +64,7 @@ namespace TORVITIA.Finanzas
 		{
 			InitializeComponent();
 			
-			_elemento = new TipoMovim();
+			_element = new TipoMovim();
 		}
 
 		#endregion
@@ -84,7 +84,7 @@ namespace TORVITIA.Finanzas
 			}
 		}
 		
-		protected override bool ValidacionDatos()
+		protected override bool ValidationData()
 		{
 			// Only the code is required and whitespace counts as empty; the description may stay
 			// blank.
@@ -98,12 +98,22 @@ namespace TORVITIA.Finanzas
 			return true;
 		}
 		
-		protected override void PasarDatosAElemento()
+		protected override void PassDataToElement()
 		{
 			// The code is stored untrimmed, so the leading or trailing spaces the validation
 			// ignored are kept.
 			_TipoMovim.Codigo = txtCod.Text;
 			_TipoMovim.Desc = txtDesc.Text;
+		}
+
+		protected override void DoAddElemento()
+		{
+			Datos.Acciones.GetInstance().InsertTipoMovim(_TipoMovim);
+		}
+
+		protected override void DoUpdateElemento()
+		{
+			Datos.Acciones.GetInstance().UpdateTipoMovim(_TipoMovim);
 		}
 		
 		#endregion

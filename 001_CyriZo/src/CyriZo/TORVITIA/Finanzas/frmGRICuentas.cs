@@ -33,19 +33,19 @@ namespace CyriZo.TORVITIA.Finanzas {
 			
 			ColumnaGrilla c;
 
-			c = new ColumnaGrilla("cta_Cod", ColNombres.Codigo, ColumnaGrilla.DatoGrillaTipo.Text);
+			c = new ColumnaGrilla("cta_Cod", ColNombres.Codigo, ColumnaGrilla.DatoGrillaTipo.Texto);
 			c.Visible = false; c.OrdenPos = 1;
 			_gridColumns.Add(c.KeyList,c);
 
-			c = new ColumnaGrilla("cta_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Text);
+			c = new ColumnaGrilla("cta_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Texto);
 			c.OrdenPos = 2;
 			_gridColumns.Add(c.KeyList,c);
 
-			c = new ColumnaGrilla("tct_Desc", ColNombres.Tipo, ColumnaGrilla.DatoGrillaTipo.Text);
+			c = new ColumnaGrilla("tct_Desc", ColNombres.Tipo, ColumnaGrilla.DatoGrillaTipo.Texto);
 			c.OrdenPos = 3;
 			_gridColumns.Add(c.KeyList,c);
 			
-			c = new ColumnaGrilla("gct_Desc", ColNombres.Grupo, ColumnaGrilla.DatoGrillaTipo.Text);
+			c = new ColumnaGrilla("gct_Desc", ColNombres.Grupo, ColumnaGrilla.DatoGrillaTipo.Texto);
 			c.OrdenPos = 4;
 			_gridColumns.Add(c.KeyList,c);
 		
@@ -54,7 +54,7 @@ namespace CyriZo.TORVITIA.Finanzas {
 			c.OrdenPos = 5;
 			_gridColumns.Add(c.KeyList,c);
 
-			c = new ColumnaGrilla("con_Nombre", ColNombres.ConAsoc, ColumnaGrilla.DatoGrillaTipo.Text);
+			c = new ColumnaGrilla("con_Nombre", ColNombres.ConAsoc, ColumnaGrilla.DatoGrillaTipo.Texto);
 			c.Visible = false;
 			c.OrdenPos = 6;
 			_gridColumns.Add(c.KeyList,c);
@@ -64,7 +64,7 @@ namespace CyriZo.TORVITIA.Finanzas {
 			c.OrdenPos = 7;
 			_gridColumns.Add(c.KeyList,c);
 
-			c = new ColumnaGrilla("cta_Notas", ColNombres.Notas, ColumnaGrilla.DatoGrillaTipo.Text);
+			c = new ColumnaGrilla("cta_Notas", ColNombres.Notas, ColumnaGrilla.DatoGrillaTipo.Texto);
 			c.Visible = false;
 			c.OrdenPos = 8;
 			_gridColumns.Add(c.KeyList,c);
@@ -92,18 +92,18 @@ namespace CyriZo.TORVITIA.Finanzas {
 		}
 		protected override bool enterNewElement() {
 			frmDATCuenta f = new frmDATCuenta();
-			return (f.Mostrar(FormDATBase.EnumModoFormDAT.Nuevo, this) == DialogResult.OK);
+			return (f.Mostrar(FormDATBase.EnumModoFormDAT.Agrega, this) == DialogResult.OK);
 		}
 		protected override bool editElement(DataGridViewRow p_Fila) {
 			frmDATCuenta f = new frmDATCuenta();
 			// Both the edit and the delete paths rely on the hidden cta_Cod column being loaded.
 			f.Cuenta_Cod = p_Fila.Cells["cta_Cod"].Value.ToString();
-			return (f.Mostrar(FormDATBase.EnumModoFormDAT.Editar, this) == DialogResult.OK);
+			return (f.Mostrar(FormDATBase.EnumModoFormDAT.Edita, this) == DialogResult.OK);
 		}
 
 		protected override bool deleteElement(DataGridViewRow p_Fila) {
 			Cuenta c = new Cuenta(p_Fila.Cells["cta_Cod"].Value.ToString());
-			Acciones.GetInstance().DeleteCuenta(c);
+			Datos.Acciones.GetInstance().DeleteCuenta(c);
 			return true;
 		}
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using CyriZo.TORVITIA;
 using CyriZo.TORVITIA.Base.WinForms;
 using CyriZo.TORVITIA.Finanzas.Datos;
-using CyriZo.TORVITIA.Finanzas.Datos.Searchers;
 
 namespace CyriZo.TORVITIA.Finanzas
 {
@@ -60,11 +59,11 @@ namespace CyriZo.TORVITIA.Finanzas
             base.loadColumns();
 
             ColumnaGrilla col;
-            col = new ColumnaGrilla("gct_Cod", ColNombres.Codigo, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            col = new ColumnaGrilla("gct_Cod", ColNombres.Codigo, ColumnaGrilla.DatoGrillaTipo.Texto);
             // Columns are keyed by KeyList; adding the same key twice would make the dictionary
             // add fail, so each column name must appear once.
             _gridColumns.Add(col.KeyList, col);
-            col = new ColumnaGrilla("gct_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            col = new ColumnaGrilla("gct_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Texto);
             _gridColumns.Add(col.KeyList, col);
 
         }
@@ -85,7 +84,7 @@ namespace CyriZo.TORVITIA.Finanzas
 			frmDATGrupoCuenta frmDAT = new frmDATGrupoCuenta();
             // Only an OK result reports a change, so cancelling the detail form leaves the grid as
             // it was.
-            if (frmDAT.Mostrar(FormDATBase.EnumModoFormDAT.Alta, this) == DialogResult.OK)
+            if (frmDAT.Mostrar(FormDATBase.EnumModoFormDAT.Agrega, this) == DialogResult.OK)
                 return true;
             else
                 return false;
@@ -97,7 +96,7 @@ namespace CyriZo.TORVITIA.Finanzas
 			// The code cell is read with ToString, so a row whose code cell is null would throw
 			// here.
 			frmDAT.GrupoCuenta_Cod = p_Fila.Cells["gct_Cod"].Value.ToString();
-            if (frmDAT.Mostrar(FormDATBase.EnumModoFormDAT.Modificacion, this) == DialogResult.OK)
+            if (frmDAT.Mostrar(FormDATBase.EnumModoFormDAT.Edita, this) == DialogResult.OK)
                 return true;
             else
                 return false;

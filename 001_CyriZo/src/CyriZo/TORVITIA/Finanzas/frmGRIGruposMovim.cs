@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using CyriZo.TORVITIA;
 using CyriZo.TORVITIA.Base.WinForms;
 using CyriZo.TORVITIA.Finanzas.Datos;
-using CyriZo.TORVITIA.Finanzas.Datos.Searchers;
 
 namespace CyriZo.TORVITIA.Finanzas
 {
@@ -27,9 +26,9 @@ namespace CyriZo.TORVITIA.Finanzas
             ColumnaGrilla col;
             // The "gmv_Cod" key is shared by this column, the SELECT list and the cell reads in
             // edit and delete; renaming one means renaming all.
-            col = new ColumnaGrilla("gmv_Cod", ColNombres.Codigo, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            col = new ColumnaGrilla("gmv_Cod", ColNombres.Codigo, ColumnaGrilla.DatoGrillaTipo.Texto);
             _gridColumns.Add(col.KeyList, col);
-            col = new ColumnaGrilla("gmv_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            col = new ColumnaGrilla("gmv_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Texto);
             _gridColumns.Add(col.KeyList, col);
         }
         
@@ -48,7 +47,7 @@ namespace CyriZo.TORVITIA.Finanzas
         {
 			frmDATGrupoMovim frmDAT = new frmDATGrupoMovim();
             // True only on OK, so cancelling the add form leaves the grid untouched.
-            if (frmDAT.Mostrar(FormDATBase.EnumModoFormDAT.Alta, this) == DialogResult.OK)
+            if (frmDAT.Mostrar(FormDATBase.EnumModoFormDAT.Agrega, this) == DialogResult.OK)
                 return true;
             else
                 return false;
@@ -60,7 +59,7 @@ namespace CyriZo.TORVITIA.Finanzas
 			// The row code identifies the record the edit form loads; a null cell would throw on
 			// ToString.
 			frmDAT.GrupoMovim_Cod = p_Fila.Cells["gmv_Cod"].Value.ToString();
-            if (frmDAT.Mostrar(FormDATBase.EnumModoFormDAT.Modificacion, this) == DialogResult.OK)
+            if (frmDAT.Mostrar(FormDATBase.EnumModoFormDAT.Edita, this) == DialogResult.OK)
                 return true;
             else
                 return false;

@@ -33,46 +33,46 @@ namespace CyriZo.TORVITIA.Finanzas
 
             //Creación de pcolGridColumn
 
-            pcolGridColumn = new ColumnaGrilla("mov_ID", "ID", ColumnaGrilla.DatoGrillaTipo.GrillaDatoLng);
+            pcolGridColumn = new ColumnaGrilla("mov_ID", "ID", ColumnaGrilla.DatoGrillaTipo.Numero);
             pcolGridColumn.Visible = false;
             // OrdenPos fixes the column order from 1 to 9. The hidden ID column still exists, so
             // its cell can be read.
             pcolGridColumn.OrdenPos = 1;
             _gridColumns.Add(pcolGridColumn.KeyList, pcolGridColumn);
 
-            pcolGridColumn = new ColumnaGrilla("mov_FecHora", ColNombres.Fecha, ColumnaGrilla.DatoGrillaTipo.GrillaDatoFecHora);
+            pcolGridColumn = new ColumnaGrilla("mov_FecHora", ColNombres.Fecha, ColumnaGrilla.DatoGrillaTipo.Fecha);
             pcolGridColumn.OrdenPos = 2;
             _gridColumns.Add(pcolGridColumn.KeyList, pcolGridColumn);
 
-            pcolGridColumn = new ColumnaGrilla("mov_Nombre", ColNombres.Nombre, ColumnaGrilla.DatoGrillaTipo.GrillaDatoTxt);
+            pcolGridColumn = new ColumnaGrilla("mov_Nombre", ColNombres.Nombre, ColumnaGrilla.DatoGrillaTipo.Texto);
             pcolGridColumn.OrdenPos = 3;
             _gridColumns.Add(pcolGridColumn.KeyList, pcolGridColumn);
 
-            pcolGridColumn = new ColumnaGrilla("tmv_Desc", ColNombres.Tipo, ColumnaGrilla.DatoGrillaTipo.GrillaDatoTxt);
+            pcolGridColumn = new ColumnaGrilla("tmv_Desc", ColNombres.Tipo, ColumnaGrilla.DatoGrillaTipo.Texto);
             pcolGridColumn.OrdenPos = 4;
             _gridColumns.Add(pcolGridColumn.KeyList, pcolGridColumn);
 
-            pcolGridColumn = new ColumnaGrilla("gmv_Desc", ColNombres.Grupo, ColumnaGrilla.DatoGrillaTipo.GrillaDatoTxt);
+            pcolGridColumn = new ColumnaGrilla("gmv_Desc", ColNombres.Grupo, ColumnaGrilla.DatoGrillaTipo.Texto);
             pcolGridColumn.OrdenPos = 5;
             _gridColumns.Add(pcolGridColumn.KeyList, pcolGridColumn);
 
             // Entradas and Salidas are aliases computed in the inner query, not table columns.
-            pcolGridColumn = new ColumnaGrilla("Entradas", ColNombres.Entradas, ColumnaGrilla.DatoGrillaTipo.GrillaDatoDec);
-            pcolGridColumn.Alineacion = ColumnaGrilla.DatoGrillaAlign.Right;
+            pcolGridColumn = new ColumnaGrilla("Entradas", ColNombres.Entradas, ColumnaGrilla.DatoGrillaTipo.Numero2Dec);
+            pcolGridColumn.Alineacion = ColumnaGrilla.DatoGrillaAlign.Derecha;
             pcolGridColumn.OrdenPos = 6;
             _gridColumns.Add(pcolGridColumn.KeyList, pcolGridColumn);
 
-            pcolGridColumn = new ColumnaGrilla("Salidas", ColNombres.Salidas, ColumnaGrilla.DatoGrillaTipo.GrillaDatoDec);
-            pcolGridColumn.Alineacion = ColumnaGrilla.DatoGrillaAlign.Right;
+            pcolGridColumn = new ColumnaGrilla("Salidas", ColNombres.Salidas, ColumnaGrilla.DatoGrillaTipo.Numero2Dec);
+            pcolGridColumn.Alineacion = ColumnaGrilla.DatoGrillaAlign.Derecha;
             pcolGridColumn.OrdenPos = 7;
             _gridColumns.Add(pcolGridColumn.KeyList, pcolGridColumn);
 
-            pcolGridColumn = new ColumnaGrilla("mov_Detalle", ColNombres.Notas, ColumnaGrilla.DatoGrillaTipo.GrillaDatoTxt);
+            pcolGridColumn = new ColumnaGrilla("mov_Detalle", ColNombres.Notas, ColumnaGrilla.DatoGrillaTipo.Texto);
             pcolGridColumn.Visible = false;
             pcolGridColumn.OrdenPos = 8;
             _gridColumns.Add(pcolGridColumn.KeyList, pcolGridColumn);
 
-            pcolGridColumn = new ColumnaGrilla("labels", Textos.TxtEtiq + "s", ColumnaGrilla.DatoGrillaTipo.GrillaDatoTxt);
+            pcolGridColumn = new ColumnaGrilla("labels", Textos.TxtEtiq + "s", ColumnaGrilla.DatoGrillaTipo.Texto);
             pcolGridColumn.OrdenPos = 9;
             _gridColumns.Add(pcolGridColumn.KeyList, pcolGridColumn);
         }
@@ -125,7 +125,7 @@ namespace CyriZo.TORVITIA.Finanzas
         protected override bool enterNewElement()
         {
             frmDATMovim pfrmDATMovim = new frmDATMovim();
-            DialogResult pRetFrm = pfrmDATMovim.Mostrar(FormDATBase.EnumModoFormDAT.Menu, this);
+            DialogResult pRetFrm = pfrmDATMovim.Mostrar(FormDATBase.EnumModoFormDAT.Agrega, this);
             return pRetFrm == DialogResult.OK;
         }
 
@@ -134,7 +134,7 @@ namespace CyriZo.TORVITIA.Finanzas
         {
             frmDATMovim pfrmDATMovim = new frmDATMovim();
             pfrmDATMovim.Movement_ID = Convert.ToInt32(p_Fila.Cells["mov_ID"].Value);
-            DialogResult pRetFrm = pfrmDATMovim.Mostrar(FormDATBase.EnumModoFormDAT.Editar, this);
+            DialogResult pRetFrm = pfrmDATMovim.Mostrar(FormDATBase.EnumModoFormDAT.Edita, this);
             return pRetFrm == DialogResult.OK;
         }
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using CyriZo.TORVITIA;
 using CyriZo.TORVITIA.Base.WinForms;
 using CyriZo.TORVITIA.Finanzas.Datos;
-using CyriZo.TORVITIA.Finanzas.Datos.Searchers;
 
 namespace CyriZo.TORVITIA.Finanzas
 {
@@ -59,9 +58,9 @@ namespace CyriZo.TORVITIA.Finanzas
             base.loadColumns();
 
             ColumnaGrilla col;
-            col = new ColumnaGrilla("tct_Cod", ColNombres.Codigo, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            col = new ColumnaGrilla("tct_Cod", ColNombres.Codigo, ColumnaGrilla.DatoGrillaTipo.Texto);
             _gridColumns.Add(col.KeyList, col);
-            col = new ColumnaGrilla("tct_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            col = new ColumnaGrilla("tct_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Texto);
             _gridColumns.Add(col.KeyList, col);
             
         }
@@ -82,7 +81,7 @@ namespace CyriZo.TORVITIA.Finanzas
 			frmDATTipoCuenta frmDAT = new frmDATTipoCuenta();
             // Returns true only when the detail form closes with OK, so the caller acts only on a
             // confirmed add.
-            if (frmDAT.Mostrar(FormDATBase.EnumModoFormDAT.Alta, this) == DialogResult.OK)
+            if (frmDAT.Mostrar(FormDATBase.EnumModoFormDAT.Agrega, this) == DialogResult.OK)
                 return true;
             else
                 return false;
@@ -93,7 +92,7 @@ namespace CyriZo.TORVITIA.Finanzas
 			frmDATTipoCuenta frmDAT = new frmDATTipoCuenta();
 			// Edit mode needs the code set before Mostrar so the form knows which record to load.
 			frmDAT.TipoCuenta_Cod = p_Fila.Cells["tct_Cod"].Value.ToString();
-            if (frmDAT.Mostrar(FormDATBase.EnumModoFormDAT.Modificacion, this) == DialogResult.OK)
+            if (frmDAT.Mostrar(FormDATBase.EnumModoFormDAT.Edita, this) == DialogResult.OK)
                 return true;
             else
                 return false;
