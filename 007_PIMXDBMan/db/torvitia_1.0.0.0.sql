@@ -227,3 +227,7 @@ INSERT INTO tipofrecuencia (tfr_Cod, tfr_Desc, tfr_CodICAL) VALUES ('UNI', 'Una 
 INSERT INTO tipofrecuencia (tfr_Cod, tfr_Desc, tfr_CodICAL) VALUES ('DIA', 'Diaria', 'DAILY');
 INSERT INTO tipofrecuencia (tfr_Cod, tfr_Desc, tfr_CodICAL) VALUES ('MES', 'Mensual', 'MONTHLY');
 INSERT INTO tipofrecuencia (tfr_Cod, tfr_Desc, tfr_CodICAL) VALUES ('ANIO', 'Anual', 'YEARLY');
+
+-- The yearly report's grouping (frmFILMovsAgrupAnual): aga_Expresion goes into the report's SELECT
+-- and aga_GroupBy into its GROUP BY and ORDER BY, over the movement columns (mov_FecHora, ...).
+INSERT INTO agrupsanual (aga_Cod, aga_Desc, aga_Expresion, aga_GroupBy) VALUES ('MES', 'Por mes', 'YEAR(mov_FecHora) AS Anio, MONTH(mov_FecHora) AS Mes', 'YEAR(mov_FecHora), MONTH(mov_FecHora)');

@@ -25,7 +25,7 @@ namespace CyriZo.TORVITIA
         {
             string SQL = "";
 
-            SQL = "SELECT * FROM TiposCuenta";
+            SQL = "SELECT * FROM tiposcuenta";
             base.CargarListCtrl(this.clbCtaTipos, SQL, "tct_Desc", "tct_Cod", true);
             // Types and groups start fully checked so the default report covers every account and
             // movement.
@@ -34,7 +34,7 @@ namespace CyriZo.TORVITIA
                 this.clbCtaTipos.SetItemChecked(i, true);
             }
 
-            SQL = "SELECT * FROM GruposCuenta";
+            SQL = "SELECT * FROM gruposcuenta";
             base.CargarListCtrl(this.clbCtaGrupos, SQL, "gct_Desc", "gct_Cod", true);
             for (int i = 0; i < this.clbCtaGrupos.Items.Count; i++)
             {
@@ -43,17 +43,17 @@ namespace CyriZo.TORVITIA
 
             // Specific accounts are loaded without being pre-checked; the user must tick at least
             // one when that mode is chosen.
-            SQL = "SELECT * FROM Cuentas";
+            SQL = "SELECT * FROM cuentas";
             base.CargarListCtrl(this.clbCtaEspec, SQL, "cta_Desc", "cta_Cod", false);
 
-            SQL = "SELECT * FROM TiposMovim";
+            SQL = "SELECT * FROM tiposmovim";
             base.CargarListCtrl(this.clbMovTipos, SQL, "tmv_Desc", "tmv_Cod", true);
             for (int i = 0; i < this.clbMovTipos.Items.Count; i++)
             {
                 this.clbMovTipos.SetItemChecked(i, true);
             }
 
-            SQL = "SELECT * FROM GruposMovim";
+            SQL = "SELECT * FROM gruposmovim";
             base.CargarListCtrl(this.clbMovGrupos, SQL, "gmv_Desc", "gmv_Cod", true);
             for (int i = 0; i < this.clbMovGrupos.Items.Count; i++)
             {
