@@ -4,7 +4,10 @@ namespace CyriZo.TORVITIA
 {
 	public class ColumnaGrilla
 	{
-		public enum DatoGrillaTipo {Texto, Numero, Numero2Dec, Fecha, Boolean, LinkURL, LinkMail, Imagen};
+		public enum DatoGrillaTipo {Texto, Numero, Numero2Dec, Fecha, Boolean, LinkURL, LinkMail, Imagen,
+			// Names the Agenda grids use (issue 8).
+			Cadena = Texto, Text = Texto, DGT_STRING = Texto, Entero = Numero, InvisibleInt = Numero,
+			InvisibleBool = Boolean, FechaHora = Fecha, HipLikWeb = LinkURL, HipLikCorreo = LinkMail};
 		public enum DatoGrillaAlign {Izquierda, Derecha, Centro}
 		//Que info private mantener a nivel columna, la grilla utiliza solo titulo y campo
 		public string Title {get{return _title;}set{_title = value;}}

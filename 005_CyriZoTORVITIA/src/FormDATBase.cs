@@ -26,7 +26,10 @@ namespace CyriZo.TORVITIA
 
         #region × Enumerados
 
-        public enum EnumModoFormDAT { Consulta, Agrega, Edita }
+        public enum EnumModoFormDAT { Consulta, Agrega, Edita,
+            // Names the Agenda forms use (issue 8); the grids' edit path opens with Consultar.
+            Nuevo = Agrega, EnumAlta = Agrega, Editar = Edita, Consultar = Edita, Modificacion = Edita,
+            EnumModif = Edita, EnumModificacion = Edita }
 
         #endregion
 

@@ -5,8 +5,9 @@ using CyriZo.TORVITIA.Base;
 namespace CyriZo.TORVITIA.Agenda.Datos
 {
     /// <summary>
-    /// Instancia única que graba contactos, grupos de contacto, anotaciones, tareas y grupos de
-    /// tarea (los métodos que llaman las pantallas y el importador de la Agenda).
+    /// Instancia única que graba contactos, grupos de contacto, anotaciones, tareas, grupos de
+    /// tarea, eventos, tipos de evento y prioridades (los métodos que llaman las pantallas y el
+    /// importador de la Agenda).
     /// </summary>
     public class Acciones : AccionesBase
     {
@@ -156,6 +157,14 @@ namespace CyriZo.TORVITIA.Agenda.Datos
             p_Group.ID = obtenerUltimoID("gruposcontacto", "gco_ID");
         }
 
+        public void UpdateContactGroup(ContactGroup p_Group)
+        {
+            string sSql = "UPDATE gruposcontacto SET gco_Desc = " + SQLConv.ToSQLText(p_Group.Desc);
+            sSql += ", gcogco_IDParent = " + SQLConv.ToSQLNumber(p_Group.ID_Parent, true);
+            sSql += " WHERE gco_ID = " + SQLConv.ToSQLNumber(p_Group.ID);
+            Utilities.ExecuteSQLStatement(sSql);
+        }
+
         public void DeleteContactGroup(ContactGroup p_Group)
         {
             Utilities.ExecuteSQLStatement("DELETE FROM gruposcontacto WHERE gco_ID = " + SQLConv.ToSQLNumber(p_Group.ID));
@@ -236,13 +245,135 @@ namespace CyriZo.TORVITIA.Agenda.Datos
             Utilities.ExecuteSQLStatement(sSql);
         }
 
+        public void DeleteTarea(Tarea p_Tarea)
+        {
+            Utilities.ExecuteSQLStatement("DELETE FROM tareas WHERE tar_ID = " + SQLConv.ToSQLNumber(p_Tarea.ID));
+        }
+
         #endregion
 
         #region Métodos Grupo de tareas
 
+        /// <summary>
+        /// Un código de padre vacío es un grupo raíz y se graba como NULL.
+        /// </summary>
+        public void InsertGrupoTarea(TaskGroup p_Group)
+        {
+            string sSql = "INSERT grupostarea (gta_Cod, gta_Desc, gtagta_CodPadre)";
+            sSql += " VALUES (" + SQLConv.ToSQLText(p_Group.Code);
+            sSql += ", " + SQLConv.ToSQLText(p_Group.Desc);
+            sSql += ", " + SQLConv.ToSQLText(p_Group.Padre_Codigo, true) + ")";
+            Utilities.ExecuteSQLStatement(sSql);
+        }
+
+        public void UpdateGrupoTarea(TaskGroup p_Group)
+        {
+            string sSql = "UPDATE grupostarea SET gta_Desc = " + SQLConv.ToSQLText(p_Group.Desc);
+            sSql += ", gtagta_CodPadre = " + SQLConv.ToSQLText(p_Group.Padre_Codigo, true);
+            sSql += " WHERE gta_Cod = " + SQLConv.ToSQLText(p_Group.Code);
+            Utilities.ExecuteSQLStatement(sSql);
+        }
+
         public void DeleteGrupoTarea(TaskGroup p_Group)
         {
             Utilities.ExecuteSQLStatement("DELETE FROM grupostarea WHERE gta_Cod = " + SQLConv.ToSQLText(p_Group.Code));
+        }
+
+        #endregion
+
+        #region Métodos Evento
+
+        /// <summary>
+        /// Fin DateTime.MinValue y contacto 0 se graban como NULL; la fecha de ingreso es la del
+        /// momento y el nuevo ID queda en el evento.
+        /// </summary>
+        public void InsertEvento(Evento p_Evento)
+        {
+            string sSql = "INSERT eventos (eve_Desc, eve_Notas, eve_FecHora, eve_FecHoraFin, eve_FecHoraIng, evetfr_Cod, evetev_Cod, evecon_ID)";
+            sSql += " VALUES (" + SQLConv.ToSQLText(p_Evento.Descripcion);
+            sSql += ", " + SQLConv.ToSQLText(p_Evento.Notas);
+            sSql += ", " + SQLConv.ToSQLDateTime(p_Evento.FechaHora);
+            sSql += ", " + SQLConv.ToSQLDateTime(p_Evento.FechaHoraFin);
+            sSql += ", " + SQLConv.ToSQLDateTime(DateTime.Now);
+            sSql += ", " + SQLConv.ToSQLText(p_Evento.TipoFrec_Cod);
+            sSql += ", " + SQLConv.ToSQLText(p_Evento.TipoEvento_Cod);
+            sSql += ", " + SQLConv.ToSQLNumber(p_Evento.Contacto_ID, true) + ")";
+            Utilities.ExecuteSQLStatement(sSql);
+
+            p_Evento.ID = obtenerUltimoID("eventos", "eve_ID");
+        }
+
+        public void UpdateEvento(Evento p_Evento)
+        {
+            string sSql = "UPDATE eventos SET eve_Desc = " + SQLConv.ToSQLText(p_Evento.Descripcion);
+            sSql += ", eve_Notas = " + SQLConv.ToSQLText(p_Evento.Notas);
+            sSql += ", eve_FecHora = " + SQLConv.ToSQLDateTime(p_Evento.FechaHora);
+            sSql += ", eve_FecHoraFin = " + SQLConv.ToSQLDateTime(p_Evento.FechaHoraFin);
+            sSql += ", evetfr_Cod = " + SQLConv.ToSQLText(p_Evento.TipoFrec_Cod);
+            sSql += ", evetev_Cod = " + SQLConv.ToSQLText(p_Evento.TipoEvento_Cod);
+            sSql += ", evecon_ID = " + SQLConv.ToSQLNumber(p_Evento.Contacto_ID, true);
+            sSql += " WHERE eve_ID = " + SQLConv.ToSQLNumber(p_Evento.ID);
+            Utilities.ExecuteSQLStatement(sSql);
+        }
+
+        public void DeleteEvento(Evento p_Evento)
+        {
+            Utilities.ExecuteSQLStatement("DELETE FROM eventos WHERE eve_ID = " + SQLConv.ToSQLNumber(p_Evento.ID));
+        }
+
+        #endregion
+
+        #region Métodos Tipo de evento
+
+        public void InsertTipoEvento(TipoEvento p_Tipo)
+        {
+            string sSql = "INSERT tiposevento (tev_Cod, tev_Desc)";
+            sSql += " VALUES (" + SQLConv.ToSQLText(p_Tipo.Codigo);
+            sSql += ", " + SQLConv.ToSQLText(p_Tipo.Desc) + ")";
+            Utilities.ExecuteSQLStatement(sSql);
+        }
+
+        public void UpdateTipoEvento(TipoEvento p_Tipo)
+        {
+            string sSql = "UPDATE tiposevento SET tev_Desc = " + SQLConv.ToSQLText(p_Tipo.Desc);
+            sSql += " WHERE tev_Cod = " + SQLConv.ToSQLText(p_Tipo.Codigo);
+            Utilities.ExecuteSQLStatement(sSql);
+        }
+
+        public void DeleteTipoEvento(TipoEvento p_Tipo)
+        {
+            Utilities.ExecuteSQLStatement("DELETE FROM tiposevento WHERE tev_Cod = " + SQLConv.ToSQLText(p_Tipo.Codigo));
+        }
+
+        #endregion
+
+        #region Métodos Prioridad
+
+        /// <summary>
+        /// El color se graba como su valor ARGB.
+        /// </summary>
+        public void InsertPrioridad(Prioridad p_Prior)
+        {
+            string sSql = "INSERT prioridades (prd_Cod, prd_Desc, prd_Valor, prd_Color)";
+            sSql += " VALUES (" + SQLConv.ToSQLText(p_Prior.Codigo);
+            sSql += ", " + SQLConv.ToSQLText(p_Prior.Desc);
+            sSql += ", " + SQLConv.ToSQLNumber(p_Prior.Valor);
+            sSql += ", " + SQLConv.ToSQLNumber(p_Prior.Color.ToArgb()) + ")";
+            Utilities.ExecuteSQLStatement(sSql);
+        }
+
+        public void UpdatePrioridad(Prioridad p_Prior)
+        {
+            string sSql = "UPDATE prioridades SET prd_Desc = " + SQLConv.ToSQLText(p_Prior.Desc);
+            sSql += ", prd_Valor = " + SQLConv.ToSQLNumber(p_Prior.Valor);
+            sSql += ", prd_Color = " + SQLConv.ToSQLNumber(p_Prior.Color.ToArgb());
+            sSql += " WHERE prd_Cod = " + SQLConv.ToSQLText(p_Prior.Codigo);
+            Utilities.ExecuteSQLStatement(sSql);
+        }
+
+        public void DeletePrioridad(Prioridad p_Prior)
+        {
+            Utilities.ExecuteSQLStatement("DELETE FROM prioridades WHERE prd_Cod = " + SQLConv.ToSQLText(p_Prior.Codigo));
         }
 
         #endregion

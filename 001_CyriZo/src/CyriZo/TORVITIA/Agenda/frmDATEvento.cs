@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
 
-namespace TORVITIA.Agenda
+namespace CyriZo.TORVITIA.Agenda
 {
-	public class frmDATEvento : TORVITIA.FormDATBase
+	public class frmDATEvento : FormDATBase
 	{
-		private Agenda.Contacto _contactoAsoc;
+		private Contacto _contactoAsoc;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
@@ -28,18 +28,18 @@ namespace TORVITIA.Agenda
 		private System.Windows.Forms.LinkLabel lklContacto;
 		private System.Windows.Forms.HelpProvider helpProvider1;
 
-		private Agenda.Evento _Evento
+		private Evento _Evento
 		{
 			get
 			{
-				return (Agenda.Evento)_elemento;
+				return (Evento)_element;
 			}
 		}
 
 		/// <summary>
 		/// Every assignment updates the link label, including assigning null.
 		/// </summary>
-		internal Agenda.Contacto ContactoAsoc
+		internal Contacto ContactoAsoc
 		{
 			get
 			{
@@ -67,22 +67,27 @@ namespace TORVITIA.Agenda
 		public frmDATEvento()
 		{
 			this.InitializeComponent();
-			// _Evento casts _elemento, so this must be an Evento before any member that uses
+			// _Evento casts _element, so this must be an Evento before any member that uses
 			// _Evento is called.
-			this._elemento = new TORVITIA.Agenda.Evento();
+			this._element = new Evento();
+		}
+
+		public frmDATEvento(Evento p_Evento) : this()
+		{
+			this._element = p_Evento;
 		}
 
 		protected override void CargarControles()
 		{
 			base.CargarControles();
 			string text = "";
-			text = "SELECT * FROM TiposEvento";
+			text = "SELECT * FROM tiposevento";
 			base.CargarListCtrl(this.cboTipoEve, text, "tev_Desc", "tev_Cod", false);
 			if (this.cboTipoEve.Items.Count > 0)
 			{
 				this.cboTipoEve.SelectedIndex = 0;
 			}
-			text = "SELECT * FROM TipoFrecuencia";
+			text = "SELECT * FROM tipofrecuencia";
 			base.CargarListCtrl(this.cboTipoFrec, text, "tfr_Desc", "tfr_Cod", false);
 			this.cboTipoFrec.SelectedValue = (object)"UNI";
 		}
@@ -93,7 +98,7 @@ namespace TORVITIA.Agenda
 			// If loading fails, the controls keep the defaults set in CargarControles.
 			if (this._Evento.Cargar())
 			{
-				this.txtDesc.Text = this._Evento.Desc;
+				this.txtDesc.Text = this._Evento.Descripcion;
 				this.txtNotas.Text = this._Evento.Notas;
 				this.dtpFecHora.Value = this._Evento.FechaHora;
 				// DateTime.MinValue stands for "no end time". The picker cannot hold that value,
@@ -117,22 +122,22 @@ namespace TORVITIA.Agenda
 					this.ContactoAsoc = null;
 					return;
 				}
-				this.ContactoAsoc = new TORVITIA.Agenda.Contacto(this._Evento.Contacto_ID);
+				this.ContactoAsoc = Datos.Consultas.GetInstance().GetContactById(this._Evento.Contacto_ID);
 			}
 		}
 
-		protected override bool ValidacionDatos()
+		protected override bool ValidationData()
 		{
 			if (this.txtDesc.Text.Trim() == "")
 			{
-				TORVITIA.GlobalTORVITIABase.MsgValida(this.Text, TORVITIA.Mensajes.ValDescReq);
+				GlobalTORVITIABase.MsgValida(this.Text, Mensajes.ValDescReq);
 				this.txtDesc.Select();
 				return false;
 			}
 			// A blank code counts as no event type.
 			if ((this.cboTipoEve.SelectedValue == null) || !(this.cboTipoEve.SelectedValue.ToString() != ""))
 			{
-				TORVITIA.GlobalTORVITIABase.MsgValida(this.Text, TORVITIA.Mensajes.ValTipoEvReq);
+				GlobalTORVITIABase.MsgValida(this.Text, Mensajes.ValTipoEvReq);
 				this.cboTipoEve.Select();
 				return false;
 			}
@@ -140,16 +145,16 @@ namespace TORVITIA.Agenda
 			// end picker is checked.
 			if (this.dtpFecHoraFin.Checked && (this.dtpFecHoraFin.Value < this.dtpFecHora.Value))
 			{
-				TORVITIA.GlobalTORVITIABase.MsgValida(this.Text, TORVITIA.Mensajes.ValFechaFinMenor);
+				GlobalTORVITIABase.MsgValida(this.Text, Mensajes.ValFechaFinMenor);
 				this.dtpFecHoraFin.Select();
 				return false;
 			}
 			return true;
 		}
 
-		protected override void PasarDatosAElemento()
+		protected override void PassDataToElement()
 		{
-			this._Evento.Desc = this.txtDesc.Text;
+			this._Evento.Descripcion = this.txtDesc.Text;
 			this._Evento.Notas = this.txtNotas.Text;
 			this._Evento.FechaHora = this.dtpFecHora.Value;
 			if (this.dtpFecHoraFin.Checked)
@@ -174,22 +179,32 @@ namespace TORVITIA.Agenda
 			this._Evento.Contacto_ID = this.ContactoAsoc.ID;
 		}
 
+		protected override void DoAddElemento()
+		{
+			Datos.Acciones.GetInstance().InsertEvento(this._Evento);
+		}
+
+		protected override void DoUpdateElemento()
+		{
+			Datos.Acciones.GetInstance().UpdateEvento(this._Evento);
+		}
+
 		private void RefrescarContacto()
 		{
 			if (this._contactoAsoc == null)
 			{
-				this.lklContacto.Text = "<" + TORVITIA.Textos.TxtNiguno.ToLower() + ">";
+				this.lklContacto.Text = "<" + Textos.TxtNiguno.ToLower() + ">";
 				return;
 			}
-			this.lklContacto.Text = this._contactoAsoc.Nombre;
+			this.lklContacto.Text = this._contactoAsoc.Name;
 		}
 
 		private void btnElegirCon_Click(object sender, System.EventArgs e)
 		{
-			TORVITIA.Agenda.frmGRIContactos frmGRIContactos = new TORVITIA.Agenda.frmGRIContactos();
+			frmGRIContactos frmGRIContactos = new frmGRIContactos();
 			// A null result leaves the current contact unchanged. Clearing the contact is done
 			// only through btnEliminarCon.
-			TORVITIA.Agenda.Contacto contacto = (TORVITIA.Agenda.Contacto)frmGRIContactos.Seleccionar(this.ContactoAsoc);
+			Contacto contacto = (Contacto)frmGRIContactos.Seleccionar(this.ContactoAsoc);
 			if (contacto != null)
 			{
 				this.ContactoAsoc = contacto;
@@ -205,10 +220,9 @@ namespace TORVITIA.Agenda
 		{
 			if (this.ContactoAsoc != null)
 			{
-				TORVITIA.Agenda.frmDATContacto frmDATContacto = new TORVITIA.Agenda.frmDATContacto();
-				frmDATContacto.Contacto_ID = this.ContactoAsoc.ID;
+				frmDATContacto frmDATContacto = new frmDATContacto(this.ContactoAsoc);
 				// The label is refreshed only when the contact dialog returns OK.
-				if (frmDATContacto.Mostrar(TORVITIA.FormDATBase.EnumModoFormDAT.Consulta) == DialogResult.OK)
+				if (frmDATContacto.Mostrar(EnumModoFormDAT.Consulta, this) == DialogResult.OK)
 				{
 					this.RefrescarContacto();
 				}
@@ -226,7 +240,7 @@ namespace TORVITIA.Agenda
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TORVITIA.Agenda.frmDATEvento));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmDATEvento));
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.txtDesc = new System.Windows.Forms.TextBox();
@@ -423,7 +437,7 @@ namespace TORVITIA.Agenda
 			this.helpProvider1.SetHelpKeyword(this.btnEliminarCon, null);
 			this.helpProvider1.SetHelpNavigator(this.btnEliminarCon, (System.Windows.Forms.HelpNavigator)resources.GetObject("btnEliminarCon.HelpNavigator"));
 			this.helpProvider1.SetHelpString(this.btnEliminarCon, null);
-			this.btnEliminarCon.Image = global::TORVITIA.Properties.Resources.delete_16x;
+			this.btnEliminarCon.Image = global::CyriZo.TORVITIA.Properties.Resources.delete_16x;
 			this.btnEliminarCon.Name = "btnEliminarCon";
 			this.btnEliminarCon.UseVisualStyleBackColor = true;
 			this.btnEliminarCon.Click += new System.EventHandler(this.btnEliminarCon_Click);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using CyriZo.TORVITIA;
 using CyriZo.TORVITIA.Base;
-using CyriZo.TORVITIA.Base.Datos;
 using CyriZo.TORVITIA.Base.WinForms;
 using CyriZo.TORVITIA.Agenda;
 using CyriZo.TORVITIA.Agenda.Datos;

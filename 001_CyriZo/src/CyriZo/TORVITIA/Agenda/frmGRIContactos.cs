@@ -6,11 +6,12 @@ using System.Data;
 using CyriZo.TORVITIA.Base.Datos;
 using CyriZo.TORVITIA.Agenda.Datos;
 using CyriZo.TORVITIA.Base.WinForms;
-using CyriZo.TORVITIA.Base.VisualizadorReportes;
-using CyriZo.TORVITIA.FormDATBase;
+using static CyriZo.TORVITIA.FormDATBase;
 using CyriZo.TORVITIA;
 using System.Globalization;
 using CyriZo.TORVITIA.Base;
+using Acciones = CyriZo.TORVITIA.Agenda.Datos.Acciones;
+using Consultas = CyriZo.TORVITIA.Agenda.Datos.Consultas;
 
 namespace CyriZo.TORVITIA.Agenda
 {

@@ -1,11 +1,9 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CyriZo.TORVITIA.Base.Datos;
 using CyriZo.TORVITIA.Agenda.Datos;
 using CyriZo.TORVITIA.Base.WinForms;
-using CyriZo.TORVITIA.Base.VisualizadorReportes;
-using CyriZo.TORVITIA.FormDATBase;
+using static CyriZo.TORVITIA.FormDATBase;
 using CyriZo.TORVITIA;
 
 namespace CyriZo.TORVITIA.Agenda

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CyriZo.TORVITIA.Agenda.Datos;
-using CyriZo.TORVITIA.FormDATBase;
+using static CyriZo.TORVITIA.FormDATBase;
 using CyriZo.TORVITIA.Base.WinForms;
 
 namespace CyriZo.TORVITIA.Agenda

@@ -1,0 +1,81 @@
+using System;
+using System.Windows.Forms;
+using CyriZo.TORVITIA.Agenda.Datos;
+using CyriZo.TORVITIA.Base.WinForms;
+
+namespace CyriZo.TORVITIA.Agenda
+{
+    /// <summary>
+    /// Alta y modificación de un grupo de contactos: descripción y grupo padre (sin padre es un
+    /// grupo raíz).
+    /// </summary>
+    public class frmDATContactGroup : FormDATCampos
+    {
+        private TextBox txtDesc;
+        private TORVITIATableCombo pxcbPadre;
+
+        #region Constructores
+        public frmDATContactGroup()
+        {
+            this.Text = "Grupo de contactos";
+            this.txtDesc = AgregarCampo(ColNombres.Desc, new TextBox(), "txtDesc");
+            this.pxcbPadre = AgregarCampo(ColNombres.Padre, new TORVITIATableCombo(), "pxcbPadre");
+            _element = new ContactGroup();
+        }
+        #endregion
+
+        private ContactGroup _ContactGroup
+        {
+            get { return (ContactGroup)_element; }
+        }
+
+        /// <summary>
+        /// ID del grupo a editar; se lee de la base al mostrar el formulario.
+        /// </summary>
+        public long ContactGroup_ID
+        {
+            get { return _ContactGroup.ID; }
+            set { _ContactGroup.ID = value; }
+        }
+
+        #region Métodos
+        protected override void CargarControles()
+        {
+            base.CargarControles();
+            pxcbPadre.LoadCombo("SELECT * FROM gruposcontacto ORDER BY gco_Desc", "gco_Desc", "gco_ID");
+            pxcbPadre.SelectedValue = "";
+        }
+
+        protected override void CargarDatosForm()
+        {
+            _element = Consultas.GetInstance().GetContactGrouptByID(ContactGroup_ID);
+            txtDesc.Text = _ContactGroup.Desc;
+            pxcbPadre.SelectedValue = _ContactGroup.ID_Parent.ToString();
+        }
+
+        protected override bool ValidationData()
+        {
+            return validarRequerido(txtDesc, Mensajes.ValDescReq);
+        }
+
+        /// <summary>
+        /// Sin padre elegido queda ID_Parent 0, que se graba como NULL.
+        /// </summary>
+        protected override void PassDataToElement()
+        {
+            _ContactGroup.Desc = txtDesc.Text;
+            _ContactGroup.ID_Parent = pxcbPadre.SelectedValue == null ? 0 : Convert.ToInt64(pxcbPadre.SelectedValue);
+        }
+
+        protected override void DoAddElemento()
+        {
+            Acciones.GetInstance().InsertContactGroup(_ContactGroup);
+        }
+
+        protected override void DoUpdateElemento()
+        {
+            Acciones.GetInstance().UpdateContactGroup(_ContactGroup);
+        }
+        #endregion
+    }
+}
