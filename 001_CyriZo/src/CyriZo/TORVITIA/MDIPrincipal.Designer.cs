@@ -453,6 +453,7 @@ namespace CyriZo.TORVITIA
             this.calendarToolStripMenuItem.Image = global::CyriZo.TORVITIA.Properties.Resources.calendar;
             this.calendarToolStripMenuItem.Name = "calendarToolStripMenuItem";
             this.calendarToolStripMenuItem.ShortcutKeyDisplayString = null;
+            this.calendarToolStripMenuItem.Click += new System.EventHandler(this.calendarToolStripMenuItem_Click);
             // 
             // contactosToolStripMenuItem
             // 

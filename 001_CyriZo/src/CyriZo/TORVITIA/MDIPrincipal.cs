@@ -911,6 +911,11 @@ namespace CyriZo.TORVITIA
             this.OpenAnotaciones();
         }
 
+        private void calendarToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.OpenCalendar();
+        }
+
         #endregion
 
         /// <summary>
