@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using CyriZo.TORVITIA.Base;
@@ -12,48 +13,21 @@ namespace CyriZo.TORVITIA.Tests
     /// Program's start path (job T1): the user's environment from the default one, and the
     /// connection from the settings frmLogin writes.
     /// </summary>
+    [Collection("WinForms")]
     public class StartTests
     {
-        static string TempDir()
+        internal static string TempDir()
         {
             string d = Path.Combine(Path.GetTempPath(), "torvitia-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(d);
             return d;
         }
 
-        static string Repo(string p_Rel)
+        internal static string Repo(string p_Rel)
         {
             DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!Directory.Exists(Path.Combine(d.FullName, "001_CyriZo"))) d = d.Parent;
             return Path.Combine(d.FullName, p_Rel);
-        }
-
-        /// <summary>
-        /// Runs p_Accion and closes the message box it shows (ConectarBase warns with one);
-        /// returns the box's title, or null when none was shown.
-        /// </summary>
-        static string CerrarMensaje(Action p_Accion)
-        {
-            string titulo = null;
-            Timer t = new Timer();
-            t.Interval = 200;
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.Modal)
-                    {
-                        titulo = f.Text;
-                        f.Close();
-                        t.Stop();
-                        return;
-                    }
-                }
-            };
-            t.Start();
-            try { p_Accion(); }
-            finally { t.Stop(); t.Dispose(); }
-            return titulo;
         }
 
         [Fact]
@@ -80,14 +54,14 @@ namespace CyriZo.TORVITIA.Tests
             cfg.SetParamValue("CONXPort", Db.Port);
             cfg.SetParamValue("CONXBase", Db.Base);
             cfg.SetParamValue("CONXUser", Db.User);
+            MsgBoxCloser msgs = new MsgBoxCloser();
             try
             {
                 // Right password, not to be kept: connected, and the saved settings lose it.
                 cfg.SetParamValue("CONXPass", Db.Pass);
                 cfg.SetParamValue("CONXPassSave", false);
-                bool ok = false;
-                Assert.Null(CerrarMensaje(() => ok = GlobalTORVITIA.ConectarBase()));
-                Assert.True(ok);
+                Assert.True(GlobalTORVITIA.ConectarBase());
+                Assert.Empty(msgs.Textos);
                 Assert.Equal(System.Data.ConnectionState.Open, GlobalTORVITIABase.ConexionTORVITIA.State);
                 Assert.Contains("PORT=" + Db.Port + ";", Settings.Default.TORVITIAConnectionString);
                 Assert.Equal("", new ConfigManager(user, Repo("001_CyriZo/defaultcfg.xml")).GetParamValueStr("CONXPass"));
@@ -96,14 +70,85 @@ namespace CyriZo.TORVITIA.Tests
                 GlobalTORVITIABase.ConexionTORVITIA.Close();
                 cfg.SetParamValue("CONXPass", Db.Pass + "mal");
                 cfg.SetParamValue("CONXPassSave", true);
-                Assert.Equal("Connection", CerrarMensaje(() => ok = GlobalTORVITIA.ConectarBase()));
-                Assert.False(ok);
+                Assert.False(GlobalTORVITIA.ConectarBase());
+                Assert.StartsWith(MensajesEx.Conex.Split('{')[0], Assert.Single(msgs.Textos));
                 Assert.NotEqual(System.Data.ConnectionState.Open, GlobalTORVITIABase.ConexionTORVITIA.State);
                 Assert.Equal(Db.Pass + "mal", new ConfigManager(user, Repo("001_CyriZo/defaultcfg.xml")).GetParamValueStr("CONXPass"));
             }
             finally
             {
+                msgs.Dispose();
                 GlobalTORVITIABase.ConexionTORVITIA = null;
+            }
+        }
+
+        /// <summary>
+        /// Runs xdotool on the tests' X display and returns its output.
+        /// </summary>
+        static string Xdotool(string p_Args)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("xdotool", p_Args);
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            using (Process p = Process.Start(psi))
+            {
+                string salida = p.StandardOutput.ReadToEnd().Trim();
+                p.WaitForExit();
+                return salida;
+            }
+        }
+
+        /// <summary>
+        /// Waits (up to a minute) for a shown window of the process titled "PIM Xtreme" whose
+        /// height is over or under 400 pixels; returns its id.
+        /// </summary>
+        static string EsperarVentana(Process p_Prog, bool p_Grande)
+        {
+            for (int i = 0; i < 240 && !p_Prog.HasExited; i++)
+            {
+                foreach (string id in Xdotool("search --onlyvisible --pid " + p_Prog.Id + " --name \"^PIM Xtreme$\"").Split('\n'))
+                {
+                    System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(
+                        id == "" ? "" : Xdotool("getwindowgeometry " + id), "Geometry: [0-9]+x([0-9]+)");
+                    if (m.Success && (int.Parse(m.Groups[1].Value) > 400) == p_Grande) return id;
+                }
+                System.Threading.Thread.Sleep(250);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// TORVITIA.exe started as a person does, with the password saved in the user's settings:
+        /// it connects without frmLogin, warns that the database is older than pimxdbvers.xml's
+        /// newest version, and opens the main window once the warning is closed. Both windows are
+        /// titled "PIM Xtreme"; the warning is the small one.
+        /// </summary>
+        [Fact]
+        public void Start_WarnsOnAnOlderDatabase_ThenOpensTheMainWindow()
+        {
+            string home = TempDir();
+            string dir = Path.Combine(home, "CyriZo", "PIM Xtreme", "1.0.0.0");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "config.xml"), File.ReadAllText(Repo("001_CyriZo/defaultcfg.xml"))
+                .Replace(">3306<", ">" + Db.Port + "<").Replace(">False</param>", ">True</param>")
+                .Replace("\"CONXPass\" type=\"System.String\"><", "\"CONXPass\" type=\"System.String\">" + Db.Pass + "<"));
+            Db.Exec("UPDATE props SET prp_VerMajor = 0, prp_VerMinor = 9");
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Repo("bin/TORVITIA.exe") + "\"");
+            psi.UseShellExecute = false;
+            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = home;
+            Process prog = Process.Start(psi);
+            try
+            {
+                string aviso = EsperarVentana(prog, false);
+                Assert.NotNull(aviso);
+                Xdotool("key --window " + aviso + " Return");
+                Assert.NotNull(EsperarVentana(prog, true));
+            }
+            finally
+            {
+                prog.Kill();
+                prog.WaitForExit();
+                Db.Exec("UPDATE props SET prp_VerMajor = 1, prp_VerMinor = 0");
             }
         }
     }

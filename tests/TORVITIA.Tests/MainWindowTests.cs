@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using CyriZo.TORVITIA.Base;
+using CyriZo.TORVITIA.Base.WinForms;
+using Xunit;
+
+namespace CyriZo.TORVITIA.Tests
+{
+    /// <summary>
+    /// The main window (job T30, and each screen its menu reaches), run as Program.Main runs it:
+    /// settings over defaultcfg.xml, environment over enviro.xml, the connection open,
+    /// Application.Run(new MDIPrincipal()).
+    /// </summary>
+    [Collection("WinForms")]
+    public class MainWindowTests
+    {
+        string _dir;
+
+        public MainWindowTests()
+        {
+            _dir = StartTests.TempDir();
+            Arrancar();
+            Db.Connect();
+        }
+
+        /// <summary>
+        /// The start's settings and environment, read again from the user's files.
+        /// </summary>
+        void Arrancar()
+        {
+            GlobalTORVITIABase.InicializarConfig(Path.Combine(_dir, "config.xml"), StartTests.Repo("001_CyriZo/defaultcfg.xml"));
+            GlobalTORVITIA.InicializarEnviron(Path.Combine(_dir, "enviro.xml"), StartTests.Repo("001_CyriZo/enviro.xml"));
+        }
+
+        /// <summary>
+        /// Runs the main window with the steps (the last one closes it), as the program does.
+        /// </summary>
+        static void Correr(MDIPrincipal p_Ppal, params Action[] p_Pasos)
+        {
+            using (MsgBoxCloser msgs = new MsgBoxCloser())
+            {
+                UiPasos pasos = new UiPasos(p_Pasos);
+                Application.Run(p_Ppal);
+                pasos.Check();
+                Assert.Empty(msgs.Textos);
+            }
+            GlobalTORVITIABase.TORVITIAConfig.GuardarConfig();
+        }
+
+        static List<string> Tipos(IEnumerable<Form> p_Forms)
+        {
+            List<string> tipos = new List<string>();
+            foreach (Form f in p_Forms) tipos.Add(f.GetType().Name);
+            tipos.Sort();
+            return tipos;
+        }
+
+        static ToolStripItem Item(MDIPrincipal p_Ppal, string p_Nombre)
+        {
+            return (ToolStripItem)typeof(MDIPrincipal).GetField(p_Nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p_Ppal);
+        }
+
+        [Fact]
+        public void EachMenuItem_OpensItsScreen()
+        {
+            Dictionary<string, string> pantallas = new Dictionary<string, string>
+            {
+                { "tsMnuReconectar", "frmLogin" },
+                { "exportCalentoolStripMenuItem", "frmExportarCalendario" },
+                { "perfilesToolStripMenuItem", "frmGRIPerfiles" },
+                { "etiquetasToolStripMenuItem", "frmLabels" },
+                { "alertasToolStripMenuItem", "frmGRIAlerts" },
+                { "opcionesToolStripMenuItem", "frmOpciones" },
+                { "datosDeConexiónToolStripMenuItem", "frmDatosConex" },
+                { "cuentasToolStripMenuItem", "frmGRICuentas" },
+                { "tiposDeCuentaToolStripMenuItem", "frmGRITiposCuenta" },
+                { "gruposDeCuentaToolStripMenuItem", "frmGRIGruposCuenta" },
+                { "movimientosToolStripMenuItem", "frmGRIMovimientos" },
+                { "movimGruposToolStripMenuItem", "frmGRIGruposMovim" },
+                { "movimTiposToolStripMenuItem", "frmGRITiposMovim" },
+                { "anotacionesToolStripMenuItem", "frmGRIAnotaciones" },
+                { "calendarToolStripMenuItem", "frmCalendario" },
+                { "contactosToolStripMenuItem", "frmGRIContactos" },
+                { "contactosGruposToolStripMenuItem", "frmGRIGruposContacto" },
+                { "eventosToolStripMenuItem", "frmGRIEventos" },
+                { "eventosTipoToolStripMenuItem", "frmGRITiposEvento" },
+                { "prioridadesToolStripMenuItem", "frmGRIPrioridades" },
+                { "tareasToolStripMenuItem", "frmGRITasks" },
+                { "tareasGruposToolStripMenuItem", "frmGRIGruposTarea" },
+                { "todayPanelToolStripMenuItem", "frmTodayPanel" },
+                { "acercaDeToolStripMenuItem", "frmAcercaDe" },
+                { "tsmMovsAgrupAnual", "frmFILMovsAgrupAnual" },
+                { "detalleDeMovimientosToolStripMenuItem", "frmFILDetalleMovs" },
+            };
+            // Items that open no screen of their own: they act on the connection, the windows, or
+            // start a program, the help or a web page.
+            List<string> otros = new List<string> { "tsMnuDesconectar", "salirToolStripMenuItem",
+                "pIMXtremeDatabaseManagerToolStripMenuItem", "tsmArrange", "tsmCascada", "tsmHorizontal",
+                "tsmVertical", "tsmCerrarTodas", "topicsToolStripMenuItem", "sitioWebToolStripMenuItem", "foroToolStripMenuItem" };
+
+            MDIPrincipal ppal = new MDIPrincipal();
+            List<ToolStripMenuItem> items = new List<ToolStripMenuItem>();
+            Stack<ToolStripItemCollection> pend = new Stack<ToolStripItemCollection>();
+            pend.Push(ppal.MainMenuStrip.Items);
+            pend.Push(((ToolStripDropDownButton)Item(ppal, "tsDDBInfFinan")).DropDownItems);
+            while (pend.Count > 0)
+                foreach (ToolStripItem it in pend.Pop())
+                    if (it is ToolStripMenuItem && ((ToolStripMenuItem)it).HasDropDownItems) pend.Push(((ToolStripMenuItem)it).DropDownItems);
+                    else if (it is ToolStripMenuItem) items.Add((ToolStripMenuItem)it);
+
+            Dictionary<string, string> abiertas = new Dictionary<string, string>();
+            List<Action> pasos = new List<Action>();
+            List<Form> antes = new List<Form>();
+            foreach (ToolStripMenuItem it in items)
+            {
+                if (otros.Contains(it.Name)) continue;
+                ToolStripMenuItem item = it;
+                // Click the item; the next step runs inside the dialog it opens, or after the
+                // click for a window: it notes the new form and closes it unless it is a child.
+                pasos.Add(() =>
+                {
+                    antes.Clear();
+                    foreach (Form f in Application.OpenForms) antes.Add(f);
+                    item.PerformClick();
+                });
+                pasos.Add(() =>
+                {
+                    List<Form> nuevas = new List<Form>();
+                    foreach (Form f in Application.OpenForms) if (!antes.Contains(f)) nuevas.Add(f);
+                    abiertas[item.Name] = string.Join(",", Tipos(nuevas).ToArray());
+                    foreach (Form f in nuevas) if (!f.IsMdiChild) f.Close();
+                });
+            }
+            pasos.Add(() => Item(ppal, "tsmCerrarTodas").PerformClick());
+            pasos.Add(() => { Assert.Empty(ppal.MdiChildren); Item(ppal, "salirToolStripMenuItem").PerformClick(); });
+            Correr(ppal, pasos.ToArray());
+
+            Assert.Equal(pantallas.Count + otros.Count, items.Count);
+            foreach (KeyValuePair<string, string> p in pantallas)
+                Assert.Equal(p.Key + ": " + p.Value, p.Key + ": " + (abiertas.ContainsKey(p.Key) ? abiertas[p.Key] : ""));
+        }
+
+        /// <summary>
+        /// With KeepOpenForms the children open at closing are listed in FormsAbiertos and open
+        /// again at the next start; the window's size goes to enviro.xml and comes back from it.
+        /// </summary>
+        [Fact]
+        public void OpenFormsAndSize_AreKeptForTheNextStart()
+        {
+            GlobalTORVITIABase.TORVITIAConfig.SetParamValue("KeepOpenForms", true);
+            MDIPrincipal ppal = new MDIPrincipal();
+            Correr(ppal,
+                () => Item(ppal, "cuentasToolStripMenuItem").PerformClick(),
+                () => Item(ppal, "calendarToolStripMenuItem").PerformClick(),
+                () => { ppal.WindowState = FormWindowState.Normal; ppal.Size = new System.Drawing.Size(900, 600); },
+                () => ppal.Close());
+            Assert.Equal(new List<string> { "CyriZo.TORVITIA.Agenda.frmCalendario", "CyriZo.TORVITIA.Finanzas.frmGRICuentas" },
+                new SortedSet<string>(GlobalTORVITIABase.TORVITIAConfig.GetParamValueStr("FormsAbiertos").Split(',')));
+            Assert.Equal(900, new TORVITIAEnvironment(Path.Combine(_dir, "enviro.xml")).GetPropValue("MDIPpalWidth"));
+
+            Arrancar();
+            ppal = new MDIPrincipal();
+            List<string> hijas = null;
+            System.Drawing.Size tam = System.Drawing.Size.Empty;
+            Correr(ppal, () => { hijas = Tipos(ppal.MdiChildren); tam = ppal.Size; ppal.Close(); });
+            Assert.Equal(new List<string> { "frmCalendario", "frmGRICuentas" }, hijas);
+            Assert.Equal(new System.Drawing.Size(900, 600), tam);
+        }
+
+        /// <summary>
+        /// With TrayClose, closing the window only hides it; the tray menu shows it again, and its
+        /// Cerrar item really closes it.
+        /// </summary>
+        [Fact]
+        public void TrayClose_HidesTheWindow_TheTrayMenuRestoresAndCloses()
+        {
+            GlobalTORVITIABase.TORVITIAConfig.SetParamValue("TrayClose", true);
+            MDIPrincipal ppal = new MDIPrincipal();
+            ToolStripItemCollection tray = ((ContextMenuStrip)typeof(MDIPrincipal)
+                .GetField("cmnuNotify", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ppal)).Items;
+            bool cerrada = false;
+            ppal.FormClosed += delegate { cerrada = true; };
+            Correr(ppal,
+                () => ppal.Close(),
+                () => { Assert.False(ppal.Visible); Assert.False(cerrada); tray["tsmMostrar"].PerformClick(); },
+                () => { Assert.True(ppal.Visible); tray["tsmCerrar"].PerformClick(); });
+            Assert.True(cerrada);
+        }
+    }
+}
