@@ -454,8 +454,8 @@ namespace CyriZo.TORVITIA
 			cboFreqUnit.SelectedValue = "";
 
 			this.lblRelatField.Text = "";
-			this.dtpDateIni.CustomFormat = (string)Base.GlobalTORVITIABase.TORVITIAConfig.GetParamValueStr("DateFormat") + " " + "HH:mm";
-			this.dtpFreqStop.CustomFormat = (string)Base.GlobalTORVITIABase.TORVITIAConfig.GetParamValueStr("DateFormat") + " " + "HH:mm";
+			this.dtpDateIni.CustomFormat = (string)GlobalTORVITIABase.TORVITIAConfig.GetParamValueStr("DateFormat") + " " + "HH:mm";
+			this.dtpFreqStop.CustomFormat = (string)GlobalTORVITIABase.TORVITIAConfig.GetParamValueStr("DateFormat") + " " + "HH:mm";
 		}
 		protected override void CargarDatosForm()
 		{
@@ -608,7 +608,7 @@ namespace CyriZo.TORVITIA
 				}
 			}
 
-			if (this.ModoDAT == EnumModoFormDAT.Update)
+			if (this.ModoDAT == EnumModoFormDAT.Edita)
 			{
 				// The alert has already fired. Yes clears LastFire so it can fire again, No keeps
 				// it, and Cancel aborts the save.
@@ -767,7 +767,7 @@ namespace CyriZo.TORVITIA
 			// The edit dialog works on the selected task. Only when it returns OK is the selector
 			// refreshed to show the changes.
 			Agenda.frmDATTarea f = new Agenda.frmDATTarea((Tarea)this.pesTask.SelectedElement);
-			if (f.Mostrar(EnumModoFormDAT.Update, this) == DialogResult.OK)
+			if (f.Mostrar(EnumModoFormDAT.Edita, this) == DialogResult.OK)
 			{
 				this.pesTask.RefreshElement();
 			}
@@ -786,7 +786,7 @@ namespace CyriZo.TORVITIA
 		private void pesEvent_ShowElementData(object source)
 		{
 			Agenda.frmDATEvento f = new Agenda.frmDATEvento((Evento)this.pesEvent.SelectedElement);
-			if (f.Mostrar(EnumModoFormDAT.Update, this) == DialogResult.OK)
+			if (f.Mostrar(EnumModoFormDAT.Edita, this) == DialogResult.OK)
 			{
 				this.pesEvent.RefreshElement();
 			}
@@ -805,7 +805,7 @@ namespace CyriZo.TORVITIA
 		private void pesContact_ShowElementData(object source)
 		{
 			Agenda.frmDATContacto f = new Agenda.frmDATContacto((Contacto)this.pesContact.SelectedElement);
-			if (f.Mostrar(EnumModoFormDAT.Update, this) == DialogResult.OK)
+			if (f.Mostrar(EnumModoFormDAT.Edita, this) == DialogResult.OK)
 			{
 				this.pesContact.RefreshElement();
 			}

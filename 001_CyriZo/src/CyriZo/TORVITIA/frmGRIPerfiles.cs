@@ -29,14 +29,14 @@ namespace CyriZo.TORVITIA
 
             //Creación de pcolGridColumn
 
-            pcolGridColumn = new ColumnaGrilla("pfl_Cod",ColNombres.Codigo, ColumnaGrilla.DatoGrillaTipo.GrillaDatoTxt);
+            pcolGridColumn = new ColumnaGrilla("pfl_Cod",ColNombres.Codigo, ColumnaGrilla.DatoGrillaTipo.Texto);
             _gridColumns.Add(pcolGridColumn.KeyList,pcolGridColumn);
 
-            pcolGridColumn = new ColumnaGrilla("pfl_Desc",ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.GrillaDatoTxt);
+            pcolGridColumn = new ColumnaGrilla("pfl_Desc",ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Texto);
             _gridColumns.Add(pcolGridColumn.KeyList, pcolGridColumn);
 
             // E-Mail is registered but hidden, so it stays in the grid without being shown.
-            pcolGridColumn = new ColumnaGrilla("pfl_EMail", "E-Mail", ColumnaGrilla.DatoGrillaTipo.GrillaDatoTxt);
+            pcolGridColumn = new ColumnaGrilla("pfl_EMail", "E-Mail", ColumnaGrilla.DatoGrillaTipo.Texto);
             pcolGridColumn.Visible = false;
             _gridColumns.Add(pcolGridColumn.KeyList, pcolGridColumn);
         }
@@ -58,7 +58,7 @@ namespace CyriZo.TORVITIA
         {
             frmDATPerfil pfrmDatPerfil = new frmDATPerfil();
 			// True is returned only when the dialog closes with OK.
-			DialogResult pRetFrm = pfrmDatPerfil.Mostrar(FormDATBase.EnumModoFormDAT.Menu, this);
+			DialogResult pRetFrm = pfrmDatPerfil.Mostrar(FormDATBase.EnumModoFormDAT.Agrega, this);
             return pRetFrm == DialogResult.OK;
         }
 
@@ -69,7 +69,7 @@ namespace CyriZo.TORVITIA
             // The cell must hold a value. A null value makes ToString throw before the dialog
             // opens.
             pfrmDatPerfil.Perfil_Cod = p_Fila.Cells["pfl_Cod"].Value.ToString();
-            DialogResult pRetFrm = pfrmDatPerfil.Mostrar(FormDATBase.EnumModoFormDAT.Editar, this);
+            DialogResult pRetFrm = pfrmDatPerfil.Mostrar(FormDATBase.EnumModoFormDAT.Edita, this);
             return pRetFrm == DialogResult.OK;
         }
 

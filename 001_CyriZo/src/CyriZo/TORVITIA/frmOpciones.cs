@@ -2,8 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using TORVITIA.Base.Datos;
-using TORVITIA.Base.Generales;
+using CyriZo.TORVITIA.Base;
 
 namespace CyriZo.TORVITIA
 {

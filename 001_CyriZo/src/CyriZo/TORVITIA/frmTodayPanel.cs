@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using CyriZo.TORVITIA.Base.WinForms;
-using GlobalTORVITIABase = CyriZo.TORVITIA.Base.Global;
+using GlobalTORVITIABase = CyriZo.TORVITIA.GlobalTORVITIABase;
 using GlobalWinForms = CyriZo.TORVITIA.Base.WinForms.GlobalWinForms;
 using Datos = CyriZo.TORVITIA.Agenda.Datos;
 using CyriZo.TORVITIA.Agenda;
@@ -371,7 +371,7 @@ namespace CyriZo.TORVITIA
     private void loadMonthBalancesPanel()
     {
       // TodayPanelMonthsInterval is a separate setting for how many months are listed.
-      List<BalanceDatePeriod> lstBalances = Consultas.GetInstance().GetBalanceByMonths(GlobalTORVITIABase.TORVITIAConfig.GetParamValueInt32("TodayPanelMonthsInterval"));
+      List<BalanceDatePeriod> lstBalances = Finanzas.Datos.Consultas.GetInstance().GetBalanceByMonths(GlobalTORVITIABase.TORVITIAConfig.GetParamValueInt32("TodayPanelMonthsInterval"));
       dgvMonthlyBalance.Rows.Clear();
       foreach (BalanceDatePeriod balance in lstBalances)
       {
