@@ -53,8 +53,8 @@ namespace CyriZo.TORVITIA.Finanzas
             Etiq.AutoSize = true;
             Etiq.Location = new Point(12, _sigFila + 3);
             Etiq.Text = p_Etiqueta + ":";
-            p_Ctrl.Location = new Point(120, _sigFila);
-            p_Ctrl.Size = new Size(250, p_Alto);
+            p_Ctrl.Location = new Point(130, _sigFila);
+            p_Ctrl.Size = new Size(240, p_Alto);
             this.Controls.Add(Etiq);
             this.Controls.Add(p_Ctrl);
             _sigFila += p_Alto + 6;

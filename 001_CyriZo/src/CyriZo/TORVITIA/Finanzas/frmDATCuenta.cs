@@ -53,7 +53,7 @@ namespace CyriZo.TORVITIA.Finanzas
             this.nudSaldoIni.DecimalPlaces = 2;
             this.nudSaldoIni.Minimum = -100000000;
             this.nudSaldoIni.Maximum = 100000000;
-            this.chkSignoNeg = this.agregarCampo(Textos.TxtSaldo, new CheckBox(), 20);
+            this.chkSignoNeg = this.agregarCampo("Signo", new CheckBox(), 20);
             this.chkSignoNeg.Name = "chkSignoNeg";
             this.chkSignoNeg.Text = "Signo negativo (cuenta de deuda)";
             this.txtNotas = this.agregarCampo(ColNombres.Notas, new TextBox(), 60);
