@@ -403,6 +403,8 @@ namespace CyriZo.TORVITIA
     {
       //Ocultarlo en el panel de origen
       prevPanel.Controls.GetChildIndex(collGroupBox);
+      // Under Mono the cells are known only after a layout, which has not run yet on load.
+      prevPanel.PerformLayout();
       // Read the cell before removing the control, because afterwards the panel no longer reports
       // its position.
       TableLayoutPanelCellPosition posGroupBox = prevPanel.GetPositionFromControl(collGroupBox);
