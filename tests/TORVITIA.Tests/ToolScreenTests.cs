@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Data.Odbc;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using CyriZo.TORVITIA.Base;
@@ -103,6 +105,108 @@ namespace CyriZo.TORVITIA.Tests
             // A and the label under it are gone, from the tree and the database.
             Assert.Null(Nodo(trv.Nodes, "A" + _tag));
             Assert.Equal(0L, Convert.ToInt64(Valor("SELECT COUNT(*) FROM labels WHERE lbl_Nombre LIKE '%" + _tag + "'")));
+        }
+
+        static List<string> Columna(Control p_Form, string p_Grilla, string p_Columna)
+        {
+            List<string> valores = new List<string>();
+            foreach (DataGridViewRow r in UiPasos.Ctl<DataGridView>(p_Form, p_Grilla).Rows)
+                valores.Add(Convert.ToString(r.Cells[p_Columna].Value));
+            return valores;
+        }
+
+        [Fact]
+        public void Alert_DueNow_SavedListedAndFiredByTheEngine()
+        {
+            string nombre = "Alerta " + _tag;
+            frmGRIAlerts g = new frmGRIAlerts();
+            List<string> listadas = null;
+            UiPasos pasos = new UiPasos(
+                () => Boton(g, "tstGrilla", "tsbtnNuevo"),
+                () =>
+                {
+                    Form d = Application.OpenForms["frmDATAlert"];
+                    UiPasos.Ctl<TextBox>(d, "txtName").Text = nombre;
+                    UiPasos.Ctl<DateTimePicker>(d, "dtpDateIni").Value = DateTime.Now.AddMinutes(-1);
+                    UiPasos.Click(d, "btnAceptar");
+                },
+                () => { listadas = Columna(g, "dgvPpal", "alt_Name"); g.Close(); });
+            g.ShowDialog();
+            pasos.Check();
+            Assert.Contains(nombre, listadas);
+
+            // The engine on its own thread, as MDIPrincipal starts it. Interval 0 checks at once;
+            // the handler sets 1 minute, which the engine then sleeps once LastFire is stamped.
+            GlobalTORVITIABase.TORVITIAConfig.SetParamValue("AlertCheckInterval", 0);
+            AlertEngine engine = new AlertEngine();
+            SortedList<long, Alert> disparadas = null;
+            Exception error = null;
+            ManualResetEvent aviso = new ManualResetEvent(false);
+            engine.FireAlerts += (s, e) =>
+            {
+                disparadas = e.Alerts;
+                GlobalTORVITIABase.TORVITIAConfig.SetParamValue("AlertCheckInterval", 1);
+                aviso.Set();
+            };
+            engine.ExceptionOcurred += (s, ex) => { error = ex; GlobalTORVITIABase.TORVITIAConfig.SetParamValue("AlertCheckInterval", 1); aviso.Set(); };
+            Thread th = new Thread(engine.Run);
+            th.IsBackground = true;
+            th.Start();
+            try
+            {
+                Assert.True(aviso.WaitOne(20000));
+                DateTime limite = DateTime.Now.AddSeconds(20);
+                while ((th.ThreadState & ThreadState.WaitSleepJoin) == 0 && DateTime.Now < limite) Thread.Sleep(50);
+            }
+            finally
+            {
+                th.Abort();
+                th.Join(5000);
+            }
+            Assert.Null(error);
+            Assert.Contains(disparadas.Values, a => a.Name == nombre);
+            Assert.Equal(1L, Convert.ToInt64(Valor("SELECT COUNT(*) FROM alerts WHERE alt_lastfire IS NOT NULL AND alt_Name = '" + nombre + "'")));
+            // The window MDIPrincipal shows with the alerts that fired.
+            ListView lista = UiPasos.Ctl<ListView>(new frmAlertsFired(disparadas), "lvwAlerts");
+            Assert.Contains(lista.Items.Cast<ListViewItem>(), i => i.Text == nombre);
+        }
+
+        [Fact]
+        public void TodayPanel_ListsEvent_PendingTask_BirthdayAndMonthBalance()
+        {
+            // The movement stands alone in a month later than any other, the first the panel lists.
+            DateTime mes = new DateTime(3000 + new Random().Next(900), 5, 1);
+            Db.Exec("INSERT eventos (eve_Desc, eve_Notas, eve_FecHora, eve_FecHoraIng, evetfr_Cod, evetev_Cod) VALUES ('Ev" + _tag + "', '', DATE_ADD(NOW(), INTERVAL 5 MINUTE), NOW(), 'UNI', '')");
+            Db.Exec("INSERT tareas (tar_Desc, tar_Notas, tar_FHIngreso, tar_FHVto, tarprd_Cod, tar_Cumplim) VALUES ('Ta" + _tag + "', '', NOW(), DATE_ADD(NOW(), INTERVAL 1 DAY), '', 0)");
+            Db.Exec("INSERT contactos (con_Nombre, con_FecNac) VALUES ('Cu" + _tag + "', DATE_SUB(CURDATE(), INTERVAL 30 YEAR))");
+            Db.Exec("INSERT cuentas (cta_Cod, cta_Desc, cta_Signo, cta_SaldoInicial) VALUES ('" + _tag + "', 'Caja', 1, 0)");
+            Db.Exec("INSERT movimientos (mov_FecHora, mov_Nombre) VALUES ('" + mes.ToString("yyyy-MM-dd") + "', '" + _tag + "')");
+            Db.Exec("INSERT cuentasxmovim VALUES (LAST_INSERT_ID(), '" + _tag + "', 1, 123.25)");
+            frmTodayPanel f = new frmTodayPanel();
+            List<string>[] vistas = new List<string>[5];
+            UiPasos pasos = new UiPasos(() =>
+            {
+                vistas[0] = Columna(f, "dgvEvents", "title");
+                vistas[1] = Columna(f, "dgvTasks", "dataGridViewTextBoxColumn2");
+                vistas[2] = Columna(f, "dgvBirthdays", "dataGridViewTextBoxColumn4");
+                vistas[3] = Columna(f, "dgvMonthlyBalance", "month");
+                vistas[4] = Columna(f, "dgvMonthlyBalance", "amount");
+                f.Close();
+            });
+            try
+            {
+                f.ShowDialog();
+                pasos.Check();
+            }
+            finally
+            {
+                Db.Exec("DELETE movimientos, cuentasxmovim FROM movimientos JOIN cuentasxmovim ON cxmmov_ID = mov_ID WHERE mov_Nombre = '" + _tag + "'");
+            }
+            Assert.Contains("Ev" + _tag, vistas[0]);
+            Assert.Contains("Ta" + _tag, vistas[1]);
+            Assert.Contains("Cu" + _tag, vistas[2]);
+            Assert.Equal(mes.ToString("yyyy-MM"), vistas[3][0]);
+            Assert.Equal(123.25, Convert.ToDouble(vistas[4][0]));
         }
 
         [Fact]
