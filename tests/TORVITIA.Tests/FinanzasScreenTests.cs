@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CyriZo.TORVITIA.Base;
 using CyriZo.TORVITIA.Base.WinForms;
@@ -92,7 +93,7 @@ namespace CyriZo.TORVITIA.Tests
         }
 
         [Fact]
-        public void Cuentas_NewSavedListedEditedDeleted()
+        public void Cuentas_NewSavedListedEdited_MovementsOpened_Deleted()
         {
             string tipo = FinanzasDataTests.Cod(), cod = FinanzasDataTests.Cod();
             Db.Exec("INSERT tiposcuenta (tct_Cod, tct_Desc) VALUES ('" + tipo + "', 'Tipo')");
@@ -127,6 +128,21 @@ namespace CyriZo.TORVITIA.Tests
                     () =>
                     {
                         Assert.Equal("Caja grande", Filas(g, "cta_Cod", cod)[0].Cells["cta_Desc"].Value);
+                        Mover(cod, cod, 7, DateTime.Today);
+                        Elegir(g, "cta_Cod", cod);
+                        ContextMenuStrip menu = UiPasos.Ctl<DataGridView>(g, "dgvPpal").ContextMenuStrip;
+                        typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(menu.Items["itemVerMovimsCta"]) });
+                    },
+                    () =>
+                    {
+                        // The account's movements only.
+                        Form m = Abierto("frmGRIMovimientos");
+                        Assert.Equal(1, UiPasos.Ctl<DataGridView>(m, "dgvPpal").Rows.Count);
+                        m.Close();
+                    },
+                    () =>
+                    {
                         Elegir(g, "cta_Cod", cod);
                         Boton(g, "tsbtnBorrar");
                     },
