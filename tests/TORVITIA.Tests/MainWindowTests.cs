@@ -40,8 +40,13 @@ namespace CyriZo.TORVITIA.Tests
         /// </summary>
         static void Correr(MDIPrincipal p_Ppal, params Action[] p_Pasos)
         {
+            // A failed step leaves the window hidden in the tray: a minute later it really closes.
+            using (Timer limite = new Timer())
             using (MsgBoxCloser msgs = new MsgBoxCloser())
             {
+                limite.Interval = 60000;
+                limite.Tick += delegate { GlobalTORVITIABase.TORVITIAConfig.SetParamValue("TrayClose", false); p_Ppal.Close(); };
+                limite.Start();
                 UiPasos pasos = new UiPasos(p_Pasos);
                 Application.Run(p_Ppal);
                 pasos.Check();
@@ -179,14 +184,17 @@ namespace CyriZo.TORVITIA.Tests
         {
             GlobalTORVITIABase.TORVITIAConfig.SetParamValue("TrayClose", true);
             MDIPrincipal ppal = new MDIPrincipal();
-            ToolStripItemCollection tray = ((ContextMenuStrip)typeof(MDIPrincipal)
-                .GetField("cmnuNotify", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ppal)).Items;
+            ContextMenuStrip tray = (ContextMenuStrip)typeof(MDIPrincipal)
+                .GetField("cmnuNotify", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ppal);
+            // A click on a tray menu item reaches the menu's ItemClicked.
+            Action<string> clic = p_Item => typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tray, new object[] { new ToolStripItemClickedEventArgs(tray.Items[p_Item]) });
             bool cerrada = false;
             ppal.FormClosed += delegate { cerrada = true; };
             Correr(ppal,
                 () => ppal.Close(),
-                () => { Assert.False(ppal.Visible); Assert.False(cerrada); tray["tsmMostrar"].PerformClick(); },
-                () => { Assert.True(ppal.Visible); tray["tsmCerrar"].PerformClick(); });
+                () => { Assert.False(ppal.Visible); Assert.False(cerrada); clic("tsmMostrar"); },
+                () => { Assert.True(ppal.Visible); clic("tsmCerrar"); });
             Assert.True(cerrada);
         }
     }
