@@ -83,11 +83,11 @@ namespace CyriZo.TORVITIA.Tests
         }
 
         /// <summary>
-        /// Runs xdotool on the tests' X display and returns its output.
+        /// Runs an X tool (xdotool, xprop) on the tests' display and returns its output.
         /// </summary>
-        static string Xdotool(string p_Args)
+        static string X(string p_Tool, string p_Args)
         {
-            ProcessStartInfo psi = new ProcessStartInfo("xdotool", p_Args);
+            ProcessStartInfo psi = new ProcessStartInfo(p_Tool, p_Args);
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
             using (Process p = Process.Start(psi))
@@ -100,17 +100,16 @@ namespace CyriZo.TORVITIA.Tests
 
         /// <summary>
         /// Waits (up to a minute) for a shown window of the process titled "PIM Xtreme" whose
-        /// height is over or under 400 pixels; returns its id.
+        /// geometry and X properties match p_Patron; returns its id, or null.
         /// </summary>
-        static string EsperarVentana(Process p_Prog, bool p_Grande)
+        static string EsperarVentana(Process p_Prog, string p_Patron)
         {
             for (int i = 0; i < 240 && !p_Prog.HasExited; i++)
             {
-                foreach (string id in Xdotool("search --onlyvisible --pid " + p_Prog.Id + " --name \"^PIM Xtreme$\"").Split('\n'))
+                foreach (string id in X("xdotool", "search --onlyvisible --pid " + p_Prog.Id + " --name \"^PIM Xtreme$\"").Split('\n'))
                 {
-                    System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(
-                        id == "" ? "" : Xdotool("getwindowgeometry " + id), "Geometry: [0-9]+x([0-9]+)");
-                    if (m.Success && (int.Parse(m.Groups[1].Value) > 400) == p_Grande) return id;
+                    if (id != "" && System.Text.RegularExpressions.Regex.IsMatch(
+                        X("xdotool", "getwindowgeometry " + id) + X("xprop", "-id " + id), p_Patron)) return id;
                 }
                 System.Threading.Thread.Sleep(250);
             }
@@ -120,8 +119,8 @@ namespace CyriZo.TORVITIA.Tests
         /// <summary>
         /// TORVITIA.exe started as a person does, with the password saved in the user's settings:
         /// it connects without frmLogin, warns that the database is older than pimxdbvers.xml's
-        /// newest version, and opens the main window once the warning is closed. Both windows are
-        /// titled "PIM Xtreme"; the warning is the small one.
+        /// newest version in a modal box, and opens the main window once the warning is closed. The
+        /// splash, the warning and the main window are all titled "PIM Xtreme".
         /// </summary>
         [Fact]
         public void Start_WarnsOnAnOlderDatabase_ThenOpensTheMainWindow()
@@ -139,10 +138,10 @@ namespace CyriZo.TORVITIA.Tests
             Process prog = Process.Start(psi);
             try
             {
-                string aviso = EsperarVentana(prog, false);
+                string aviso = EsperarVentana(prog, "_NET_WM_STATE_MODAL");
                 Assert.NotNull(aviso);
-                Xdotool("key --window " + aviso + " Return");
-                Assert.NotNull(EsperarVentana(prog, true));
+                X("xdotool", "key --window " + aviso + " Return");
+                Assert.NotNull(EsperarVentana(prog, "Geometry: [0-9]+x[4-9][0-9][0-9]"));
             }
             finally
             {
