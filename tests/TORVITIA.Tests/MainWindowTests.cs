@@ -197,5 +197,52 @@ namespace CyriZo.TORVITIA.Tests
                 () => { Assert.True(ppal.Visible); clic("tsmCerrar"); });
             Assert.True(cerrada);
         }
+
+        /// <summary>
+        /// The calendar (T21) bolds the days of the events, and the birthdays when asked; its date
+        /// menu lists the events of the chosen day.
+        /// </summary>
+        [Fact]
+        public void Calendar_BoldsEventsAndBirthdays_AndListsTheEventsOfADay()
+        {
+            DateTime cita = new DateTime(2031, 3, 4, 10, 0, 0);
+            Db.Exec("INSERT INTO eventos (eve_Desc, eve_FecHora, evetfr_Cod) VALUES ('Cita del calendario', '2031-03-04 10:00:00', 'UNI')");
+            Db.Exec("INSERT INTO contactos (con_Nombre, con_FecNac) VALUES ('Cumple del calendario', '1990-07-09')");
+            try
+            {
+                MDIPrincipal ppal = new MDIPrincipal();
+                List<string> lista = new List<string>();
+                Correr(ppal,
+                    () =>
+                    {
+                        Item(ppal, "calendarToolStripMenuItem").PerformClick();
+                        Form cal = ppal.MdiChildren[0];
+                        MonthCalendar mes = UiPasos.Ctl<MonthCalendar>(cal, "mtcCalendario");
+                        Assert.Contains(cita, mes.BoldedDates);
+                        Assert.DoesNotContain(new DateTime(1990, 7, 9), mes.AnnuallyBoldedDates);
+                        UiPasos.Ctl<CheckBox>(cal, "chkCumple").Checked = true;
+                        UiPasos.Click(cal, "btnRefrescar");
+                        Assert.Contains(new DateTime(1990, 7, 9), mes.AnnuallyBoldedDates);
+                        mes.SetDate(cita.Date);
+                        typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mes.ContextMenuStrip,
+                            new object[] { new ToolStripItemClickedEventArgs(mes.ContextMenuStrip.Items["tsMnuVerEventos"]) });
+                    },
+                    () =>
+                    {
+                        Form eventos = null;
+                        foreach (Form f in Application.OpenForms) if (f.Modal) eventos = f;
+                        foreach (DataGridViewRow fila in UiPasos.Ctl<DataGridView>(eventos, "dgvPpal").Rows)
+                            foreach (DataGridViewCell celda in fila.Cells) lista.Add(Convert.ToString(celda.Value));
+                        eventos.Close();
+                    },
+                    () => ppal.Close());
+                Assert.Contains("Cita del calendario", lista);
+            }
+            finally
+            {
+                Db.Exec("DELETE FROM eventos WHERE eve_Desc = 'Cita del calendario'");
+                Db.Exec("DELETE FROM contactos WHERE con_Nombre = 'Cumple del calendario'");
+            }
+        }
     }
 }
