@@ -137,7 +137,9 @@ namespace CyriZo.TORVITIA
         /// </summary>
         public static void AbrirPIMXDBMan()
         {
-            string strPathDB = Application.StartupPath + "\\PIMXDBMan.exe";
+            // Path.Combine: under Mono a backslash in the started program's path hides its folder,
+            // where its libraries are.
+            string strPathDB = Path.Combine(Application.StartupPath, "PIMXDBMan.exe");
 
             // The existence check is repeated here because callers may reach this method without
             // the check in ConectarBase.
