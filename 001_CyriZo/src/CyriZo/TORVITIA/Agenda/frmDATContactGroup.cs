@@ -17,6 +17,7 @@ namespace CyriZo.TORVITIA.Agenda
         #region Constructores
         public frmDATContactGroup()
         {
+            this.Name = "frmDATContactGroup";
             this.Text = "Grupo de contactos";
             this.txtDesc = AgregarCampo(ColNombres.Desc, new TextBox(), "txtDesc");
             this.pxcbPadre = AgregarCampo(ColNombres.Padre, new TORVITIATableCombo(), "pxcbPadre");

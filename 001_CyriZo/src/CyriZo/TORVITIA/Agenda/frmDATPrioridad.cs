@@ -18,6 +18,7 @@ namespace CyriZo.TORVITIA.Agenda
         #region Constructores
         public frmDATPrioridad()
         {
+            this.Name = "frmDATPrioridad";
             this.Text = ColNombres.Prioridad;
             this.txtCodigo = AgregarCampo(ColNombres.Codigo, new TextBox(), "txtCodigo");
             this.txtCodigo.Tag = "KEY";

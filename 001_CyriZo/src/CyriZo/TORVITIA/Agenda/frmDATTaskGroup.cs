@@ -17,6 +17,7 @@ namespace CyriZo.TORVITIA.Agenda
         #region Constructores
         public frmDATTaskGroup()
         {
+            this.Name = "frmDATTaskGroup";
             this.Text = "Grupo de tareas";
             this.txtCodigo = AgregarCampo(ColNombres.Codigo, new TextBox(), "txtCodigo");
             this.txtCodigo.Tag = "KEY";

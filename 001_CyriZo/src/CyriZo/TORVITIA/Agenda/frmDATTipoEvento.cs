@@ -14,6 +14,7 @@ namespace CyriZo.TORVITIA.Agenda
         #region Constructores
         public frmDATTipoEvento()
         {
+            this.Name = "frmDATTipoEvento";
             this.Text = "Tipo de evento";
             this.txtCodigo = AgregarCampo(ColNombres.Codigo, new TextBox(), "txtCodigo");
             this.txtCodigo.Tag = "KEY";

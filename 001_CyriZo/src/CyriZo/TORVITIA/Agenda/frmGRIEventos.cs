@@ -59,7 +59,8 @@ namespace CyriZo.TORVITIA.Agenda
                 " LEFT JOIN tiposevento ON evetev_Cod = tev_Cod" +
                 " LEFT JOIN tipofrecuencia ON evetfr_Cod = tfr_Cod" +
                 " LEFT JOIN contactos ON evecon_ID = con_ID";
-            SQLOrderBy = "eve_FecHora";
+            // Ascending or descending as chosen under Opciones (AGDEveOrden: "ASC" or "DESC").
+            SQLOrderBy = "eve_FecHora " + GlobalTORVITIABase.TORVITIAConfig.GetParamValueStr("AGDEveOrden");
         }
 
         protected override bool enterNewElement()

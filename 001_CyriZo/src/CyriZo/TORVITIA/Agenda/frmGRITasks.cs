@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using CyriZo.TORVITIA.Agenda.Datos;
 using CyriZo.TORVITIA.Base.WinForms;
@@ -75,18 +76,36 @@ namespace CyriZo.TORVITIA.Agenda
             colGrid = new ColumnaGrilla("eve_Desc", ColNombres.EventoAsoc, ColumnaGrilla.DatoGrillaTipo.Cadena);
             colGrid.OrdenPos = 8;
             _gridColumns.Add(colGrid.KeyList, colGrid);
+
+            colGrid = new ColumnaGrilla("prd_Color", ColNombres.PrdColor, ColumnaGrilla.DatoGrillaTipo.InvisibleInt);
+            colGrid.Visible = false;
+            colGrid.Exportable = false;
+            colGrid.OrdenPos = 9;
+            _gridColumns.Add(colGrid.KeyList, colGrid);
         }
 
         protected override void loadSQLQuery()
         {
             base.loadSQLQuery();
-            SQLSelect = "SELECT tareas.*, prd_Desc, gta_Desc, con_Nombre, eve_Desc";
+            SQLSelect = "SELECT tareas.*, prd_Desc, prd_Color, gta_Desc, con_Nombre, eve_Desc";
             SQLFrom = "FROM tareas" +
                 " LEFT JOIN prioridades ON tarprd_Cod = prd_Cod" +
                 " LEFT JOIN grupostarea ON targta_Cod = gta_Cod" +
                 " LEFT JOIN contactos ON tarcon_ID = con_ID" +
                 " LEFT JOIN eventos ON tareve_ID = eve_ID";
             SQLOrderBy = "tar_FHVto";
+        }
+
+        /// <summary>
+        /// With AGEColorTar (Opciones) each task row takes the color of its priority.
+        /// </summary>
+        protected override void processAddedRow(DataGridViewRow p_FilaNueva)
+        {
+            object color = p_FilaNueva.Cells["prd_Color"].Value;
+            if (color != null && GlobalTORVITIABase.TORVITIAConfig.GetParamValueBool("AGEColorTar"))
+            {
+                p_FilaNueva.DefaultCellStyle.BackColor = Color.FromArgb(Convert.ToInt32(color));
+            }
         }
 
         protected override bool enterNewElement()
