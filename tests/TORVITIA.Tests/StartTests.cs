@@ -129,7 +129,8 @@ namespace CyriZo.TORVITIA.Tests
             string dir = Path.Combine(home, "CyriZo", "PIM Xtreme", "1.0.0.0");
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "config.xml"), File.ReadAllText(Repo("001_CyriZo/defaultcfg.xml"))
-                .Replace(">3306<", ">" + Db.Port + "<").Replace(">False</param>", ">True</param>")
+                .Replace(">3306<", ">" + Db.Port + "<")
+                .Replace("\"CONXPassSave\" type=\"System.Boolean\">False", "\"CONXPassSave\" type=\"System.Boolean\">True")
                 .Replace("\"CONXPass\" type=\"System.String\"><", "\"CONXPass\" type=\"System.String\">" + Db.Pass + "<"));
             Db.Exec("UPDATE props SET prp_VerMajor = 0, prp_VerMinor = 9");
             ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Repo("bin/TORVITIA.exe") + "\"");
