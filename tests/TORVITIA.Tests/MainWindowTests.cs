@@ -68,6 +68,16 @@ namespace CyriZo.TORVITIA.Tests
             return (ToolStripItem)typeof(MDIPrincipal).GetField(p_Nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p_Ppal);
         }
 
+        /// <summary>
+        /// A click on an item of a menu that is not shown (tray, context menu): it reaches the
+        /// menu's ItemClicked, which PerformClick does not under Mono.
+        /// </summary>
+        static void Clic(ToolStrip p_Menu, string p_Item)
+        {
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(p_Menu, new object[] { new ToolStripItemClickedEventArgs(p_Menu.Items[p_Item]) });
+        }
+
         [Fact]
         public void EachMenuItem_OpensItsScreen()
         {
@@ -186,15 +196,12 @@ namespace CyriZo.TORVITIA.Tests
             MDIPrincipal ppal = new MDIPrincipal();
             ContextMenuStrip tray = (ContextMenuStrip)typeof(MDIPrincipal)
                 .GetField("cmnuNotify", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ppal);
-            // A click on a tray menu item reaches the menu's ItemClicked.
-            Action<string> clic = p_Item => typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(tray, new object[] { new ToolStripItemClickedEventArgs(tray.Items[p_Item]) });
             bool cerrada = false;
             ppal.FormClosed += delegate { cerrada = true; };
             Correr(ppal,
                 () => ppal.Close(),
-                () => { Assert.False(ppal.Visible); Assert.False(cerrada); clic("tsmMostrar"); },
-                () => { Assert.True(ppal.Visible); clic("tsmCerrar"); });
+                () => { Assert.False(ppal.Visible); Assert.False(cerrada); Clic(tray, "tsmMostrar"); },
+                () => { Assert.True(ppal.Visible); Clic(tray, "tsmCerrar"); });
             Assert.True(cerrada);
         }
 
@@ -216,8 +223,7 @@ namespace CyriZo.TORVITIA.Tests
                         Item(ppal, "calendarToolStripMenuItem").PerformClick();
                         MonthCalendar mes = UiPasos.Ctl<MonthCalendar>(ppal.MdiChildren[0], "mtcCalendario");
                         mes.SetDate(cita.Date);
-                        typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mes.ContextMenuStrip,
-                            new object[] { new ToolStripItemClickedEventArgs(mes.ContextMenuStrip.Items["tsMnuVerEventos"]) });
+                        Clic(mes.ContextMenuStrip, "tsMnuVerEventos");
                     },
                     () =>
                     {
