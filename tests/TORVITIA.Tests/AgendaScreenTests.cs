@@ -311,7 +311,7 @@ namespace CyriZo.TORVITIA.Tests
                 () =>
                 {
                     Form dat = Abierto("frmDATTaskGroup");
-                    Texto(dat, "txtCodigo", "H" + _tag);
+                    Texto(dat, "txtCod", "H" + _tag);
                     Texto(dat, "txtDesc", "Hijo");
                     UiPasos.Ctl<TORVITIATableCombo>(dat, "pxcbPadre").SelectedValue = "P" + _tag;
                     UiPasos.Click(dat, "btnAceptar");
@@ -414,7 +414,7 @@ namespace CyriZo.TORVITIA.Tests
                 () =>
                 {
                     Form dat = Abierto("frmDATTipoEvento");
-                    Texto(dat, "txtCodigo", "E" + _tag);
+                    Texto(dat, "txtCod", "E" + _tag);
                     Texto(dat, "txtDesc", "Reunión");
                     UiPasos.Click(dat, "btnAceptar");
                 },
@@ -429,7 +429,7 @@ namespace CyriZo.TORVITIA.Tests
                 () =>
                 {
                     Form dat = Abierto("frmDATPrioridad");
-                    Texto(dat, "txtCodigo", "P" + _tag);
+                    Texto(dat, "txtCod", "P" + _tag);
                     Texto(dat, "txtDesc", "Alta");
                     UiPasos.Ctl<NumericUpDown>(dat, "nudValor").Value = 7;
                     UiPasos.Ctl<Button>(dat, "btnColor").BackColor = Color.Blue;
@@ -443,7 +443,7 @@ namespace CyriZo.TORVITIA.Tests
                 () =>
                 {
                     Form dat = Abierto("frmDATPrioridad");
-                    codigoHabilitado = UiPasos.Ctl<TextBox>(dat, "txtCodigo").Enabled;
+                    codigoHabilitado = UiPasos.Ctl<TextBox>(dat, "txtCod").Enabled;
                     Texto(dat, "txtDesc", "Muy alta");
                     UiPasos.Click(dat, "btnAceptar");
                 },

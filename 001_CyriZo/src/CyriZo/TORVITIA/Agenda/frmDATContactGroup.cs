@@ -1,17 +1,16 @@
 using System;
-using System.Windows.Forms;
 using CyriZo.TORVITIA.Agenda.Datos;
 using CyriZo.TORVITIA.Base.WinForms;
+using CyriZo.TORVITIA.Finanzas;
 
 namespace CyriZo.TORVITIA.Agenda
 {
     /// <summary>
     /// Alta y modificación de un grupo de contactos: descripción y grupo padre (sin padre es un
-    /// grupo raíz).
+    /// grupo raíz). Su código es el ID que le da la base, que el formulario sólo muestra.
     /// </summary>
-    public class frmDATContactGroup : FormDATCampos
+    public class frmDATContactGroup : frmDATCodDesc
     {
-        private TextBox txtDesc;
         private TORVITIATableCombo pxcbPadre;
 
         #region Constructores
@@ -19,8 +18,9 @@ namespace CyriZo.TORVITIA.Agenda
         {
             this.Name = "frmDATContactGroup";
             this.Text = "Grupo de contactos";
-            this.txtDesc = AgregarCampo(ColNombres.Desc, new TextBox(), "txtDesc");
-            this.pxcbPadre = AgregarCampo(ColNombres.Padre, new TORVITIATableCombo(), "pxcbPadre");
+            this.txtCod.Tag = "RONLY";
+            this.pxcbPadre = agregarCampo(ColNombres.Padre, new TORVITIATableCombo(), 21);
+            this.pxcbPadre.Name = "pxcbPadre";
             _element = new ContactGroup();
         }
         #endregion
@@ -50,13 +50,23 @@ namespace CyriZo.TORVITIA.Agenda
         protected override void CargarDatosForm()
         {
             _element = Consultas.GetInstance().GetContactGrouptByID(ContactGroup_ID);
+            txtCod.Text = _ContactGroup.ID.ToString();
             txtDesc.Text = _ContactGroup.Desc;
             pxcbPadre.SelectedValue = _ContactGroup.ID_Parent.ToString();
         }
 
+        /// <summary>
+        /// La descripción es lo que se pide: el código lo da la base.
+        /// </summary>
         protected override bool ValidationData()
         {
-            return validarRequerido(txtDesc, Mensajes.ValDescReq);
+            if (txtDesc.Text.Trim() == "")
+            {
+                GlobalTORVITIABase.MsgValida(this.Text, Mensajes.ValDescReq);
+                txtDesc.Select();
+                return false;
+            }
+            return true;
         }
 
         /// <summary>

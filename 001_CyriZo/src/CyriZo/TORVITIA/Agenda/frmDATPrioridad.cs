@@ -2,16 +2,15 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using CyriZo.TORVITIA.Agenda.Datos;
+using CyriZo.TORVITIA.Finanzas;
 
 namespace CyriZo.TORVITIA.Agenda
 {
     /// <summary>
     /// Alta y modificación de una prioridad: código, descripción, valor (orden) y color.
     /// </summary>
-    public class frmDATPrioridad : FormDATCampos
+    public class frmDATPrioridad : frmDATCodDesc
     {
-        private TextBox txtCodigo;
-        private TextBox txtDesc;
         private NumericUpDown nudValor;
         private Button btnColor;
 
@@ -20,13 +19,12 @@ namespace CyriZo.TORVITIA.Agenda
         {
             this.Name = "frmDATPrioridad";
             this.Text = ColNombres.Prioridad;
-            this.txtCodigo = AgregarCampo(ColNombres.Codigo, new TextBox(), "txtCodigo");
-            this.txtCodigo.Tag = "KEY";
-            this.txtDesc = AgregarCampo(ColNombres.Desc, new TextBox(), "txtDesc");
-            this.nudValor = AgregarCampo(ColNombres.Valor, new NumericUpDown(), "nudValor");
+            this.nudValor = agregarCampo(ColNombres.Valor, new NumericUpDown(), 20);
+            this.nudValor.Name = "nudValor";
             this.nudValor.Minimum = -1000;
             this.nudValor.Maximum = 1000;
-            this.btnColor = AgregarCampo(ColNombres.PrdColor, new Button(), "btnColor");
+            this.btnColor = agregarCampo(ColNombres.PrdColor, new Button(), 23);
+            this.btnColor.Name = "btnColor";
             this.btnColor.Click += new EventHandler(this.btnColor_Click);
             Prioridad prior = new Prioridad();
             prior.Color = Color.White;
@@ -48,20 +46,15 @@ namespace CyriZo.TORVITIA.Agenda
         #region Métodos
         protected override void CargarDatosForm()
         {
-            txtCodigo.Text = _Prioridad.Codigo;
+            txtCod.Text = _Prioridad.Codigo;
             txtDesc.Text = _Prioridad.Desc;
             nudValor.Value = _Prioridad.Valor;
             btnColor.BackColor = _Prioridad.Color;
         }
 
-        protected override bool ValidationData()
-        {
-            return validarRequerido(txtCodigo, Mensajes.ValCodigoReq) && validarRequerido(txtDesc, Mensajes.ValDescReq);
-        }
-
         protected override void PassDataToElement()
         {
-            _Prioridad.Codigo = txtCodigo.Text;
+            _Prioridad.Codigo = txtCod.Text;
             _Prioridad.Desc = txtDesc.Text;
             _Prioridad.Valor = Convert.ToInt32(nudValor.Value);
             _Prioridad.Color = btnColor.BackColor;

@@ -1,6 +1,6 @@
-using System.Windows.Forms;
 using CyriZo.TORVITIA.Agenda.Datos;
 using CyriZo.TORVITIA.Base.WinForms;
+using CyriZo.TORVITIA.Finanzas;
 
 namespace CyriZo.TORVITIA.Agenda
 {
@@ -8,10 +8,8 @@ namespace CyriZo.TORVITIA.Agenda
     /// Alta y modificación de un grupo de tareas: código, descripción y grupo padre (sin padre es
     /// un grupo raíz).
     /// </summary>
-    public class frmDATTaskGroup : FormDATCampos
+    public class frmDATTaskGroup : frmDATCodDesc
     {
-        private TextBox txtCodigo;
-        private TextBox txtDesc;
         private TORVITIATableCombo pxcbPadre;
 
         #region Constructores
@@ -19,10 +17,8 @@ namespace CyriZo.TORVITIA.Agenda
         {
             this.Name = "frmDATTaskGroup";
             this.Text = "Grupo de tareas";
-            this.txtCodigo = AgregarCampo(ColNombres.Codigo, new TextBox(), "txtCodigo");
-            this.txtCodigo.Tag = "KEY";
-            this.txtDesc = AgregarCampo(ColNombres.Desc, new TextBox(), "txtDesc");
-            this.pxcbPadre = AgregarCampo(ColNombres.Padre, new TORVITIATableCombo(), "pxcbPadre");
+            this.pxcbPadre = agregarCampo(ColNombres.Padre, new TORVITIATableCombo(), 21);
+            this.pxcbPadre.Name = "pxcbPadre";
             _element = new TaskGroup();
         }
         #endregion
@@ -52,19 +48,14 @@ namespace CyriZo.TORVITIA.Agenda
         protected override void CargarDatosForm()
         {
             _element = Consultas.GetInstance().GetTaskGrouptByCode(GrupoTarea_Cod);
-            txtCodigo.Text = _TaskGroup.Code;
+            txtCod.Text = _TaskGroup.Code;
             txtDesc.Text = _TaskGroup.Desc;
             pxcbPadre.SelectedValue = _TaskGroup.Padre_Codigo;
         }
 
-        protected override bool ValidationData()
-        {
-            return validarRequerido(txtCodigo, Mensajes.ValCodigoReq) && validarRequerido(txtDesc, Mensajes.ValDescReq);
-        }
-
         protected override void PassDataToElement()
         {
-            _TaskGroup.Code = txtCodigo.Text;
+            _TaskGroup.Code = txtCod.Text;
             _TaskGroup.Desc = txtDesc.Text;
             _TaskGroup.Padre_Codigo = (string)pxcbPadre.SelectedValue;
         }

@@ -1,24 +1,18 @@
-using System.Windows.Forms;
 using CyriZo.TORVITIA.Agenda.Datos;
+using CyriZo.TORVITIA.Finanzas;
 
 namespace CyriZo.TORVITIA.Agenda
 {
     /// <summary>
     /// Alta y modificación de un tipo de evento: código y descripción.
     /// </summary>
-    public class frmDATTipoEvento : FormDATCampos
+    public class frmDATTipoEvento : frmDATCodDesc
     {
-        private TextBox txtCodigo;
-        private TextBox txtDesc;
-
         #region Constructores
         public frmDATTipoEvento()
         {
             this.Name = "frmDATTipoEvento";
             this.Text = "Tipo de evento";
-            this.txtCodigo = AgregarCampo(ColNombres.Codigo, new TextBox(), "txtCodigo");
-            this.txtCodigo.Tag = "KEY";
-            this.txtDesc = AgregarCampo(ColNombres.Desc, new TextBox(), "txtDesc");
             _element = new TipoEvento();
         }
 
@@ -36,18 +30,13 @@ namespace CyriZo.TORVITIA.Agenda
         #region Métodos
         protected override void CargarDatosForm()
         {
-            txtCodigo.Text = _TipoEvento.Codigo;
+            txtCod.Text = _TipoEvento.Codigo;
             txtDesc.Text = _TipoEvento.Desc;
-        }
-
-        protected override bool ValidationData()
-        {
-            return validarRequerido(txtCodigo, Mensajes.ValCodigoReq) && validarRequerido(txtDesc, Mensajes.ValDescReq);
         }
 
         protected override void PassDataToElement()
         {
-            _TipoEvento.Codigo = txtCodigo.Text;
+            _TipoEvento.Codigo = txtCod.Text;
             _TipoEvento.Desc = txtDesc.Text;
         }
 
