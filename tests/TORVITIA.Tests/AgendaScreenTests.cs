@@ -33,9 +33,7 @@ namespace CyriZo.TORVITIA.Tests
             Db.Connect();
             _dir = Path.Combine(Path.GetTempPath(), "torvitia-" + _tag);
             Directory.CreateDirectory(_dir);
-            DirectoryInfo repo = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(repo.FullName, "001_CyriZo"))) repo = repo.Parent;
-            GlobalTORVITIABase.InicializarConfig(Path.Combine(_dir, "config.xml"), Path.Combine(repo.FullName, "001_CyriZo", "defaultcfg.xml"));
+            GlobalTORVITIABase.InicializarConfig(Path.Combine(_dir, "config.xml"), Db.Repo("001_CyriZo/defaultcfg.xml"));
             _msgs.Respuesta = DialogResult.Yes;
         }
 

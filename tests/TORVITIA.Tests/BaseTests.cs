@@ -13,17 +13,10 @@ namespace CyriZo.TORVITIA.Tests
     /// </summary>
     public class BaseTests
     {
-        static string TempDir()
-        {
-            string d = Path.Combine(Path.GetTempPath(), "torvitia-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(d);
-            return d;
-        }
-
         [Fact]
         public void Settings_FallBackToDefault_AndSaveToUserFile()
         {
-            string d = TempDir();
+            string d = Db.TempDir();
             string def = Path.Combine(d, "defaultcfg.xml");
             File.WriteAllText(def, "<config><param name=\"Lang\" type=\"System.String\">es</param>"
                 + "<param name=\"TrayMin\" type=\"System.Boolean\">False</param>"
@@ -96,7 +89,7 @@ namespace CyriZo.TORVITIA.Tests
         [Fact]
         public void BuscarVersionMasReciente_TakesTheHighest()
         {
-            string f = Path.Combine(TempDir(), "pimxdbvers.xml");
+            string f = Path.Combine(Db.TempDir(), "pimxdbvers.xml");
             File.WriteAllText(f, "<versions><version number=\"1.10.0.0\"/><version number=\"1.9.3.0\"/><version number=\"0.5.0.0\"/></versions>");
             Assert.Equal(new Version(1, 10, 0, 0), new BaseDeDatos(null).BuscarVersionMasReciente(f));
         }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Data.Odbc;
 using CyriZo.TORVITIA.Base.Datos;
 
@@ -16,6 +17,26 @@ namespace CyriZo.TORVITIA.Tests
         public static string User { get { return Environment.GetEnvironmentVariable("TORVITIA_TEST_USER") ?? "root"; } }
         public static string Pass { get { return Environment.GetEnvironmentVariable("TORVITIA_TEST_PASS") ?? ""; } }
         public static string Base { get { return Environment.GetEnvironmentVariable("TORVITIA_TEST_DB") ?? "torvitia"; } }
+
+        /// <summary>
+        /// A path under the repository root, found upward from the test output folder.
+        /// </summary>
+        public static string Repo(string p_Rel)
+        {
+            DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(d.FullName, "001_CyriZo"))) d = d.Parent;
+            return Path.Combine(d.FullName, p_Rel);
+        }
+
+        /// <summary>
+        /// A new empty folder under the system's temp folder.
+        /// </summary>
+        public static string TempDir()
+        {
+            string d = Path.Combine(Path.GetTempPath(), "torvitia-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(d);
+            return d;
+        }
 
         public static string ConnString(string p_Base)
         {

@@ -22,10 +22,8 @@ namespace CyriZo.TORVITIA.Tests
         public FinanzasScreenTests()
         {
             Db.Connect();
-            DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(d.FullName, "001_CyriZo"))) d = d.Parent;
             string user = Path.Combine(Path.GetTempPath(), "torvitia-" + Guid.NewGuid().ToString("N"), "config.xml");
-            GlobalTORVITIABase.InicializarConfig(user, Path.Combine(d.FullName, "001_CyriZo", "defaultcfg.xml"));
+            GlobalTORVITIABase.InicializarConfig(user, Db.Repo("001_CyriZo/defaultcfg.xml"));
         }
 
         static void Boton(Form p_Grilla, string p_Nombre)

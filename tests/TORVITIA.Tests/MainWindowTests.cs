@@ -21,7 +21,7 @@ namespace CyriZo.TORVITIA.Tests
 
         public MainWindowTests()
         {
-            _dir = StartTests.TempDir();
+            _dir = Db.TempDir();
             Arrancar();
             Db.Connect();
         }
@@ -31,8 +31,8 @@ namespace CyriZo.TORVITIA.Tests
         /// </summary>
         void Arrancar()
         {
-            GlobalTORVITIABase.InicializarConfig(Path.Combine(_dir, "config.xml"), StartTests.Repo("001_CyriZo/defaultcfg.xml"));
-            GlobalTORVITIA.InicializarEnviron(Path.Combine(_dir, "enviro.xml"), StartTests.Repo("001_CyriZo/enviro.xml"));
+            GlobalTORVITIABase.InicializarConfig(Path.Combine(_dir, "config.xml"), Db.Repo("001_CyriZo/defaultcfg.xml"));
+            GlobalTORVITIA.InicializarEnviron(Path.Combine(_dir, "enviro.xml"), Db.Repo("001_CyriZo/enviro.xml"));
         }
 
         /// <summary>

@@ -33,9 +33,7 @@ namespace CyriZo.TORVITIA.Tests
 
         public PimxServer()
         {
-            DirectoryInfo repo = new DirectoryInfo(OutDir);
-            while (!Directory.Exists(Path.Combine(repo.FullName, "stubs"))) repo = repo.Parent;
-            string stubs = Path.Combine(repo.FullName, "stubs");
+            string stubs = Db.Repo("stubs");
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             Port = ((IPEndPoint)l.LocalEndpoint).Port.ToString();

@@ -14,21 +14,14 @@ namespace CyriZo.TORVITIA.Tests
     /// </summary>
     public class SchemaTests
     {
-        static string Repo(string p_Rel)
-        {
-            DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(d.FullName, "007_PIMXDBMan"))) d = d.Parent;
-            return Path.Combine(d.FullName, p_Rel);
-        }
-
         [Fact]
         public void CreateScript_RunsOnEmptyBase_AndVersionMatchesVersFile()
         {
-            string vers = Repo("007_PIMXDBMan/pimxdbvers.xml");
+            string vers = Db.Repo("007_PIMXDBMan/pimxdbvers.xml");
             Version newest = new BaseDeDatos(null).BuscarVersionMasReciente(vers);
             XmlDocument doc = new XmlDocument();
             doc.Load(vers);
-            string script = Repo("007_PIMXDBMan/db/" + doc.SelectSingleNode("/versions/version[@number='" + newest + "']/createFile").InnerText);
+            string script = Db.Repo("007_PIMXDBMan/db/" + doc.SelectSingleNode("/versions/version[@number='" + newest + "']/createFile").InnerText);
 
             // Same client PIMXDBMan feeds the script to (ServerDB.RunScriptFile), on an empty base.
             Db.Exec("DROP DATABASE IF EXISTS torvitia_schema");

@@ -16,26 +16,12 @@ namespace CyriZo.TORVITIA.Tests
     [Collection("WinForms")]
     public class StartTests
     {
-        internal static string TempDir()
-        {
-            string d = Path.Combine(Path.GetTempPath(), "torvitia-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(d);
-            return d;
-        }
-
-        internal static string Repo(string p_Rel)
-        {
-            DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(d.FullName, "001_CyriZo"))) d = d.Parent;
-            return Path.Combine(d.FullName, p_Rel);
-        }
-
         [Fact]
         public void InicializarEnviron_CopiesTheDefault_AndFailsWithoutOne()
         {
-            string d = TempDir();
+            string d = Db.TempDir();
             string user = Path.Combine(d, "enviro.xml");
-            GlobalTORVITIA.InicializarEnviron(user, Repo("001_CyriZo/enviro.xml"));
+            GlobalTORVITIA.InicializarEnviron(user, Db.Repo("001_CyriZo/enviro.xml"));
             Assert.True(File.Exists(user));
             Assert.Equal("Normal", GlobalWinForms.EntornoTORVITIA.GetPropValue("MDIPpalState"));
             Assert.Equal(user, GlobalWinForms.EntornoTORVITIA.ConfigFilePath);
@@ -47,8 +33,8 @@ namespace CyriZo.TORVITIA.Tests
         [Fact]
         public void ConectarBase_RightAndWrongPassword()
         {
-            string user = Path.Combine(TempDir(), "config.xml");
-            GlobalTORVITIABase.InicializarConfig(user, Repo("001_CyriZo/defaultcfg.xml"));
+            string user = Path.Combine(Db.TempDir(), "config.xml");
+            GlobalTORVITIABase.InicializarConfig(user, Db.Repo("001_CyriZo/defaultcfg.xml"));
             ConfigManager cfg = GlobalTORVITIABase.TORVITIAConfig;
             cfg.SetParamValue("CONXServer", "127.0.0.1");
             cfg.SetParamValue("CONXPort", Db.Port);
@@ -64,7 +50,7 @@ namespace CyriZo.TORVITIA.Tests
                 Assert.Empty(msgs.Textos);
                 Assert.Equal(System.Data.ConnectionState.Open, GlobalTORVITIABase.ConexionTORVITIA.State);
                 Assert.Contains("PORT=" + Db.Port + ";", Settings.Default.TORVITIAConnectionString);
-                Assert.Equal("", new ConfigManager(user, Repo("001_CyriZo/defaultcfg.xml")).GetParamValueStr("CONXPass"));
+                Assert.Equal("", new ConfigManager(user, Db.Repo("001_CyriZo/defaultcfg.xml")).GetParamValueStr("CONXPass"));
 
                 // Wrong password, to be kept: refused with a message, the password stays saved.
                 GlobalTORVITIABase.ConexionTORVITIA.Close();
@@ -73,7 +59,7 @@ namespace CyriZo.TORVITIA.Tests
                 Assert.False(GlobalTORVITIA.ConectarBase());
                 Assert.StartsWith(MensajesEx.Conex.Split('{')[0], Assert.Single(msgs.Textos));
                 Assert.NotEqual(System.Data.ConnectionState.Open, GlobalTORVITIABase.ConexionTORVITIA.State);
-                Assert.Equal(Db.Pass + "mal", new ConfigManager(user, Repo("001_CyriZo/defaultcfg.xml")).GetParamValueStr("CONXPass"));
+                Assert.Equal(Db.Pass + "mal", new ConfigManager(user, Db.Repo("001_CyriZo/defaultcfg.xml")).GetParamValueStr("CONXPass"));
             }
             finally
             {
@@ -125,15 +111,15 @@ namespace CyriZo.TORVITIA.Tests
         [Fact]
         public void Start_WarnsOnAnOlderDatabase_ThenOpensTheMainWindow()
         {
-            string home = TempDir();
+            string home = Db.TempDir();
             string dir = Path.Combine(home, "CyriZo", "PIM Xtreme", "1.0.0.0");
             Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "config.xml"), File.ReadAllText(Repo("001_CyriZo/defaultcfg.xml"))
+            File.WriteAllText(Path.Combine(dir, "config.xml"), File.ReadAllText(Db.Repo("001_CyriZo/defaultcfg.xml"))
                 .Replace(">3306<", ">" + Db.Port + "<")
                 .Replace("\"CONXPassSave\" type=\"System.Boolean\">False", "\"CONXPassSave\" type=\"System.Boolean\">True")
                 .Replace("\"CONXPass\" type=\"System.String\"><", "\"CONXPass\" type=\"System.String\">" + Db.Pass + "<"));
             Db.Exec("UPDATE props SET prp_VerMajor = 0, prp_VerMinor = 9");
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Repo("bin/TORVITIA.exe") + "\"");
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Db.Repo("bin/TORVITIA.exe") + "\"");
             psi.UseShellExecute = false;
             psi.EnvironmentVariables["XDG_CONFIG_HOME"] = home;
             Process prog = Process.Start(psi);

@@ -31,10 +31,8 @@ namespace CyriZo.TORVITIA.Tests
         {
             _dir = Path.Combine(Path.GetTempPath(), "torvitia-" + _tag);
             Directory.CreateDirectory(_dir);
-            string repo = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(repo, "001_CyriZo"))) repo = Path.GetDirectoryName(repo.TrimEnd('/'));
-            GlobalTORVITIABase.InicializarConfig(Path.Combine(_dir, "config.xml"), Path.Combine(repo, "001_CyriZo", "defaultcfg.xml"));
-            File.Copy(Path.Combine(repo, "001_CyriZo", "enviro.xml"), Path.Combine(_dir, "enviro.xml"));
+            GlobalTORVITIABase.InicializarConfig(Path.Combine(_dir, "config.xml"), Db.Repo("001_CyriZo/defaultcfg.xml"));
+            File.Copy(Db.Repo("001_CyriZo/enviro.xml"), Path.Combine(_dir, "enviro.xml"));
             GlobalWinForms.EntornoTORVITIA = new TORVITIAEnvironment(Path.Combine(_dir, "enviro.xml"));
             Db.Connect();
         }
