@@ -25,28 +25,28 @@ namespace CyriZo.TORVITIA.Agenda
 
             base.loadColumns();
 
-            colGrid = new ColumnaGrilla("eve_ID", "ID", ColumnaGrilla.DatoGrillaTipo.Entero);
+            colGrid = new ColumnaGrilla("eve_ID", "ID", ColumnaGrilla.DatoGrillaTipo.Numero);
             colGrid.Visible = false;
             colGrid.OrdenPos = 1;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("eve_FecHora", ColNombres.Fecha, ColumnaGrilla.DatoGrillaTipo.FechaHora);
+            colGrid = new ColumnaGrilla("eve_FecHora", ColNombres.Fecha, ColumnaGrilla.DatoGrillaTipo.Fecha);
             colGrid.OrdenPos = 2;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("eve_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            colGrid = new ColumnaGrilla("eve_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Texto);
             colGrid.OrdenPos = 3;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("tev_Desc", ColNombres.Tipo, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            colGrid = new ColumnaGrilla("tev_Desc", ColNombres.Tipo, ColumnaGrilla.DatoGrillaTipo.Texto);
             colGrid.OrdenPos = 4;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("tfr_Desc", "Frecuencia", ColumnaGrilla.DatoGrillaTipo.Cadena);
+            colGrid = new ColumnaGrilla("tfr_Desc", "Frecuencia", ColumnaGrilla.DatoGrillaTipo.Texto);
             colGrid.OrdenPos = 5;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("con_Nombre", ColNombres.ConAsoc, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            colGrid = new ColumnaGrilla("con_Nombre", ColNombres.ConAsoc, ColumnaGrilla.DatoGrillaTipo.Texto);
             colGrid.OrdenPos = 6;
             _gridColumns.Add(colGrid.KeyList, colGrid);
         }
@@ -66,13 +66,13 @@ namespace CyriZo.TORVITIA.Agenda
         protected override bool enterNewElement()
         {
             frmDATEvento frmNuevo = new frmDATEvento();
-            return (frmNuevo.Mostrar(FormDATBase.EnumModoFormDAT.Nuevo, this) == DialogResult.OK);
+            return (frmNuevo.Mostrar(FormDATBase.EnumModoFormDAT.Agrega, this) == DialogResult.OK);
         }
 
         protected override bool editElement(DataGridViewRow p_Fila)
         {
             frmDATEvento frmEditar = new frmDATEvento(evento(p_Fila));
-            return (frmEditar.Mostrar(FormDATBase.EnumModoFormDAT.Editar, this) == DialogResult.OK);
+            return (frmEditar.Mostrar(FormDATBase.EnumModoFormDAT.Edita, this) == DialogResult.OK);
         }
 
         protected override bool deleteElement(DataGridViewRow p_Fila)

@@ -26,20 +26,20 @@ namespace CyriZo.TORVITIA.Agenda
 
             base.loadColumns();
 
-            colGrid = new ColumnaGrilla("prd_Cod", ColNombres.Codigo, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            colGrid = new ColumnaGrilla("prd_Cod", ColNombres.Codigo, ColumnaGrilla.DatoGrillaTipo.Texto);
             colGrid.OrdenPos = 1;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("prd_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            colGrid = new ColumnaGrilla("prd_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Texto);
             colGrid.OrdenPos = 2;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("prd_Valor", ColNombres.Valor, ColumnaGrilla.DatoGrillaTipo.Entero);
+            colGrid = new ColumnaGrilla("prd_Valor", ColNombres.Valor, ColumnaGrilla.DatoGrillaTipo.Numero);
             colGrid.Alineacion = ColumnaGrilla.DatoGrillaAlign.Derecha;
             colGrid.OrdenPos = 3;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("prd_Color", ColNombres.PrdColor, ColumnaGrilla.DatoGrillaTipo.Entero);
+            colGrid = new ColumnaGrilla("prd_Color", ColNombres.PrdColor, ColumnaGrilla.DatoGrillaTipo.Numero);
             colGrid.Exportable = false;
             colGrid.OrdenPos = 4;
             _gridColumns.Add(colGrid.KeyList, colGrid);
@@ -65,13 +65,13 @@ namespace CyriZo.TORVITIA.Agenda
         protected override bool enterNewElement()
         {
             frmDATPrioridad frmNuevo = new frmDATPrioridad();
-            return (frmNuevo.Mostrar(FormDATBase.EnumModoFormDAT.Nuevo, this) == DialogResult.OK);
+            return (frmNuevo.Mostrar(FormDATBase.EnumModoFormDAT.Agrega, this) == DialogResult.OK);
         }
 
         protected override bool editElement(DataGridViewRow p_Fila)
         {
             frmDATPrioridad frmEditar = new frmDATPrioridad(prioridad(p_Fila));
-            return (frmEditar.Mostrar(FormDATBase.EnumModoFormDAT.Editar, this) == DialogResult.OK);
+            return (frmEditar.Mostrar(FormDATBase.EnumModoFormDAT.Edita, this) == DialogResult.OK);
         }
 
         protected override bool deleteElement(DataGridViewRow p_Fila)

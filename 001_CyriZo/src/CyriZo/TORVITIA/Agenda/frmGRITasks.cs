@@ -43,41 +43,41 @@ namespace CyriZo.TORVITIA.Agenda
 
             base.loadColumns();
 
-            colGrid = new ColumnaGrilla("tar_ID", "ID", ColumnaGrilla.DatoGrillaTipo.Entero);
+            colGrid = new ColumnaGrilla("tar_ID", "ID", ColumnaGrilla.DatoGrillaTipo.Numero);
             colGrid.Visible = false;
             colGrid.OrdenPos = 1;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("tar_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            colGrid = new ColumnaGrilla("tar_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Texto);
             colGrid.OrdenPos = 2;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("tar_FHVto", ColNombres.FechaVto, ColumnaGrilla.DatoGrillaTipo.FechaHora);
+            colGrid = new ColumnaGrilla("tar_FHVto", ColNombres.FechaVto, ColumnaGrilla.DatoGrillaTipo.Fecha);
             colGrid.OrdenPos = 3;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("prd_Desc", ColNombres.Prioridad, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            colGrid = new ColumnaGrilla("prd_Desc", ColNombres.Prioridad, ColumnaGrilla.DatoGrillaTipo.Texto);
             colGrid.OrdenPos = 4;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("gta_Desc", ColNombres.Grupo, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            colGrid = new ColumnaGrilla("gta_Desc", ColNombres.Grupo, ColumnaGrilla.DatoGrillaTipo.Texto);
             colGrid.OrdenPos = 5;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("tar_Cumplim", ColNombres.PorcCumpl, ColumnaGrilla.DatoGrillaTipo.Entero);
+            colGrid = new ColumnaGrilla("tar_Cumplim", ColNombres.PorcCumpl, ColumnaGrilla.DatoGrillaTipo.Numero);
             colGrid.Alineacion = ColumnaGrilla.DatoGrillaAlign.Derecha;
             colGrid.OrdenPos = 6;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("con_Nombre", ColNombres.ConAsoc, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            colGrid = new ColumnaGrilla("con_Nombre", ColNombres.ConAsoc, ColumnaGrilla.DatoGrillaTipo.Texto);
             colGrid.OrdenPos = 7;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("eve_Desc", ColNombres.EventoAsoc, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            colGrid = new ColumnaGrilla("eve_Desc", ColNombres.EventoAsoc, ColumnaGrilla.DatoGrillaTipo.Texto);
             colGrid.OrdenPos = 8;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("prd_Color", ColNombres.PrdColor, ColumnaGrilla.DatoGrillaTipo.InvisibleInt);
+            colGrid = new ColumnaGrilla("prd_Color", ColNombres.PrdColor, ColumnaGrilla.DatoGrillaTipo.Numero);
             colGrid.Visible = false;
             colGrid.Exportable = false;
             colGrid.OrdenPos = 9;
@@ -111,13 +111,13 @@ namespace CyriZo.TORVITIA.Agenda
         protected override bool enterNewElement()
         {
             frmDATTarea frmNuevo = new frmDATTarea();
-            return (frmNuevo.Mostrar(FormDATBase.EnumModoFormDAT.EnumAlta, this) == DialogResult.OK);
+            return (frmNuevo.Mostrar(FormDATBase.EnumModoFormDAT.Agrega, this) == DialogResult.OK);
         }
 
         protected override bool editElement(DataGridViewRow p_Fila)
         {
             frmDATTarea frmEditar = new frmDATTarea(tarea(p_Fila));
-            return (frmEditar.Mostrar(FormDATBase.EnumModoFormDAT.EnumModificacion, this) == DialogResult.OK);
+            return (frmEditar.Mostrar(FormDATBase.EnumModoFormDAT.Edita, this) == DialogResult.OK);
         }
 
         protected override bool deleteElement(DataGridViewRow p_Fila)

@@ -24,11 +24,11 @@ namespace CyriZo.TORVITIA.Agenda
 
             base.loadColumns();
 
-            colGrid = new ColumnaGrilla("tev_Cod", ColNombres.Codigo, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            colGrid = new ColumnaGrilla("tev_Cod", ColNombres.Codigo, ColumnaGrilla.DatoGrillaTipo.Texto);
             colGrid.OrdenPos = 1;
             _gridColumns.Add(colGrid.KeyList, colGrid);
 
-            colGrid = new ColumnaGrilla("tev_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Cadena);
+            colGrid = new ColumnaGrilla("tev_Desc", ColNombres.Desc, ColumnaGrilla.DatoGrillaTipo.Texto);
             colGrid.OrdenPos = 2;
             _gridColumns.Add(colGrid.KeyList, colGrid);
         }
@@ -44,13 +44,13 @@ namespace CyriZo.TORVITIA.Agenda
         protected override bool enterNewElement()
         {
             frmDATTipoEvento frmNuevo = new frmDATTipoEvento();
-            return (frmNuevo.Mostrar(FormDATBase.EnumModoFormDAT.Nuevo, this) == DialogResult.OK);
+            return (frmNuevo.Mostrar(FormDATBase.EnumModoFormDAT.Agrega, this) == DialogResult.OK);
         }
 
         protected override bool editElement(DataGridViewRow p_Fila)
         {
             frmDATTipoEvento frmEditar = new frmDATTipoEvento(new TipoEvento(p_Fila.Cells["tev_Cod"].Value.ToString()));
-            return (frmEditar.Mostrar(FormDATBase.EnumModoFormDAT.Editar, this) == DialogResult.OK);
+            return (frmEditar.Mostrar(FormDATBase.EnumModoFormDAT.Edita, this) == DialogResult.OK);
         }
 
         protected override bool deleteElement(DataGridViewRow p_Fila)
