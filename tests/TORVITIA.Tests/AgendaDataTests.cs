@@ -45,7 +45,7 @@ namespace CyriZo.TORVITIA.Tests
         static Tarea NuevaTarea(string p_Desc)
         {
             string prd = FinanzasDataTests.Cod();
-            Db.Exec("INSERT prioridades (prd_Cod, prd_Desc, prd_Valor, prd_Color) VALUES ('" + prd + "', 'Normal', 1, 0)");
+            Db.Exec("INSERT prioridades (prd_Cod, prd_Desc, prd_Valor, prd_Color) VALUES (?, 'Normal', 1, 0)", prd);
             Tarea t = new Tarea();
             t.Description = p_Desc;
             t.Notes = "";
@@ -119,10 +119,10 @@ namespace CyriZo.TORVITIA.Tests
         public void CalendarExport_EventAndTask_InOneFile()
         {
             string cod = FinanzasDataTests.Cod();
-            Db.Exec("INSERT tiposevento (tev_Cod, tev_Desc) VALUES ('" + cod + "', 'Tipo')");
-            Db.Exec("INSERT tipofrecuencia (tfr_Cod, tfr_Desc, tfr_CodICAL) VALUES ('" + cod + "', 'Semanal', 'WEEKLY')");
+            Db.Exec("INSERT tiposevento (tev_Cod, tev_Desc) VALUES (?, 'Tipo')", cod);
+            Db.Exec("INSERT tipofrecuencia (tfr_Cod, tfr_Desc, tfr_CodICAL) VALUES (?, 'Semanal', 'WEEKLY')", cod);
             Db.Exec("INSERT eventos (eve_Desc, eve_Notas, eve_FecHora, eve_FecHoraIng, evetfr_Cod, evetev_Cod)"
-                + " VALUES ('Evento " + cod + "', 'notas', '2030-01-02 10:00:00', NOW(), '" + cod + "', '" + cod + "')");
+                + " VALUES (?, 'notas', '2030-01-02 10:00:00', NOW(), ?, ?)", "Evento " + cod, cod, cod);
             Tarea t = NuevaTarea("Tarea " + cod);
 
             ExportadorDeCalendario exp = new ExportadorDeCalendario();

@@ -49,12 +49,6 @@ namespace CyriZo.TORVITIA.Tests
             return new ResourceManager("CyriZo.TORVITIA.Mensajes", typeof(frmGrillaStd).Assembly).GetString(p_Clave);
         }
 
-        static string Valor(string p_Sql)
-        {
-            using (OdbcCommand cmd = new OdbcCommand(p_Sql, Db.Connect()))
-                return Convert.ToString(cmd.ExecuteScalar());
-        }
-
         static Form Abierto(string p_Nombre)
         {
             Form f = Application.OpenForms[p_Nombre];
@@ -111,8 +105,8 @@ namespace CyriZo.TORVITIA.Tests
         [Fact]
         public void Contact_AddedUnderGroup_ShownUnderItsNode_EditedAndDeleted()
         {
-            Db.Exec("INSERT gruposcontacto (gco_Desc) VALUES ('G" + _tag + "')");
-            string grupo = Valor("SELECT gco_ID FROM gruposcontacto WHERE gco_Desc = 'G" + _tag + "'");
+            Db.Exec("INSERT gruposcontacto (gco_Desc) VALUES (?)", "G" + _tag);
+            string grupo = Db.Valor("SELECT gco_ID FROM gruposcontacto WHERE gco_Desc = ?", "G" + _tag);
             frmGRIContactos grid = new frmGRIContactos();
             List<string> alta = null, editado = null, borrado = null;
                         UiPasos pasos = new UiPasos(
@@ -125,13 +119,13 @@ namespace CyriZo.TORVITIA.Tests
                 {
                     Form dat = Abierto("frmDATContacto");
                     Texto(dat, "txtNombre", "Ana" + _tag);
-                    Texto(dat, "txtLastname", "Pérez");
+                    Texto(dat, "txtLastname", "O'Pérez");
                     UiPasos.Click(dat, "btnAceptar");
                 },
                 () =>
                 {
                     alta = Columna(grid, "fullname");
-                    Elegir(grid, "fullname", "Ana" + _tag + " Pérez");
+                    Elegir(grid, "fullname", "Ana" + _tag + " O'Pérez");
                     Boton(grid, "tsbtnEditar");
                 },
                 () =>
@@ -144,7 +138,7 @@ namespace CyriZo.TORVITIA.Tests
                 () =>
                 {
                     editado = Columna(grid, "fullname");
-                    Elegir(grid, "fullname", "Eva" + _tag + " Pérez");
+                    Elegir(grid, "fullname", "Eva" + _tag + " O'Pérez");
                     Boton(grid, "tsbtnBorrar");
                 },
                 () =>
@@ -154,15 +148,15 @@ namespace CyriZo.TORVITIA.Tests
                 });
             grid.ShowDialog();
             pasos.Check();
-            Assert.Equal(new[] { "Ana" + _tag + " Pérez" }, alta);
-            Assert.Equal(new[] { "Eva" + _tag + " Pérez" }, editado);
+            Assert.Equal(new[] { "Ana" + _tag + " O'Pérez" }, alta);
+            Assert.Equal(new[] { "Eva" + _tag + " O'Pérez" }, editado);
             Assert.Empty(borrado);
         }
 
         [Fact]
         public void ContactFilter_ByNameAndPhone()
         {
-            Db.Exec("INSERT contactos (con_Nombre, con_Telefono) VALUES ('Ana" + _tag + "', '111'), ('Luis" + _tag + "', '222'), ('Otro', '111')");
+            Db.Exec("INSERT contactos (con_Nombre, con_Telefono) VALUES (?, '111'), (?, '222'), ('Otro', '111')", "Ana" + _tag, "Luis" + _tag);
             frmGRIContactos grid = new frmGRIContactos();
             List<string> filtrado = null;
             UiPasos pasos = new UiPasos(
@@ -187,7 +181,7 @@ namespace CyriZo.TORVITIA.Tests
         [Fact]
         public void LabelDroppedOnContactRow_IsSaved()
         {
-            Db.Exec("INSERT contactos (con_Nombre) VALUES ('Ana" + _tag + "')");
+            Db.Exec("INSERT contactos (con_Nombre) VALUES (?)", "Ana" + _tag);
             Etiqueta eti = new Etiqueta();
             eti.Name = "L" + _tag;
             Base.Datos.Acciones.GetInstance().InsertEtiqueta(eti);
@@ -207,20 +201,24 @@ namespace CyriZo.TORVITIA.Tests
             {
                 grid.Close();
             }
-            Assert.Equal("L" + _tag, Valor("SELECT lbl_Nombre FROM labels_contacto JOIN labels ON lbl_ID = lxclbl_ID JOIN contactos ON con_ID = lxccon_ID WHERE con_Nombre = 'Ana" + _tag + "'"));
+            Assert.Equal("L" + _tag, Db.Valor("SELECT lbl_Nombre FROM labels_contacto JOIN labels ON lbl_ID = lxclbl_ID JOIN contactos ON con_ID = lxccon_ID WHERE con_Nombre = ?", "Ana" + _tag));
         }
 
         /// <summary>
-        /// The vCard item of the export menu asks a folder (Mono's dialog: OK keeps the path set).
+        /// The vCard item of the export menu asks a folder (Mono's dialog: OK keeps the path set)
+        /// and exports the contacts of the group chosen in the tree.
         /// </summary>
         [Fact]
         public void ContactsGrid_ExportMenu_vCard()
         {
-            Db.Exec("INSERT contactos (con_Nombre, con_lastname) VALUES ('Ana" + _tag + "', 'Pérez')");
+            Db.Exec("INSERT gruposcontacto (gco_Desc) VALUES (?)", "G" + _tag);
+            string grupo = Db.Valor("SELECT gco_ID FROM gruposcontacto WHERE gco_Desc = ?", "G" + _tag);
+            Db.Exec("INSERT contactos (con_Nombre, con_lastname, congco_ID) VALUES (?, 'Pérez', ?), (?, 'Gómez', NULL)", "Ana" + _tag, grupo, "Luis" + _tag);
             frmGRIContactos grid = new frmGRIContactos();
             UiPasos pasos = new UiPasos(
                 () =>
                 {
+                    UiPasos.Ctl<TreeView>(grid, "trvArbol").SelectedNode = Nodo(grid, grupo);
                     ((FolderBrowserDialog)typeof(frmGRIContactos).GetField("fbdExportvCard", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid)).SelectedPath = _dir;
                     foreach (ToolStripItem item in ((ToolStripDropDownButton)UiPasos.Ctl<ToolStrip>(grid, "tstGrilla").Items["tsddbtnExport"]).DropDownItems)
                         if (item.Text == "vCard") item.PerformClick();
@@ -236,6 +234,7 @@ namespace CyriZo.TORVITIA.Tests
             Assert.Equal(new[] { Msg("ExportOK") }, _msgs.Textos);
             string[] cards = Directory.GetFiles(_dir, "*.vcf");
             Assert.Contains(cards, c => File.ReadAllText(c).Contains("Ana" + _tag));
+            Assert.DoesNotContain(cards, c => File.ReadAllText(c).Contains("Luis" + _tag));
         }
 
         /// <summary>
@@ -287,9 +286,9 @@ namespace CyriZo.TORVITIA.Tests
         [Fact]
         public void ContactGroupAndTaskGroup_AddedUnderTheirParentNodes()
         {
-            Db.Exec("INSERT gruposcontacto (gco_Desc) VALUES ('P" + _tag + "')");
-            string padre = Valor("SELECT gco_ID FROM gruposcontacto WHERE gco_Desc = 'P" + _tag + "'");
-            Db.Exec("INSERT grupostarea (gta_Cod, gta_Desc) VALUES ('P" + _tag + "', 'Padre')");
+            Db.Exec("INSERT gruposcontacto (gco_Desc) VALUES (?)", "P" + _tag);
+            string padre = Db.Valor("SELECT gco_ID FROM gruposcontacto WHERE gco_Desc = ?", "P" + _tag);
+            Db.Exec("INSERT grupostarea (gta_Cod, gta_Desc) VALUES (?, 'Padre')", "P" + _tag);
             frmGRIGruposContacto grupos = new frmGRIGruposContacto();
             UiPasos pasos = new UiPasos(
                 () => Boton(grupos, "tsbtnNuevo"),
@@ -318,7 +317,7 @@ namespace CyriZo.TORVITIA.Tests
             gruposTarea.ShowDialog();
             pasos.Check();
 
-            string hijo = Valor("SELECT gco_ID FROM gruposcontacto WHERE gco_Desc = 'H" + _tag + "'");
+            string hijo = Db.Valor("SELECT gco_ID FROM gruposcontacto WHERE gco_Desc = ?", "H" + _tag);
             Form contactos = new frmGRIContactos();
             Form tareas = new frmGRITasks();
             contactos.Show();
@@ -338,7 +337,7 @@ namespace CyriZo.TORVITIA.Tests
         [Fact]
         public void Event_AddedAndEdited_ThroughTheEventsGrid()
         {
-            Db.Exec("INSERT tiposevento (tev_Cod, tev_Desc) VALUES ('E" + _tag + "', 'Tipo" + _tag + "')");
+            Db.Exec("INSERT tiposevento (tev_Cod, tev_Desc) VALUES (?, ?)", "E" + _tag, "Tipo" + _tag);
             frmGRIEventos grid = new frmGRIEventos();
             List<string> tipos = null;
             UiPasos pasos = new UiPasos(
@@ -369,14 +368,14 @@ namespace CyriZo.TORVITIA.Tests
             grid.ShowDialog();
             pasos.Check();
             Assert.Contains("Tipo" + _tag, tipos);
-            Assert.Equal("2031-05-17 10:30:00|ANIO|Sala 2", Valor("SELECT CONCAT(eve_FecHora, '|', evetfr_Cod, '|', eve_Notas) FROM eventos WHERE eve_Desc = 'Ev" + _tag + "'"));
+            Assert.Equal("2031-05-17 10:30:00|ANIO|Sala 2", Db.Valor("SELECT CONCAT(eve_FecHora, '|', evetfr_Cod, '|', eve_Notas) FROM eventos WHERE eve_Desc = ?", "Ev" + _tag));
         }
 
         [Fact]
         public void Task_WithPriorityAndGroup_ShownUnderItsGroup()
         {
-            Db.Exec("INSERT prioridades (prd_Cod, prd_Desc, prd_Valor, prd_Color) VALUES ('P" + _tag + "', 'Urgente" + _tag + "', 1, -65536)");
-            Db.Exec("INSERT grupostarea (gta_Cod, gta_Desc) VALUES ('G" + _tag + "', 'Casa')");
+            Db.Exec("INSERT prioridades (prd_Cod, prd_Desc, prd_Valor, prd_Color) VALUES (?, ?, 1, -65536)", "P" + _tag, "Urgente" + _tag);
+            Db.Exec("INSERT grupostarea (gta_Cod, gta_Desc) VALUES (?, 'Casa')", "G" + _tag);
             frmGRITasks grid = new frmGRITasks();
             List<string> prioridades = null;
             Color fondo = Color.Empty;
@@ -449,8 +448,8 @@ namespace CyriZo.TORVITIA.Tests
             prioridades.ShowDialog();
             pasos.Check();
 
-            Assert.Equal("Reunión", Valor("SELECT tev_Desc FROM tiposevento WHERE tev_Cod = 'E" + _tag + "'"));
-            Assert.Equal("Muy alta|7|" + Color.Blue.ToArgb(), Valor("SELECT CONCAT(prd_Desc, '|', prd_Valor, '|', prd_Color) FROM prioridades WHERE prd_Cod = 'P" + _tag + "'"));
+            Assert.Equal("Reunión", Db.Valor("SELECT tev_Desc FROM tiposevento WHERE tev_Cod = ?", "E" + _tag));
+            Assert.Equal("Muy alta|7|" + Color.Blue.ToArgb(), Db.Valor("SELECT CONCAT(prd_Desc, '|', prd_Valor, '|', prd_Color) FROM prioridades WHERE prd_Cod = ?", "P" + _tag));
             Assert.False(codigoHabilitado);
         }
 
@@ -499,15 +498,15 @@ namespace CyriZo.TORVITIA.Tests
             pasos.Check();
             Assert.Equal(new[] { Msg("AnotNoDesenc") }, _msgs.Textos);
             Assert.Equal("secreto " + _tag, detalle.Trim());
-            Assert.Equal("1", Valor("SELECT ant_EncriptaDet FROM anotaciones WHERE ant_Nombre = 'N" + _tag + "'"));
+            Assert.Equal("1", Db.Valor("SELECT ant_EncriptaDet FROM anotaciones WHERE ant_Nombre = ?", "N" + _tag));
         }
 
         [Fact]
         public void CalendarExport_WritesEventAndTaskIntoOneFile()
         {
-            Db.Exec("INSERT eventos (eve_Desc, eve_Notas, eve_FecHora, eve_FecHoraIng, evetfr_Cod, evetev_Cod) VALUES ('Ev" + _tag + "', '', '2031-05-17 10:30', NOW(), 'ANIO', NULL)");
-            Db.Exec("INSERT tareas (tar_Desc, tar_Notas, tar_FHIngreso, tar_Cumplim) VALUES ('T" + _tag + "', '', NOW(), 0)");
-            Db.Exec("INSERT perfiles (pfl_Cod, pfl_Desc, pfl_eMail) VALUES ('P" + _tag + "', 'Yo', 'yo@example.com')");
+            Db.Exec("INSERT eventos (eve_Desc, eve_Notas, eve_FecHora, eve_FecHoraIng, evetfr_Cod, evetev_Cod) VALUES (?, '', '2031-05-17 10:30', NOW(), 'ANIO', NULL)", "Ev" + _tag);
+            Db.Exec("INSERT tareas (tar_Desc, tar_Notas, tar_FHIngreso, tar_Cumplim) VALUES (?, '', NOW(), 0)", "T" + _tag);
+            Db.Exec("INSERT perfiles (pfl_Cod, pfl_Desc, pfl_eMail) VALUES (?, 'Yo', 'yo@example.com')", "P" + _tag);
             string archivo = Path.Combine(_dir, "cal", "agenda.ics");
             frmExportarCalendario f = new frmExportarCalendario();
             UiPasos pasos = new UiPasos(
@@ -568,7 +567,7 @@ namespace CyriZo.TORVITIA.Tests
             export.ShowDialog();
             fin.Check();
             Assert.Equal(new[] { Msg("ValNombreReq"), Msg("ValPriorReq"), Msg("ValCodigoReq"), Msg("ValCalenSel") }, _msgs.Textos);
-            Assert.Equal("0", Valor("SELECT COUNT(*) FROM tareas WHERE tar_Desc = 'T" + _tag + "'"));
+            Assert.Equal("0", Db.Valor("SELECT COUNT(*) FROM tareas WHERE tar_Desc = ?", "T" + _tag));
             Assert.False(File.Exists(Path.Combine(_dir, "x.ics")));
         }
     }

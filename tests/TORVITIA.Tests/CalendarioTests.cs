@@ -14,8 +14,8 @@ namespace CyriZo.TORVITIA.Tests
         [Fact]
         public void Calendar_MarksEventDatesAndBirthdays()
         {
-            Db.Exec("INSERT eventos (eve_Desc, eve_Notas, eve_FecHora, eve_FecHoraIng, evetfr_Cod) VALUES ('U" + _tag + "', '', '2031-05-17 10:30', NOW(), 'UNI'), ('A" + _tag + "', '', '2030-02-03 09:00', NOW(), 'ANIO')");
-            Db.Exec("INSERT contactos (con_Nombre, con_FecNac) VALUES ('C" + _tag + "', '1990-08-09')");
+            Db.Exec("INSERT eventos (eve_Desc, eve_Notas, eve_FecHora, eve_FecHoraIng, evetfr_Cod) VALUES (?, '', '2031-05-17 10:30', NOW(), 'UNI'), (?, '', '2030-02-03 09:00', NOW(), 'ANIO')", "U" + _tag, "A" + _tag);
+            Db.Exec("INSERT contactos (con_Nombre, con_FecNac) VALUES (?, '1990-08-09')", "C" + _tag);
             frmCalendario f = new frmCalendario();
             f.Show();
             try

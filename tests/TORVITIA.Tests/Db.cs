@@ -56,11 +56,27 @@ namespace CyriZo.TORVITIA.Tests
             return GlobalTORVITIABase.ConexionTORVITIA;
         }
 
-        public static void Exec(string p_Sql)
+        /// <summary>
+        /// Runs a statement with one value per "?", as the program's own SQL does.
+        /// </summary>
+        public static void Exec(string p_Sql, params object[] p_Valores)
         {
-            using (OdbcCommand cmd = new OdbcCommand(p_Sql, Connect()))
+            Connect();
+            using (OdbcCommand cmd = Utilities.CrearComando(p_Sql, p_Valores))
             {
                 cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// The first column of the first row, as text ("" for none or NULL).
+        /// </summary>
+        public static string Valor(string p_Sql, params object[] p_Valores)
+        {
+            Connect();
+            using (OdbcCommand cmd = Utilities.CrearComando(p_Sql, p_Valores))
+            {
+                return Convert.ToString(cmd.ExecuteScalar());
             }
         }
     }

@@ -94,7 +94,7 @@ namespace CyriZo.TORVITIA.Tests
         public void Cuentas_NewSavedListedEdited_MovementsOpened_Deleted()
         {
             string tipo = FinanzasDataTests.Cod(), cod = FinanzasDataTests.Cod();
-            Db.Exec("INSERT tiposcuenta (tct_Cod, tct_Desc) VALUES ('" + tipo + "', 'Tipo')");
+            Db.Exec("INSERT tiposcuenta (tct_Cod, tct_Desc) VALUES (?, 'Tipo')", tipo);
             frmGRICuentas g = new frmGRICuentas();
             using (MsgBoxCloser msgs = new MsgBoxCloser())
             {

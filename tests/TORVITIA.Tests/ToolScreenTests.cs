@@ -37,12 +37,6 @@ namespace CyriZo.TORVITIA.Tests
             Db.Connect();
         }
 
-        static object Valor(string p_Sql)
-        {
-            using (OdbcCommand cmd = new OdbcCommand(p_Sql, Db.Connect()))
-                return cmd.ExecuteScalar();
-        }
-
         static TreeNode Nodo(TreeNodeCollection p_Nodos, string p_Texto)
         {
             foreach (TreeNode n in p_Nodos)
@@ -74,7 +68,7 @@ namespace CyriZo.TORVITIA.Tests
         {
             frmLabels f = new frmLabels();
             TreeView trv = UiPasos.Ctl<TreeView>(f, "trvLabels");
-            string sqlPadre = "SELECT IFNULL(lbllbl_IDPadre, 0) FROM labels WHERE lbl_Nombre = '{0}" + _tag + "'";
+            string sqlPadre = "SELECT IFNULL(lbllbl_IDPadre, 0) FROM labels WHERE lbl_Nombre = ?";
             using (new MsgBoxCloser { Respuesta = DialogResult.Yes })
             {
                 UiPasos pasos = new UiPasos(
@@ -86,13 +80,13 @@ namespace CyriZo.TORVITIA.Tests
                     () =>
                     {
                         Escribir(trv, trv.SelectedNode, "C" + _tag);
-                        Assert.Equal(0L, Convert.ToInt64(Valor(string.Format(sqlPadre, "C"))));
+                        Assert.Equal(0L, Convert.ToInt64(Db.Valor(sqlPadre, "C" + _tag)));
                         // C dragged onto A: dropped at A's place on the screen.
                         TreeNode a = Nodo(trv.Nodes, "A" + _tag);
                         Point p = trv.PointToScreen(new Point(a.Bounds.X + 5, a.Bounds.Y + a.Bounds.Height / 2));
                         DragEventArgs e = new DragEventArgs(new DataObject(Nodo(trv.Nodes, "C" + _tag).Tag), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move);
                         typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(trv, new object[] { e });
-                        Assert.Equal(((Etiqueta)a.Tag).ID, Convert.ToInt64(Valor(string.Format(sqlPadre, "C"))));
+                        Assert.Equal(((Etiqueta)a.Tag).ID, Convert.ToInt64(Db.Valor(sqlPadre, "C" + _tag)));
                         Assert.Same(a, Nodo(trv.Nodes, "C" + _tag).Parent);
                     },
                     () => { trv.SelectedNode = Nodo(trv.Nodes, "A" + _tag); Boton(f, "toolStrip1", "tsbtnDel"); },
@@ -102,7 +96,7 @@ namespace CyriZo.TORVITIA.Tests
             }
             // A and the label under it are gone, from the tree and the database.
             Assert.Null(Nodo(trv.Nodes, "A" + _tag));
-            Assert.Equal(0L, Convert.ToInt64(Valor("SELECT COUNT(*) FROM labels WHERE lbl_Nombre LIKE '%" + _tag + "'")));
+            Assert.Equal(0L, Convert.ToInt64(Db.Valor("SELECT COUNT(*) FROM labels WHERE lbl_Nombre LIKE ?", "%" + _tag)));
         }
 
         static List<string> Columna(Control p_Form, string p_Grilla, string p_Columna)
@@ -163,7 +157,7 @@ namespace CyriZo.TORVITIA.Tests
             }
             Assert.Null(error);
             Assert.Contains(disparadas.Values, a => a.Name == nombre);
-            Assert.Equal(1L, Convert.ToInt64(Valor("SELECT COUNT(*) FROM alerts WHERE alt_lastfire IS NOT NULL AND alt_Name = '" + nombre + "'")));
+            Assert.Equal(1L, Convert.ToInt64(Db.Valor("SELECT COUNT(*) FROM alerts WHERE alt_lastfire IS NOT NULL AND alt_Name = ?", nombre)));
             // The window MDIPrincipal shows with the alerts that fired.
             ListView lista = UiPasos.Ctl<ListView>(new frmAlertsFired(disparadas), "lvwAlerts");
             Assert.Contains(lista.Items.Cast<ListViewItem>(), i => i.Text == nombre);
@@ -174,12 +168,12 @@ namespace CyriZo.TORVITIA.Tests
         {
             // The movement stands alone in a month later than any other, the first the panel lists.
             DateTime mes = new DateTime(3000 + new Random().Next(900), 5, 1);
-            Db.Exec("INSERT eventos (eve_Desc, eve_Notas, eve_FecHora, eve_FecHoraIng, evetfr_Cod, evetev_Cod) VALUES ('Ev" + _tag + "', '', DATE_ADD(NOW(), INTERVAL 5 MINUTE), NOW(), 'UNI', '')");
-            Db.Exec("INSERT tareas (tar_Desc, tar_Notas, tar_FHIngreso, tar_FHVto, tarprd_Cod, tar_Cumplim) VALUES ('Ta" + _tag + "', '', NOW(), DATE_ADD(NOW(), INTERVAL 1 DAY), '', 0)");
-            Db.Exec("INSERT contactos (con_Nombre, con_FecNac) VALUES ('Cu" + _tag + "', DATE_SUB(CURDATE(), INTERVAL 30 YEAR))");
-            Db.Exec("INSERT cuentas (cta_Cod, cta_Desc, cta_Signo, cta_SaldoInicial) VALUES ('" + _tag + "', 'Caja', 1, 0)");
-            Db.Exec("INSERT movimientos (mov_FecHora, mov_Nombre) VALUES ('" + mes.ToString("yyyy-MM-dd") + "', '" + _tag + "')");
-            Db.Exec("INSERT cuentasxmovim VALUES (LAST_INSERT_ID(), '" + _tag + "', 1, 123.25)");
+            Db.Exec("INSERT eventos (eve_Desc, eve_Notas, eve_FecHora, eve_FecHoraIng, evetfr_Cod, evetev_Cod) VALUES (?, '', DATE_ADD(NOW(), INTERVAL 5 MINUTE), NOW(), 'UNI', '')", "Ev" + _tag);
+            Db.Exec("INSERT tareas (tar_Desc, tar_Notas, tar_FHIngreso, tar_FHVto, tarprd_Cod, tar_Cumplim) VALUES (?, '', NOW(), DATE_ADD(NOW(), INTERVAL 1 DAY), '', 0)", "Ta" + _tag);
+            Db.Exec("INSERT contactos (con_Nombre, con_FecNac) VALUES (?, DATE_SUB(CURDATE(), INTERVAL 30 YEAR))", "Cu" + _tag);
+            Db.Exec("INSERT cuentas (cta_Cod, cta_Desc, cta_Signo, cta_SaldoInicial) VALUES (?, 'Caja', 1, 0)", _tag);
+            Db.Exec("INSERT movimientos (mov_FecHora, mov_Nombre) VALUES (?, ?)", mes, _tag);
+            Db.Exec("INSERT cuentasxmovim VALUES (LAST_INSERT_ID(), ?, 1, 123.25)", _tag);
             frmTodayPanel f = new frmTodayPanel();
             List<string>[] vistas = new List<string>[5];
             UiPasos pasos = new UiPasos(() =>
@@ -198,7 +192,7 @@ namespace CyriZo.TORVITIA.Tests
             }
             finally
             {
-                Db.Exec("DELETE movimientos, cuentasxmovim FROM movimientos JOIN cuentasxmovim ON cxmmov_ID = mov_ID WHERE mov_Nombre = '" + _tag + "'");
+                Db.Exec("DELETE movimientos, cuentasxmovim FROM movimientos JOIN cuentasxmovim ON cxmmov_ID = mov_ID WHERE mov_Nombre = ?", _tag);
             }
             Assert.Contains("Ev" + _tag, vistas[0]);
             Assert.Contains("Ta" + _tag, vistas[1]);

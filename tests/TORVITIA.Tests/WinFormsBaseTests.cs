@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using CyriZo.TORVITIA.Agenda.Datos;
+using CyriZo.TORVITIA.Base.Datos;
 using CyriZo.TORVITIA.Base.WinForms;
 using Xunit;
 
@@ -82,7 +83,8 @@ namespace CyriZo.TORVITIA.Tests
                         UiPasos.Click(f, "btnExportar");
                     },
                     () => f.Close());
-                f.Mostrar("SELECT 'A1' AS cod, 'Uno' AS des, NULL AS nota UNION ALL SELECT 'B2', 'Dos', 'x'",
+                f.SQLValores = new object[] { "x" };
+                f.Mostrar("SELECT 'A1' AS cod, 'Uno' AS des, NULL AS nota UNION ALL SELECT 'B2', 'Dos', ?",
                     Columnas(), "tabla", ExportadorDeTabla.EnumTipoExport.TextoPlano);
                 pasos.Check();
                 Assert.Equal(new[] { Mensajes.ExportOK, Mensajes.ExportOK }, msgs.Textos);
@@ -107,7 +109,7 @@ namespace CyriZo.TORVITIA.Tests
         public void ImportContacts_MappingInsertsRows_AndMatchTakesChosenAction()
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-            Db.Exec("INSERT contactos (con_Nombre, con_lastname) VALUES ('Ana" + tag + "', 'Vieja')");
+            Db.Exec("INSERT contactos (con_Nombre, con_lastname) VALUES (?, 'Vieja')", "Ana" + tag);
             string archivo = Path.Combine(_dir, "contactos.csv");
             File.WriteAllText(archivo, "Nombre,Apellido\nAna" + tag + ",Pérez\nLuis" + tag + ",Gómez\n");
 
@@ -150,7 +152,7 @@ namespace CyriZo.TORVITIA.Tests
             pasos.Check();
 
             Assert.Equal(new[] { "Ana" + tag + " Vieja" }, coincidencias);
-            using (OdbcCommand cmd = new OdbcCommand("SELECT con_lastname FROM contactos WHERE con_Nombre LIKE '%" + tag + "' ORDER BY con_Nombre", Db.Connect()))
+            using (OdbcCommand cmd = Utilities.CrearComando("SELECT con_lastname FROM contactos WHERE con_Nombre LIKE ? ORDER BY con_Nombre", "%" + tag))
             using (OdbcDataReader r = cmd.ExecuteReader())
             {
                 List<string> apellidos = new List<string>();

@@ -35,19 +35,21 @@ namespace CyriZo.TORVITIA.Agenda.Datos
         /// </summary>
         public void InsertContacto(Contacto p_Contacto)
         {
-            string[,] campos = camposContacto(p_Contacto);
+            object[,] campos = camposContacto(p_Contacto);
             string columnas = "";
             string valores = "";
+            object[] parametros = new object[campos.GetLength(0)];
             for (int i = 0; i < campos.GetLength(0); i++)
             {
                 columnas += (i == 0 ? "" : ", ") + campos[i, 0];
-                valores += (i == 0 ? "" : ", ") + campos[i, 1];
+                valores += (i == 0 ? "" : ", ") + "?";
+                parametros[i] = campos[i, 1];
             }
 
             startTransaction();
             try
             {
-                Utilities.ExecuteSQLStatement("INSERT contactos (" + columnas + ") VALUES (" + valores + ")");
+                Utilities.ExecuteSQLStatement("INSERT contactos (" + columnas + ") VALUES (" + valores + ")", parametros);
                 p_Contacto.ID = obtenerUltimoID("contactos", "con_ID");
                 insertLabelsContacto(p_Contacto);
                 commitTransaction();
@@ -64,19 +66,22 @@ namespace CyriZo.TORVITIA.Agenda.Datos
         /// </summary>
         public void UpdateContacto(Contacto p_Contacto)
         {
-            string[,] campos = camposContacto(p_Contacto);
+            object[,] campos = camposContacto(p_Contacto);
             string sSql = "UPDATE contactos SET ";
+            object[] parametros = new object[campos.GetLength(0) + 1];
             for (int i = 0; i < campos.GetLength(0); i++)
             {
-                sSql += (i == 0 ? "" : ", ") + campos[i, 0] + " = " + campos[i, 1];
+                sSql += (i == 0 ? "" : ", ") + campos[i, 0] + " = ?";
+                parametros[i] = campos[i, 1];
             }
-            sSql += " WHERE con_ID = " + SQLConv.ToSQLNumber(p_Contacto.ID);
+            sSql += " WHERE con_ID = ?";
+            parametros[campos.GetLength(0)] = p_Contacto.ID;
 
             startTransaction();
             try
             {
-                Utilities.ExecuteSQLStatement(sSql);
-                Utilities.ExecuteSQLStatement("DELETE FROM labels_contacto WHERE lxccon_ID = " + SQLConv.ToSQLNumber(p_Contacto.ID));
+                Utilities.ExecuteSQLStatement(sSql, parametros);
+                Utilities.ExecuteSQLStatement("DELETE FROM labels_contacto WHERE lxccon_ID = ?", p_Contacto.ID);
                 insertLabelsContacto(p_Contacto);
                 commitTransaction();
             }
@@ -92,8 +97,8 @@ namespace CyriZo.TORVITIA.Agenda.Datos
             startTransaction();
             try
             {
-                Utilities.ExecuteSQLStatement("DELETE FROM labels_contacto WHERE lxccon_ID = " + SQLConv.ToSQLNumber(p_Contacto.ID));
-                Utilities.ExecuteSQLStatement("DELETE FROM contactos WHERE con_ID = " + SQLConv.ToSQLNumber(p_Contacto.ID));
+                Utilities.ExecuteSQLStatement("DELETE FROM labels_contacto WHERE lxccon_ID = ?", p_Contacto.ID);
+                Utilities.ExecuteSQLStatement("DELETE FROM contactos WHERE con_ID = ?", p_Contacto.ID);
                 commitTransaction();
             }
             catch (Exception ex)
@@ -104,39 +109,55 @@ namespace CyriZo.TORVITIA.Agenda.Datos
         }
 
         /// <summary>
-        /// Columnas de contactos con sus valores en SQL, para el INSERT y el UPDATE.
+        /// Columnas de contactos con sus valores, para el INSERT y el UPDATE.
         /// </summary>
-        private string[,] camposContacto(Contacto p_Con)
+        private object[,] camposContacto(Contacto p_Con)
         {
-            return new string[,] {
-                { "con_Nombre", SQLConv.ToSQLText(p_Con.Name) },
-                { "con_lastname", SQLConv.ToSQLText(p_Con.LastName) },
-                { "con_nickname", SQLConv.ToSQLText(p_Con.NickName) },
-                { "con_Direccion", SQLConv.ToSQLText(p_Con.Address) },
-                { "con_FecNac", SQLConv.ToSQLDateTime(p_Con.Birthdate, false) },
-                { "con_EMail", SQLConv.ToSQLText(p_Con.EMail) },
-                { "con_WebPage", SQLConv.ToSQLText(p_Con.WebPage) },
-                { "con_Telefono", SQLConv.ToSQLText(p_Con.Telephone) },
-                { "congco_ID", SQLConv.ToSQLNumber(p_Con.Group_ID, true) },
-                { "con_Movil", SQLConv.ToSQLText(p_Con.Mobile) },
-                { "con_TraTelefono", SQLConv.ToSQLText(p_Con.TraTelephone) },
-                { "con_TraEMail", SQLConv.ToSQLText(p_Con.TraEMail) },
-                { "con_TraWebPage", SQLConv.ToSQLText(p_Con.TraWebPage) },
-                { "con_Notas", SQLConv.ToSQLText(p_Con.Notes) },
-                { "con_email2", SQLConv.ToSQLText(p_Con.EMail2) },
-                { "con_imaim", SQLConv.ToSQLText(p_Con.IMAddresses.AIM) },
-                { "con_imwlive", SQLConv.ToSQLText(p_Con.IMAddresses.WinLive) },
-                { "con_imyahoo", SQLConv.ToSQLText(p_Con.IMAddresses.Yahoo) },
-                { "con_imxmpp", SQLConv.ToSQLText(p_Con.IMAddresses.XMPP) },
-                { "con_imicq", SQLConv.ToSQLText(p_Con.IMAddresses.ICQ) }
+            return new object[,] {
+                { "con_Nombre", p_Con.Name },
+                { "con_lastname", p_Con.LastName },
+                { "con_nickname", p_Con.NickName },
+                { "con_Direccion", p_Con.Address },
+                { "con_FecNac", fechaONulo(p_Con.Birthdate.Date) },
+                { "con_EMail", p_Con.EMail },
+                { "con_WebPage", p_Con.WebPage },
+                { "con_Telefono", p_Con.Telephone },
+                { "congco_ID", idONulo(p_Con.Group_ID) },
+                { "con_Movil", p_Con.Mobile },
+                { "con_TraTelefono", p_Con.TraTelephone },
+                { "con_TraEMail", p_Con.TraEMail },
+                { "con_TraWebPage", p_Con.TraWebPage },
+                { "con_Notas", p_Con.Notes },
+                { "con_email2", p_Con.EMail2 },
+                { "con_imaim", p_Con.IMAddresses.AIM },
+                { "con_imwlive", p_Con.IMAddresses.WinLive },
+                { "con_imyahoo", p_Con.IMAddresses.Yahoo },
+                { "con_imxmpp", p_Con.IMAddresses.XMPP },
+                { "con_imicq", p_Con.IMAddresses.ICQ }
             };
+        }
+
+        /// <summary>
+        /// DateTime.MinValue es "sin fecha" y se graba como NULL.
+        /// </summary>
+        private static object fechaONulo(DateTime p_Fecha)
+        {
+            return p_Fecha == DateTime.MinValue ? null : (object)p_Fecha;
+        }
+
+        /// <summary>
+        /// Un ID 0 es "ninguno" y se graba como NULL.
+        /// </summary>
+        private static object idONulo(long p_ID)
+        {
+            return p_ID == 0 ? null : (object)p_ID;
         }
 
         private void insertLabelsContacto(Contacto p_Contacto)
         {
             foreach (Etiqueta label in p_Contacto.Etiquetas.Values)
             {
-                Utilities.ExecuteSQLStatement("INSERT labels_contacto (lxclbl_ID, lxccon_ID) VALUES (" + SQLConv.ToSQLNumber(label.ID) + ", " + SQLConv.ToSQLNumber(p_Contacto.ID) + ")");
+                Utilities.ExecuteSQLStatement("INSERT labels_contacto (lxclbl_ID, lxccon_ID) VALUES (?, ?)", label.ID, p_Contacto.ID);
             }
         }
 
@@ -149,25 +170,21 @@ namespace CyriZo.TORVITIA.Agenda.Datos
         /// </summary>
         public void InsertContactGroup(ContactGroup p_Group)
         {
-            string sSql = "INSERT gruposcontacto (gco_Desc, gcogco_IDParent)";
-            sSql += " VALUES (" + SQLConv.ToSQLText(p_Group.Desc);
-            sSql += ", " + SQLConv.ToSQLNumber(p_Group.ID_Parent, true) + ")";
-            Utilities.ExecuteSQLStatement(sSql);
+            Utilities.ExecuteSQLStatement("INSERT gruposcontacto (gco_Desc, gcogco_IDParent) VALUES (?, ?)",
+                p_Group.Desc, idONulo(p_Group.ID_Parent));
 
             p_Group.ID = obtenerUltimoID("gruposcontacto", "gco_ID");
         }
 
         public void UpdateContactGroup(ContactGroup p_Group)
         {
-            string sSql = "UPDATE gruposcontacto SET gco_Desc = " + SQLConv.ToSQLText(p_Group.Desc);
-            sSql += ", gcogco_IDParent = " + SQLConv.ToSQLNumber(p_Group.ID_Parent, true);
-            sSql += " WHERE gco_ID = " + SQLConv.ToSQLNumber(p_Group.ID);
-            Utilities.ExecuteSQLStatement(sSql);
+            Utilities.ExecuteSQLStatement("UPDATE gruposcontacto SET gco_Desc = ?, gcogco_IDParent = ? WHERE gco_ID = ?",
+                p_Group.Desc, idONulo(p_Group.ID_Parent), p_Group.ID);
         }
 
         public void DeleteContactGroup(ContactGroup p_Group)
         {
-            Utilities.ExecuteSQLStatement("DELETE FROM gruposcontacto WHERE gco_ID = " + SQLConv.ToSQLNumber(p_Group.ID));
+            Utilities.ExecuteSQLStatement("DELETE FROM gruposcontacto WHERE gco_ID = ?", p_Group.ID);
         }
 
         #endregion
@@ -180,30 +197,22 @@ namespace CyriZo.TORVITIA.Agenda.Datos
         /// </summary>
         public void InsertAnotacion(Anotacion p_Anot)
         {
-            string sSql = "INSERT anotaciones (ant_Nombre, ant_Detalle, ant_EncriptaDet, ant_FecHoraIng, ant_FecHoraUltMod)";
-            sSql += " VALUES (" + SQLConv.ToSQLText(p_Anot.Nombre);
-            sSql += ", " + SQLConv.ToSQLBinary(p_Anot.DetalleBuffer);
-            sSql += ", " + SQLConv.ToSQLBool(p_Anot.EncriptaDet);
-            sSql += ", " + SQLConv.ToSQLDateTime(DateTime.Now);
-            sSql += ", " + SQLConv.ToSQLDateTime(DateTime.Now) + ")";
-            Utilities.ExecuteSQLStatement(sSql);
+            DateTime ahora = DateTime.Now;
+            Utilities.ExecuteSQLStatement("INSERT anotaciones (ant_Nombre, ant_Detalle, ant_EncriptaDet, ant_FecHoraIng, ant_FecHoraUltMod) VALUES (?, ?, ?, ?, ?)",
+                p_Anot.Nombre, p_Anot.DetalleBuffer, p_Anot.EncriptaDet, ahora, ahora);
 
             p_Anot.ID = obtenerUltimoID("anotaciones", "ant_ID");
         }
 
         public void UpdateAnotacion(Anotacion p_Anot)
         {
-            string sSql = "UPDATE anotaciones SET ant_Nombre = " + SQLConv.ToSQLText(p_Anot.Nombre);
-            sSql += ", ant_Detalle = " + SQLConv.ToSQLBinary(p_Anot.DetalleBuffer);
-            sSql += ", ant_EncriptaDet = " + SQLConv.ToSQLBool(p_Anot.EncriptaDet);
-            sSql += ", ant_FecHoraUltMod = " + SQLConv.ToSQLDateTime(DateTime.Now);
-            sSql += " WHERE ant_ID = " + SQLConv.ToSQLNumber(p_Anot.ID);
-            Utilities.ExecuteSQLStatement(sSql);
+            Utilities.ExecuteSQLStatement("UPDATE anotaciones SET ant_Nombre = ?, ant_Detalle = ?, ant_EncriptaDet = ?, ant_FecHoraUltMod = ? WHERE ant_ID = ?",
+                p_Anot.Nombre, p_Anot.DetalleBuffer, p_Anot.EncriptaDet, DateTime.Now, p_Anot.ID);
         }
 
         public void DeleteAnotacion(Anotacion p_Anot)
         {
-            Utilities.ExecuteSQLStatement("DELETE FROM anotaciones WHERE ant_ID = " + SQLConv.ToSQLNumber(p_Anot.ID));
+            Utilities.ExecuteSQLStatement("DELETE FROM anotaciones WHERE ant_ID = ?", p_Anot.ID);
         }
 
         #endregion
@@ -216,38 +225,23 @@ namespace CyriZo.TORVITIA.Agenda.Datos
         /// </summary>
         public void InsertTarea(Tarea p_Tarea)
         {
-            string sSql = "INSERT tareas (tar_Desc, tar_Notas, tar_FHIngreso, tar_FHVto, tarprd_Cod, targta_Cod, tarcon_ID, tareve_ID, tar_Cumplim)";
-            sSql += " VALUES (" + SQLConv.ToSQLText(p_Tarea.Description);
-            sSql += ", " + SQLConv.ToSQLText(p_Tarea.Notes);
-            sSql += ", " + SQLConv.ToSQLDateTime(DateTime.Now);
-            sSql += ", " + SQLConv.ToSQLDateTime(p_Tarea.DateTimeDue);
-            sSql += ", " + SQLConv.ToSQLText(p_Tarea.Prioridad_Cod);
-            sSql += ", " + SQLConv.ToSQLText(p_Tarea.Group_Cod);
-            sSql += ", " + SQLConv.ToSQLNumber(p_Tarea.Contact_ID, true);
-            sSql += ", " + SQLConv.ToSQLNumber(p_Tarea.Event_ID, true);
-            sSql += ", " + SQLConv.ToSQLNumber(p_Tarea.Accomplishment) + ")";
-            Utilities.ExecuteSQLStatement(sSql);
+            Utilities.ExecuteSQLStatement("INSERT tareas (tar_Desc, tar_Notas, tar_FHIngreso, tar_FHVto, tarprd_Cod, targta_Cod, tarcon_ID, tareve_ID, tar_Cumplim) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                p_Tarea.Description, p_Tarea.Notes, DateTime.Now, fechaONulo(p_Tarea.DateTimeDue), p_Tarea.Prioridad_Cod,
+                p_Tarea.Group_Cod, idONulo(p_Tarea.Contact_ID), idONulo(p_Tarea.Event_ID), p_Tarea.Accomplishment);
 
             p_Tarea.ID = obtenerUltimoID("tareas", "tar_ID");
         }
 
         public void UpdateTarea(Tarea p_Tarea)
         {
-            string sSql = "UPDATE tareas SET tar_Desc = " + SQLConv.ToSQLText(p_Tarea.Description);
-            sSql += ", tar_Notas = " + SQLConv.ToSQLText(p_Tarea.Notes);
-            sSql += ", tar_FHVto = " + SQLConv.ToSQLDateTime(p_Tarea.DateTimeDue);
-            sSql += ", tarprd_Cod = " + SQLConv.ToSQLText(p_Tarea.Prioridad_Cod);
-            sSql += ", targta_Cod = " + SQLConv.ToSQLText(p_Tarea.Group_Cod);
-            sSql += ", tarcon_ID = " + SQLConv.ToSQLNumber(p_Tarea.Contact_ID, true);
-            sSql += ", tareve_ID = " + SQLConv.ToSQLNumber(p_Tarea.Event_ID, true);
-            sSql += ", tar_Cumplim = " + SQLConv.ToSQLNumber(p_Tarea.Accomplishment);
-            sSql += " WHERE tar_ID = " + SQLConv.ToSQLNumber(p_Tarea.ID);
-            Utilities.ExecuteSQLStatement(sSql);
+            Utilities.ExecuteSQLStatement("UPDATE tareas SET tar_Desc = ?, tar_Notas = ?, tar_FHVto = ?, tarprd_Cod = ?, targta_Cod = ?, tarcon_ID = ?, tareve_ID = ?, tar_Cumplim = ? WHERE tar_ID = ?",
+                p_Tarea.Description, p_Tarea.Notes, fechaONulo(p_Tarea.DateTimeDue), p_Tarea.Prioridad_Cod, p_Tarea.Group_Cod,
+                idONulo(p_Tarea.Contact_ID), idONulo(p_Tarea.Event_ID), p_Tarea.Accomplishment, p_Tarea.ID);
         }
 
         public void DeleteTarea(Tarea p_Tarea)
         {
-            Utilities.ExecuteSQLStatement("DELETE FROM tareas WHERE tar_ID = " + SQLConv.ToSQLNumber(p_Tarea.ID));
+            Utilities.ExecuteSQLStatement("DELETE FROM tareas WHERE tar_ID = ?", p_Tarea.ID);
         }
 
         #endregion
@@ -259,24 +253,19 @@ namespace CyriZo.TORVITIA.Agenda.Datos
         /// </summary>
         public void InsertGrupoTarea(TaskGroup p_Group)
         {
-            string sSql = "INSERT grupostarea (gta_Cod, gta_Desc, gtagta_CodPadre)";
-            sSql += " VALUES (" + SQLConv.ToSQLText(p_Group.Code);
-            sSql += ", " + SQLConv.ToSQLText(p_Group.Desc);
-            sSql += ", " + SQLConv.ToSQLText(p_Group.Padre_Codigo, true) + ")";
-            Utilities.ExecuteSQLStatement(sSql);
+            Utilities.ExecuteSQLStatement("INSERT grupostarea (gta_Cod, gta_Desc, gtagta_CodPadre) VALUES (?, ?, ?)",
+                p_Group.Code, p_Group.Desc, p_Group.Padre_Codigo == "" ? null : p_Group.Padre_Codigo);
         }
 
         public void UpdateGrupoTarea(TaskGroup p_Group)
         {
-            string sSql = "UPDATE grupostarea SET gta_Desc = " + SQLConv.ToSQLText(p_Group.Desc);
-            sSql += ", gtagta_CodPadre = " + SQLConv.ToSQLText(p_Group.Padre_Codigo, true);
-            sSql += " WHERE gta_Cod = " + SQLConv.ToSQLText(p_Group.Code);
-            Utilities.ExecuteSQLStatement(sSql);
+            Utilities.ExecuteSQLStatement("UPDATE grupostarea SET gta_Desc = ?, gtagta_CodPadre = ? WHERE gta_Cod = ?",
+                p_Group.Desc, p_Group.Padre_Codigo == "" ? null : p_Group.Padre_Codigo, p_Group.Code);
         }
 
         public void DeleteGrupoTarea(TaskGroup p_Group)
         {
-            Utilities.ExecuteSQLStatement("DELETE FROM grupostarea WHERE gta_Cod = " + SQLConv.ToSQLText(p_Group.Code));
+            Utilities.ExecuteSQLStatement("DELETE FROM grupostarea WHERE gta_Cod = ?", p_Group.Code);
         }
 
         #endregion
@@ -289,36 +278,23 @@ namespace CyriZo.TORVITIA.Agenda.Datos
         /// </summary>
         public void InsertEvento(Evento p_Evento)
         {
-            string sSql = "INSERT eventos (eve_Desc, eve_Notas, eve_FecHora, eve_FecHoraFin, eve_FecHoraIng, evetfr_Cod, evetev_Cod, evecon_ID)";
-            sSql += " VALUES (" + SQLConv.ToSQLText(p_Evento.Descripcion);
-            sSql += ", " + SQLConv.ToSQLText(p_Evento.Notas);
-            sSql += ", " + SQLConv.ToSQLDateTime(p_Evento.FechaHora);
-            sSql += ", " + SQLConv.ToSQLDateTime(p_Evento.FechaHoraFin);
-            sSql += ", " + SQLConv.ToSQLDateTime(DateTime.Now);
-            sSql += ", " + SQLConv.ToSQLText(p_Evento.TipoFrec_Cod);
-            sSql += ", " + SQLConv.ToSQLText(p_Evento.TipoEvento_Cod);
-            sSql += ", " + SQLConv.ToSQLNumber(p_Evento.Contacto_ID, true) + ")";
-            Utilities.ExecuteSQLStatement(sSql);
+            Utilities.ExecuteSQLStatement("INSERT eventos (eve_Desc, eve_Notas, eve_FecHora, eve_FecHoraFin, eve_FecHoraIng, evetfr_Cod, evetev_Cod, evecon_ID) VALUES (?, ?, ?, ?, ?, ?, ?, ?)",
+                p_Evento.Descripcion, p_Evento.Notas, fechaONulo(p_Evento.FechaHora), fechaONulo(p_Evento.FechaHoraFin), DateTime.Now,
+                p_Evento.TipoFrec_Cod, p_Evento.TipoEvento_Cod, idONulo(p_Evento.Contacto_ID));
 
             p_Evento.ID = obtenerUltimoID("eventos", "eve_ID");
         }
 
         public void UpdateEvento(Evento p_Evento)
         {
-            string sSql = "UPDATE eventos SET eve_Desc = " + SQLConv.ToSQLText(p_Evento.Descripcion);
-            sSql += ", eve_Notas = " + SQLConv.ToSQLText(p_Evento.Notas);
-            sSql += ", eve_FecHora = " + SQLConv.ToSQLDateTime(p_Evento.FechaHora);
-            sSql += ", eve_FecHoraFin = " + SQLConv.ToSQLDateTime(p_Evento.FechaHoraFin);
-            sSql += ", evetfr_Cod = " + SQLConv.ToSQLText(p_Evento.TipoFrec_Cod);
-            sSql += ", evetev_Cod = " + SQLConv.ToSQLText(p_Evento.TipoEvento_Cod);
-            sSql += ", evecon_ID = " + SQLConv.ToSQLNumber(p_Evento.Contacto_ID, true);
-            sSql += " WHERE eve_ID = " + SQLConv.ToSQLNumber(p_Evento.ID);
-            Utilities.ExecuteSQLStatement(sSql);
+            Utilities.ExecuteSQLStatement("UPDATE eventos SET eve_Desc = ?, eve_Notas = ?, eve_FecHora = ?, eve_FecHoraFin = ?, evetfr_Cod = ?, evetev_Cod = ?, evecon_ID = ? WHERE eve_ID = ?",
+                p_Evento.Descripcion, p_Evento.Notas, fechaONulo(p_Evento.FechaHora), fechaONulo(p_Evento.FechaHoraFin),
+                p_Evento.TipoFrec_Cod, p_Evento.TipoEvento_Cod, idONulo(p_Evento.Contacto_ID), p_Evento.ID);
         }
 
         public void DeleteEvento(Evento p_Evento)
         {
-            Utilities.ExecuteSQLStatement("DELETE FROM eventos WHERE eve_ID = " + SQLConv.ToSQLNumber(p_Evento.ID));
+            Utilities.ExecuteSQLStatement("DELETE FROM eventos WHERE eve_ID = ?", p_Evento.ID);
         }
 
         #endregion
@@ -327,22 +303,17 @@ namespace CyriZo.TORVITIA.Agenda.Datos
 
         public void InsertTipoEvento(TipoEvento p_Tipo)
         {
-            string sSql = "INSERT tiposevento (tev_Cod, tev_Desc)";
-            sSql += " VALUES (" + SQLConv.ToSQLText(p_Tipo.Codigo);
-            sSql += ", " + SQLConv.ToSQLText(p_Tipo.Desc) + ")";
-            Utilities.ExecuteSQLStatement(sSql);
+            Utilities.ExecuteSQLStatement("INSERT tiposevento (tev_Cod, tev_Desc) VALUES (?, ?)", p_Tipo.Codigo, p_Tipo.Desc);
         }
 
         public void UpdateTipoEvento(TipoEvento p_Tipo)
         {
-            string sSql = "UPDATE tiposevento SET tev_Desc = " + SQLConv.ToSQLText(p_Tipo.Desc);
-            sSql += " WHERE tev_Cod = " + SQLConv.ToSQLText(p_Tipo.Codigo);
-            Utilities.ExecuteSQLStatement(sSql);
+            Utilities.ExecuteSQLStatement("UPDATE tiposevento SET tev_Desc = ? WHERE tev_Cod = ?", p_Tipo.Desc, p_Tipo.Codigo);
         }
 
         public void DeleteTipoEvento(TipoEvento p_Tipo)
         {
-            Utilities.ExecuteSQLStatement("DELETE FROM tiposevento WHERE tev_Cod = " + SQLConv.ToSQLText(p_Tipo.Codigo));
+            Utilities.ExecuteSQLStatement("DELETE FROM tiposevento WHERE tev_Cod = ?", p_Tipo.Codigo);
         }
 
         #endregion
@@ -354,26 +325,19 @@ namespace CyriZo.TORVITIA.Agenda.Datos
         /// </summary>
         public void InsertPrioridad(Prioridad p_Prior)
         {
-            string sSql = "INSERT prioridades (prd_Cod, prd_Desc, prd_Valor, prd_Color)";
-            sSql += " VALUES (" + SQLConv.ToSQLText(p_Prior.Codigo);
-            sSql += ", " + SQLConv.ToSQLText(p_Prior.Desc);
-            sSql += ", " + SQLConv.ToSQLNumber(p_Prior.Valor);
-            sSql += ", " + SQLConv.ToSQLNumber(p_Prior.Color.ToArgb()) + ")";
-            Utilities.ExecuteSQLStatement(sSql);
+            Utilities.ExecuteSQLStatement("INSERT prioridades (prd_Cod, prd_Desc, prd_Valor, prd_Color) VALUES (?, ?, ?, ?)",
+                p_Prior.Codigo, p_Prior.Desc, p_Prior.Valor, p_Prior.Color.ToArgb());
         }
 
         public void UpdatePrioridad(Prioridad p_Prior)
         {
-            string sSql = "UPDATE prioridades SET prd_Desc = " + SQLConv.ToSQLText(p_Prior.Desc);
-            sSql += ", prd_Valor = " + SQLConv.ToSQLNumber(p_Prior.Valor);
-            sSql += ", prd_Color = " + SQLConv.ToSQLNumber(p_Prior.Color.ToArgb());
-            sSql += " WHERE prd_Cod = " + SQLConv.ToSQLText(p_Prior.Codigo);
-            Utilities.ExecuteSQLStatement(sSql);
+            Utilities.ExecuteSQLStatement("UPDATE prioridades SET prd_Desc = ?, prd_Valor = ?, prd_Color = ? WHERE prd_Cod = ?",
+                p_Prior.Desc, p_Prior.Valor, p_Prior.Color.ToArgb(), p_Prior.Codigo);
         }
 
         public void DeletePrioridad(Prioridad p_Prior)
         {
-            Utilities.ExecuteSQLStatement("DELETE FROM prioridades WHERE prd_Cod = " + SQLConv.ToSQLText(p_Prior.Codigo));
+            Utilities.ExecuteSQLStatement("DELETE FROM prioridades WHERE prd_Cod = ?", p_Prior.Codigo);
         }
 
         #endregion

@@ -61,10 +61,10 @@ namespace CyriZo.TORVITIA.Agenda.Datos
             }
         }
 
-        public void ExportContactsFromQuery(string sqlQuery, string folderPath)
+        public void ExportContactsFromQuery(string sqlQuery, string folderPath, params object[] p_Valores)
         {
             // The reader is closed on success and on failure.
-            IDataReader contacReader = Utilities.OpenReaderFromQuery(sqlQuery);
+            IDataReader contacReader = Utilities.OpenReaderFromQuery(sqlQuery, p_Valores);
             try
             {
                 while (contacReader.Read())

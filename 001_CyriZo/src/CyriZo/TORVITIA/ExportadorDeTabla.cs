@@ -48,6 +48,7 @@ namespace CyriZo.TORVITIA
 		#region variables
 		public string FilePath;							//path del archivo
 		public string SQLQuery;							//query a exportar
+		public object[] SQLValores;						//valores de los "?" del query
 		/// <summary>
 		/// Items are cast to DatoDeList in the export loops; any other element type fails there. An
 		/// empty list gives empty lines or empty record elements.
@@ -100,7 +101,7 @@ namespace CyriZo.TORVITIA
 
 			try
 			{
-				OdbcCommand cmd = new OdbcCommand(SQLQuery, GlobalTORVITIABase.ConexionTORVITIA);
+				OdbcCommand cmd = Utilities.CrearComando(SQLQuery, SQLValores);
 				OdbcDataReader Reader = cmd.ExecuteReader();	
 				try
 				{

@@ -530,6 +530,10 @@ namespace CyriZo.TORVITIA.Base.WinForms
             }
         }
         public string SQLQuery;
+        /// <summary>
+        /// Valores de los "?" de SQLQuery, en orden.
+        /// </summary>
+        public object[] SQLValores;
 
         public frmExportarTabla()
         {
@@ -665,6 +669,7 @@ namespace CyriZo.TORVITIA.Base.WinForms
         private void passValuesToExporter()
         {
             _exportador.SQLQuery = SQLQuery;
+            _exportador.SQLValores = SQLValores;
             _exportador.FilePath = this._FilePath;
             _exportador.ValueIfNull = this.txtIFNULL.Text;
             if (rdbTxtPlano.Checked)

@@ -85,6 +85,7 @@ namespace CyriZo.TORVITIA.Base.WinForms
         /// </summary>
         public string SQLLimit = "";
         private string _SQLWhereArbol = "";
+        private List<object> _valoresArbol = new List<object>();
         #endregion
 
         #region × Constructor
@@ -128,6 +129,14 @@ namespace CyriZo.TORVITIA.Base.WinForms
         protected string SQLWhereArbol
         {
             get { return _SQLWhereArbol; }
+        }
+
+        /// <summary>
+        /// Valores de los "?" de SQLQuery, en orden (los códigos del nodo elegido en el árbol).
+        /// </summary>
+        public object[] SQLValores
+        {
+            get { return _valoresArbol.ToArray(); }
         }
 
         /// <summary>
@@ -261,7 +270,7 @@ namespace CyriZo.TORVITIA.Base.WinForms
         protected virtual void refreshGrid()
         {
             this.dgvPpal.Rows.Clear();
-            OdbcCommand Comm = new OdbcCommand(this.SQLQuery, GlobalTORVITIABase.ConexionTORVITIA);
+            OdbcCommand Comm = Utilities.CrearComando(this.SQLQuery, this.SQLValores);
             OdbcDataReader Reader = Comm.ExecuteReader();
             try
             {
@@ -376,6 +385,7 @@ namespace CyriZo.TORVITIA.Base.WinForms
             try
             {
                 frmExportarTabla Exportar = new frmExportarTabla();
+                Exportar.SQLValores = this.SQLValores;
                 Exportar.Mostrar(this.SQLQuery, _gridColumns, this.Text, p_Tipo);
             }
             catch (Exception ex)
@@ -477,9 +487,9 @@ namespace CyriZo.TORVITIA.Base.WinForms
             }
         }
 
-        private void juntarCodigos(TreeNode p_Nodo, List<string> p_Codigos)
+        private void juntarCodigos(TreeNode p_Nodo, List<object> p_Codigos)
         {
-            p_Codigos.Add(SQLConv.ToSQLText(p_Nodo.Name));
+            p_Codigos.Add(p_Nodo.Name);
             if (_treeStyle.FiltroRecursivo)
             {
                 foreach (TreeNode Hijo in p_Nodo.Nodes)
@@ -537,11 +547,11 @@ namespace CyriZo.TORVITIA.Base.WinForms
             try
             {
                 _SQLWhereArbol = "";
+                _valoresArbol.Clear();
                 if (e.Node != null && e.Node.Name != NodoTodos)
                 {
-                    List<string> Codigos = new List<string>();
-                    this.juntarCodigos(e.Node, Codigos);
-                    _SQLWhereArbol = _treeStyle.CampoFilEnPpal + " IN (" + string.Join(", ", Codigos.ToArray()) + ")";
+                    this.juntarCodigos(e.Node, _valoresArbol);
+                    _SQLWhereArbol = _treeStyle.CampoFilEnPpal + " IN (" + string.Join(", ", System.Linq.Enumerable.Repeat("?", _valoresArbol.Count)) + ")";
                 }
                 if (!_cargando)
                     this.refreshGrid();

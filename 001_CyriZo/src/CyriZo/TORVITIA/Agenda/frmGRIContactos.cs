@@ -289,7 +289,7 @@ namespace CyriZo.TORVITIA.Agenda
 					// never contains "FROM".
 					query = "SELECT * " + SQLQuery.Substring(SQLQuery.IndexOf("FROM"));
 					filePath = fbdExportvCard.SelectedPath;
-					exporter.ExportContactsFromQuery(query, filePath);
+					exporter.ExportContactsFromQuery(query, filePath, SQLValores);
 					// The message title is the text of the menu entry that was clicked.
 					MessageBox.Show(this, Mensajes.ExportOK, ((ToolStripMenuItem)sender).Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}

@@ -19,18 +19,18 @@ namespace CyriZo.TORVITIA.Base.Datos
         /// </summary>
         /// <param name="sqlQuery"></param>
         /// <returns></returns>
-        public static IDataReader OpenReaderFromQuery(string sqlQuery)
+        public static IDataReader OpenReaderFromQuery(string sqlQuery, params object[] p_Valores)
         {
-            OdbcCommand mySQLCommand = new OdbcCommand(sqlQuery, GlobalTORVITIABase.ConexionTORVITIA);            
+            OdbcCommand mySQLCommand = CrearComando(sqlQuery, p_Valores);
             // The caller owns the returned reader and must close it.
             return mySQLCommand.ExecuteReader();
         }
 
-        public static void ExecuteSQLStatement(string sqlQuery)
+        public static void ExecuteSQLStatement(string sqlQuery, params object[] p_Valores)
         {
             try
             {
-                OdbcCommand mySQLCommand = new OdbcCommand(sqlQuery, GlobalTORVITIABase.ConexionTORVITIA);
+                OdbcCommand mySQLCommand = CrearComando(sqlQuery, p_Valores);
                 mySQLCommand.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -55,6 +55,18 @@ namespace CyriZo.TORVITIA.Base.Datos
                     throw ex;
                 }
             }
+        }
+
+        /// <summary>
+        /// Command on the shared connection with one parameter per "?" of the SQL, in order; a
+        /// null value goes as NULL.
+        /// </summary>
+        public static OdbcCommand CrearComando(string sqlQuery, params object[] p_Valores)
+        {
+            OdbcCommand comando = new OdbcCommand(sqlQuery, GlobalTORVITIABase.ConexionTORVITIA);
+            foreach (object valor in p_Valores ?? new object[0])
+                comando.Parameters.AddWithValue("", valor ?? DBNull.Value);
+            return comando;
         }
 
         public static string GetSQLLikeForMatch(string field, string value)
