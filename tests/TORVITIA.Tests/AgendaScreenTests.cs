@@ -178,6 +178,9 @@ namespace CyriZo.TORVITIA.Tests
             Assert.Equal(new[] { "Ana" + _tag }, filtrado);
         }
 
+        /// <summary>
+        /// A label dragged with the mouse from the labels window onto a contact's row.
+        /// </summary>
         [Fact]
         public void LabelDroppedOnContactRow_IsSaved()
         {
@@ -185,20 +188,28 @@ namespace CyriZo.TORVITIA.Tests
             Etiqueta eti = new Etiqueta();
             eti.Name = "L" + _tag;
             Base.Datos.Acciones.GetInstance().InsertEtiqueta(eti);
+            frmLabels labels = new frmLabels();
             frmGRIContactos grid = new frmGRIContactos();
+            labels.StartPosition = grid.StartPosition = FormStartPosition.Manual;
+            labels.Location = new Point(0, 0);
+            grid.Location = new Point(labels.Width + 20, 0);
+            labels.Show();
             grid.Show();
             try
             {
                 Application.DoEvents();
+                TreeView trv = UiPasos.Ctl<TreeView>(labels, "trvLabels");
+                TreeNode nodo = trv.Nodes.Find(eti.ID.ToString(), true)[0];
+                nodo.EnsureVisible();
                 DataGridView dgv = UiPasos.Ctl<DataGridView>(grid, "dgvPpal");
                 DataGridViewRow fila = Elegir(grid, "con_Nombre", "Ana" + _tag);
                 Rectangle celda = dgv.GetCellDisplayRectangle(dgv.Columns["fullname"].Index, fila.Index, false);
-                Point punto = dgv.PointToScreen(new Point(celda.X + 5, celda.Y + 5));
-                DragEventArgs args = new DragEventArgs(new DataObject(eti), 0, punto.X, punto.Y, DragDropEffects.Copy, DragDropEffects.Copy);
-                typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { args });
+                UiPasos.Arrastrar(trv.PointToScreen(new Point(nodo.Bounds.X + 5, nodo.Bounds.Y + nodo.Bounds.Height / 2)),
+                    dgv.PointToScreen(new Point(celda.X + 5, celda.Y + celda.Height / 2)));
             }
             finally
             {
+                labels.Close();
                 grid.Close();
             }
             Assert.Equal("L" + _tag, Db.Valor("SELECT lbl_Nombre FROM labels_contacto JOIN labels ON lbl_ID = lxclbl_ID JOIN contactos ON con_ID = lxccon_ID WHERE con_Nombre = ?", "Ana" + _tag));
@@ -262,8 +273,8 @@ namespace CyriZo.TORVITIA.Tests
                 {
                     Form imp = Abierto("frmImportTableText");
                     DataGridView asoc = UiPasos.Ctl<DataGridView>(imp, "dgvFieldAsoc");
-                    asoc.Rows[0].Cells["fileField"].Value = "0";
-                    asoc.Rows[1].Cells["fileField"].Value = "1";
+                    UiPasos.ElegirEnCelda(asoc, asoc.Rows[0].Cells["fileField"], 1);
+                    UiPasos.ElegirEnCelda(asoc, asoc.Rows[1].Cells["fileField"], 2);
                     UiPasos.Click(imp, "btnNextOK");
                 },
                 () =>

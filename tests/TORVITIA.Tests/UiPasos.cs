@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -107,6 +109,43 @@ namespace CyriZo.TORVITIA.Tests
         public static T Ctl<T>(Control p_Form, string p_Name) where T : Control
         {
             return (T)p_Form.Controls.Find(p_Name, true)[0];
+        }
+
+        /// <summary>
+        /// Picks the item p_Item of a grid's combo cell in its editing control, as a user does.
+        /// Mono's first BeginEdit on a grid moves to the grid's first cell, hence a second try.
+        /// </summary>
+        public static void ElegirEnCelda(DataGridView p_Grilla, DataGridViewCell p_Celda, int p_Item)
+        {
+            for (int i = 0; i < 2 && !p_Grilla.IsCurrentCellInEditMode; i++)
+            {
+                p_Grilla.CurrentCell = p_Celda;
+                p_Grilla.BeginEdit(true);
+            }
+            ((ComboBox)p_Grilla.EditingControl).SelectedIndex = p_Item;
+            p_Grilla.EndEdit();
+        }
+
+        /// <summary>
+        /// Drags with the mouse (xdotool) between two screen points, as a person does, while this
+        /// program handles its messages. The first move goes 8 pixels along the row, because
+        /// Mono's tree starts a drag only while the pointer is still over the pressed node.
+        /// </summary>
+        public static void Arrastrar(Point p_Desde, Point p_Hasta)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("xdotool", string.Format(
+                "mousemove {0} {1} sleep 0.3 mousedown 1 sleep 0.3 mousemove {2} {1} sleep 0.3 mousemove {3} {4} sleep 0.5 mousemove {5} {4} sleep 0.5 mouseup 1",
+                p_Desde.X, p_Desde.Y, p_Desde.X + 8, p_Hasta.X, p_Hasta.Y, p_Hasta.X + 2));
+            psi.UseShellExecute = false;
+            using (Process p = Process.Start(psi))
+            {
+                while (!p.HasExited)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+            }
+            Application.DoEvents();
         }
 
         /// <summary>

@@ -124,8 +124,8 @@ namespace CyriZo.TORVITIA.Tests
                 () =>
                 {
                     DataGridView asoc = UiPasos.Ctl<DataGridView>(f, "dgvFieldAsoc");
-                    asoc.Rows[0].Cells["fileField"].Value = "0";
-                    asoc.Rows[1].Cells["fileField"].Value = "1";
+                    UiPasos.ElegirEnCelda(asoc, asoc.Rows[0].Cells["fileField"], 1);
+                    UiPasos.ElegirEnCelda(asoc, asoc.Rows[1].Cells["fileField"], 2);
                     UiPasos.Click(f, "btnNextOK");
                 },
                 () =>

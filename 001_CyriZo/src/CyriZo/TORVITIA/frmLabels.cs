@@ -554,7 +554,7 @@ namespace CyriZo.TORVITIA
             Etiqueta etiqMover = (Etiqueta)((TreeNode)e.Item).Tag;
             // The root has no Tag, so it can never be dragged.
             if (etiqMover != null)
-                this.trvLabels.DoDragDrop(etiqMover, DragDropEffects.Move);
+                this.trvLabels.DoDragDrop(etiqMover, DragDropEffects.Move | DragDropEffects.Copy);
         }
 
         private void trvLabels_DragEnter(object sender, DragEventArgs e)

@@ -386,6 +386,14 @@ namespace CyriZo.TORVITIA.Base.WinForms
                 ImportFieldAsoc imField = (ImportFieldAsoc)r.Tag;
                 // Unmapped rows pass "" here, and a row whose combo was never set passes null.
                 imField.ImportField = (string)((DataGridViewComboBoxCell)r.Cells["fileField"]).Value;
+                // Mono's combo cell keeps the text shown for the picked column, not its Valor: the
+                // column's index is taken from the list entry that shows that text.
+                foreach (DatoDeList dato in _fileFieldsList) {
+                    if (dato.ShowVal == imField.ImportField) {
+                        imField.ImportField = dato.Valor;
+                        break;
+                    }
+                }
             }
 
             // establecer los parámetros del tableImporter
