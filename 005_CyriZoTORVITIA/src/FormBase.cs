@@ -16,7 +16,8 @@ namespace CyriZo.TORVITIA
         public FormBase()
         {
             InitializeComponent();
-            this._modoDebug = true;
+            // The designer builds the form with no settings loaded.
+            this._modoDebug = GlobalTORVITIABase.TORVITIAConfig != null && GlobalTORVITIABase.TORVITIAConfig.GetParamValueBool("ModoDebug");
         }
 
         #region × PROPIEDADES

@@ -351,6 +351,7 @@ namespace CyriZo.TORVITIA.Tests
             Db.Exec("INSERT tiposevento (tev_Cod, tev_Desc) VALUES (?, ?)", "E" + _tag, "Tipo" + _tag);
             frmGRIEventos grid = new frmGRIEventos();
             List<string> tipos = null;
+            object fecha = null;
             UiPasos pasos = new UiPasos(
                 () => Boton(grid, "tsbtnNuevo"),
                 () =>
@@ -364,7 +365,7 @@ namespace CyriZo.TORVITIA.Tests
                 },
                 () =>
                 {
-                    Elegir(grid, "eve_Desc", "Ev" + _tag);
+                    fecha = Elegir(grid, "eve_Desc", "Ev" + _tag).Cells["eve_FecHora"].FormattedValue;
                     tipos = Columna(grid, "tev_Desc");
                     Boton(grid, "tsbtnEditar");
                 },
@@ -379,6 +380,7 @@ namespace CyriZo.TORVITIA.Tests
             grid.ShowDialog();
             pasos.Check();
             Assert.Contains("Tipo" + _tag, tipos);
+            Assert.Equal("17/05/2031 10:30", fecha);
             Assert.Equal("2031-05-17 10:30:00|ANIO|Sala 2", Db.Valor("SELECT CONCAT(eve_FecHora, '|', evetfr_Cod, '|', eve_Notas) FROM eventos WHERE eve_Desc = ?", "Ev" + _tag));
         }
 

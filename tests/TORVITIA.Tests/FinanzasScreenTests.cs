@@ -123,6 +123,26 @@ namespace CyriZo.TORVITIA.Tests
                         UiPasos.Ctl<TextBox>(f, "txtDesc").Text = "Caja grande";
                         UiPasos.Click(f, "btnAceptar");
                     },
+                    () => Boton(g, "tsbtnFiltrar"),
+                    () =>
+                    {
+                        Form f = Abierto("frmFILCuentas");
+                        UiPasos.Ctl<CheckBox>(f, "chkSaldoActH").Checked = true;
+                        UiPasos.Ctl<NumericUpDown>(f, "nudSaldoActHasta").Value = 20;
+                        UiPasos.Click(f, "btnAceptar");
+                    },
+                    () =>
+                    {
+                        Assert.Empty(Filas(g, "cta_Cod", cod));
+                        Boton(g, "tsbtnFiltrar");
+                    },
+                    () =>
+                    {
+                        // The current-balance condition unticked is gone.
+                        Form f = Abierto("frmFILCuentas");
+                        UiPasos.Ctl<CheckBox>(f, "chkSaldoActH").Checked = false;
+                        UiPasos.Click(f, "btnAceptar");
+                    },
                     () =>
                     {
                         Assert.Equal("Caja grande", Filas(g, "cta_Cod", cod)[0].Cells["cta_Desc"].Value);

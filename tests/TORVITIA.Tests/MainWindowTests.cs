@@ -187,13 +187,14 @@ namespace CyriZo.TORVITIA.Tests
 
         /// <summary>
         /// With TrayClose, closing the window only hides it; the tray menu shows it again, and its
-        /// Cerrar item really closes it.
+        /// Cerrar item really closes it. The tray icon has an image, without which it is not shown.
         /// </summary>
         [Fact]
         public void TrayClose_HidesTheWindow_TheTrayMenuRestoresAndCloses()
         {
             GlobalTORVITIABase.TORVITIAConfig.SetParamValue("TrayClose", true);
             MDIPrincipal ppal = new MDIPrincipal();
+            Assert.NotNull(((NotifyIcon)typeof(MDIPrincipal).GetField("ntfTORVITIA", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ppal)).Icon);
             ContextMenuStrip tray = (ContextMenuStrip)typeof(MDIPrincipal)
                 .GetField("cmnuNotify", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ppal);
             bool cerrada = false;

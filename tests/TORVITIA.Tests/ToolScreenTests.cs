@@ -244,5 +244,34 @@ namespace CyriZo.TORVITIA.Tests
             Assert.Equal("7", param.InnerText);
             Assert.Equal("System.Int32", param.GetAttribute("type"));
         }
+
+        /// <summary>
+        /// Ctrl+F9 in a form shows frmProperties only once Opciones' Modo depuración is ticked.
+        /// </summary>
+        [Fact]
+        public void CtrlF9_ShowsProperties_OnlyInModoDebug()
+        {
+            MethodInfo teclaAbajo = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            bool[] abiertas = new bool[2];
+            for (int i = 0; i < 2; i++)
+            {
+                FormBase f = new FormBase();
+                f.Show();
+                teclaAbajo.Invoke(f, new object[] { new KeyEventArgs(Keys.Control | Keys.F9) });
+                abiertas[i] = Application.OpenForms["frmProperties"] != null;
+                if (abiertas[i]) Application.OpenForms["frmProperties"].Close();
+                f.Close();
+
+                frmOpciones opciones = new frmOpciones();
+                UiPasos pasos = new UiPasos(() =>
+                {
+                    UiPasos.Ctl<CheckBox>(opciones, "chkModoDebug").Checked = true;
+                    UiPasos.Click(opciones, "btnAceptar");
+                });
+                opciones.ShowDialog();
+                pasos.Check();
+            }
+            Assert.Equal(new[] { false, true }, abiertas);
+        }
     }
 }

@@ -28,7 +28,7 @@ namespace CyriZo.TORVITIA.Tests
             Directory.CreateDirectory(_dir);
             string def = Path.Combine(_dir, "defaultcfg.xml");
             File.WriteAllText(def, "<config><param name=\"AGEContactDisplayFormat\" type=\"System.String\">{name} {lastname}</param>"
-                + "<param name=\"DateFormat\" type=\"System.String\">dd/MM/yyyy</param></config>");
+                + "<param name=\"DateFormat\" type=\"System.String\">dd/MM/yyyy</param><param name=\"ModoDebug\" type=\"System.Boolean\">False</param></config>");
             GlobalTORVITIABase.InicializarConfig(Path.Combine(_dir, "user", "config.xml"), def);
         }
 

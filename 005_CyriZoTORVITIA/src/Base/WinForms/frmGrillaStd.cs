@@ -422,6 +422,8 @@ namespace CyriZo.TORVITIA.Base.WinForms
             Col.SortMode = p_Col.Ordenable ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
             if (p_Col.TipoDato == ColumnaGrilla.DatoGrillaTipo.Numero2Dec)
                 Col.DefaultCellStyle.Format = "N2";
+            else if (p_Col.TipoDato == ColumnaGrilla.DatoGrillaTipo.Fecha)  // también FechaHora
+                Col.DefaultCellStyle.Format = GlobalTORVITIABase.TORVITIAConfig.GetParamValueStr("DateFormat") + " HH:mm";
             switch (p_Col.Alineacion)
             {
                 case ColumnaGrilla.DatoGrillaAlign.Derecha:

@@ -64,11 +64,10 @@ namespace CyriZo.TORVITIA.Finanzas
             }
 
             // Current balance is filtered in HAVING, not WHERE, because SaldoActual is a computed
-            // column. _SQLHaving is reset only inside this block, so an earlier value stays if
-            // neither box is checked.
+            // column. With neither box checked there is no HAVING.
+            _SQLHaving = "";
             if (chkSaldoActD.Checked || chkSaldoActH.Checked)
             {
-                _SQLHaving = "";
                 if (chkSaldoActD.Checked)
                 {
                     _SQLHaving += " SaldoActual >= " + SQLConv.ToSQLNumber(Convert.ToDouble(nudSaldoActDesde.Value));
