@@ -96,6 +96,8 @@ namespace CyriZo.TORVITIA.Tests
             string tipo = FinanzasDataTests.Cod(), cod = FinanzasDataTests.Cod();
             Db.Exec("INSERT tiposcuenta (tct_Cod, tct_Desc) VALUES (?, 'Tipo')", tipo);
             frmGRICuentas g = new frmGRICuentas();
+            string avanzado = null;
+            bool aceptarVisto = false;
             using (MsgBoxCloser msgs = new MsgBoxCloser())
             {
                 msgs.Respuesta = DialogResult.Yes;
@@ -138,9 +140,14 @@ namespace CyriZo.TORVITIA.Tests
                     },
                     () =>
                     {
-                        // The current-balance condition unticked is gone.
+                        // The current-balance condition unticked is gone; Avanzado shows the
+                        // filter's SQL and leaves Aceptar in sight.
                         Form f = Abierto("frmFILCuentas");
                         UiPasos.Ctl<CheckBox>(f, "chkSaldoActH").Checked = false;
+                        UiPasos.Click(f, "btnAvanzado");
+                        avanzado = UiPasos.Ctl<TextBox>(f, "txtSQLWhere").Text;
+                        Button aceptar = UiPasos.Ctl<Button>(f, "btnAceptar");
+                        aceptarVisto = aceptar.Parent.ClientRectangle.Contains(aceptar.Bounds);
                         UiPasos.Click(f, "btnAceptar");
                     },
                     () =>
@@ -173,6 +180,8 @@ namespace CyriZo.TORVITIA.Tests
                 pasos.Check();
                 Assert.Single(msgs.Textos);
             }
+            Assert.DoesNotContain("HAVING", avanzado);
+            Assert.True(aceptarVisto);
         }
 
         [Fact]

@@ -148,13 +148,15 @@ namespace CyriZo.TORVITIA.Base.WinForms
         }
 
         /// <summary>
-        /// Muestra u oculta el SQL que arma el filtro con lo elegido hasta ahora.
+        /// Muestra u oculta el SQL que arma el filtro con lo elegido hasta ahora; el formulario
+        /// crece o se achica con el cuadro, así los filtros y los botones quedan a la vista.
         /// </summary>
         private void btnAvanzado_Click(object sender, EventArgs e)
         {
             try
             {
                 this.grpSQLWhere.Visible = !this.grpSQLWhere.Visible;
+                this.Height += this.grpSQLWhere.Visible ? this.grpSQLWhere.Height : -this.grpSQLWhere.Height;
                 if (this.grpSQLWhere.Visible && this.validarForm())
                 {
                     this.GenerarFiltroSQL();
