@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Odbc;
 using System.IO;
 using System.Security.Cryptography;
 using CyriZo.TORVITIA.Agenda;
@@ -194,7 +193,7 @@ namespace CyriZo.TORVITIA.Tests
             Db.Exec("INSERT eventos (eve_Desc, eve_Notas, eve_FecHora, eve_FecHoraIng, evetfr_Cod, evetev_Cod, evecon_ID)"
                 + " VALUES ('con contacto', '', '2030-01-02 10:00:00', NOW(), 'UNI', 'X', " + c.ID + ")");
             Evento ev = new Evento();
-            ev.ID = Convert.ToInt64(new OdbcCommand("SELECT MAX(eve_ID) FROM eventos", Db.Connect()).ExecuteScalar());
+            ev.ID = Convert.ToInt64(Db.Valor("SELECT MAX(eve_ID) FROM eventos"));
             Assert.True(ev.Cargar());
             Assert.Equal(DateTime.MinValue, ev.FechaHoraFin);
             Assert.Equal(c.ID, ev.Contacto_ID);

@@ -57,12 +57,18 @@ namespace CyriZo.TORVITIA.Tests
         }
 
         /// <summary>
-        /// Runs a statement with one value per "?", as the program's own SQL does.
+        /// A command on the open shared connection with one value per "?", as the program's own
+        /// SQL is run.
         /// </summary>
-        public static void Exec(string p_Sql, params object[] p_Valores)
+        static OdbcCommand Comando(string p_Sql, object[] p_Valores)
         {
             Connect();
-            using (OdbcCommand cmd = Utilities.CrearComando(p_Sql, p_Valores))
+            return Utilities.CrearComando(p_Sql, p_Valores);
+        }
+
+        public static void Exec(string p_Sql, params object[] p_Valores)
+        {
+            using (OdbcCommand cmd = Comando(p_Sql, p_Valores))
             {
                 cmd.ExecuteNonQuery();
             }
@@ -73,8 +79,7 @@ namespace CyriZo.TORVITIA.Tests
         /// </summary>
         public static string Valor(string p_Sql, params object[] p_Valores)
         {
-            Connect();
-            using (OdbcCommand cmd = Utilities.CrearComando(p_Sql, p_Valores))
+            using (OdbcCommand cmd = Comando(p_Sql, p_Valores))
             {
                 return Convert.ToString(cmd.ExecuteScalar());
             }
