@@ -73,7 +73,7 @@ namespace CyriZo.TORVITIA.Agenda
                     return _dateIni.AddMonths(months);
                 }
                 else if (this.TipoFrec_Cod == "ANIO")
-                    return _dateIni.AddYears(DateTime.Now.Year + (_dateIni.DayOfYear > DateTime.Now.DayOfYear ? 1 : 0) - _dateIni.Year);
+                    return _dateIni.AddYears(DateTime.Now.Year + (_dateIni.DayOfYear < DateTime.Now.DayOfYear ? 1 : 0) - _dateIni.Year);
                 else
                     return _dateIni;
             }

@@ -98,20 +98,41 @@ namespace CyriZo.TORVITIA.Tests
             Assert.NotEqual("detalle privado", conOtra);
         }
 
+        /// <summary>
+        /// One card a contact, in UTF-8 without a byte-order mark; no birthdate leaves BDAY empty.
+        /// </summary>
         [Fact]
         public void vCardExport_TwoContacts_WriteTwoCards()
         {
             string apellido = FinanzasDataTests.Cod();
-            Contacto a = NuevoContacto("Ana", apellido);
+            Contacto a = NuevoContacto("María", apellido);
             Contacto b = NuevoContacto("Luis", apellido);
 
             new ContactvCardExporter().ExportContactsFromQuery("SELECT * FROM contactos WHERE con_ID IN (" + a.ID + ", " + b.ID + ")", _dir);
 
-            string cardA = File.ReadAllText(Path.Combine(_dir, "Ana " + apellido + ".vcf"));
+            byte[] bytesA = File.ReadAllBytes(Path.Combine(_dir, "María " + apellido + ".vcf"));
+            string cardA = System.Text.Encoding.UTF8.GetString(bytesA);
             string cardB = File.ReadAllText(Path.Combine(_dir, "Luis " + apellido + ".vcf"));
-            Assert.Contains("BEGIN:VCARD\r\n", cardA);
-            Assert.Contains("N:" + apellido + ";Ana\r\n", cardA);
+            Assert.StartsWith("BEGIN:VCARD\r\n", cardA);
+            Assert.Contains("N:" + apellido + ";María\r\n", cardA);
+            Assert.Contains("BDAY:\r\n", cardA);
             Assert.Contains("FN:Luis " + apellido + "\r\n", cardB);
+        }
+
+        /// <summary>
+        /// A yearly event gives this year's date while it is ahead, and next year's once passed.
+        /// </summary>
+        [Fact]
+        public void YearlyEvent_NextDate_ThisYearOrNext()
+        {
+            foreach (int dias in new int[] { 10, -10 })
+            {
+                DateTime fecha = DateTime.Today.AddDays(dias).AddHours(10);
+                Evento ev = new Evento();
+                ev.TipoFrec_Cod = "ANIO";
+                ev.FechaHora = fecha.AddYears(-4);
+                Assert.Equal(dias > 0 ? fecha : fecha.AddYears(1), ev.NextDate);
+            }
         }
 
         [Fact]
@@ -148,7 +169,7 @@ namespace CyriZo.TORVITIA.Tests
             string cod = FinanzasDataTests.Cod();
             Contacto existente = NuevoContacto("Imp" + cod, "Viejo");
             string archivo = Path.Combine(_dir, "contactos.txt");
-            File.WriteAllText(archivo, "Imp" + cod + ";Nuevo;\r\nOtro" + cod + ";Segundo;Grupo" + cod + "\r\n");
+            File.WriteAllText(archivo, "\"Imp" + cod + "\";\"Nuevo\";\"\"\r\nOtro" + cod + ";Segundo;Grupo" + cod + "\r\n");
 
             ContactImporter imp = new ContactImporter();
             foreach (ImportFieldAsoc f in imp.FieldsToImport.Values)
@@ -158,6 +179,7 @@ namespace CyriZo.TORVITIA.Tests
             imp.FieldsToImport["contactos.con_lastname"].ImportField = "1";
             imp.FieldsToImport["gruposcontacto.gco_Desc"].ImportField = "2";
             imp.Delimiters = new string[] { ";" };
+            imp.TextDelimiter = "\"";
             imp.MatchAction = MatchActions.Ask;
             List<ElementoBase> encontrados = null;
             imp.ImportMatchFound += delegate (object s, ImportMatchFoundEventArgs e)

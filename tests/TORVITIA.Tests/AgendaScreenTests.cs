@@ -513,6 +513,61 @@ namespace CyriZo.TORVITIA.Tests
             Assert.Equal("1", Db.Valor("SELECT ant_EncriptaDet FROM anotaciones WHERE ant_Nombre = ?", "N" + _tag));
         }
 
+        /// <summary>
+        /// Bold note text given a new size stays bold, and is saved bold at that size.
+        /// </summary>
+        [Fact]
+        public void Note_BoldTextResized_StaysBold()
+        {
+            frmDATAnotacion dat = new frmDATAnotacion();
+            UiPasos pasos = new UiPasos(() =>
+            {
+                RichTextBox rtb = UiPasos.Ctl<RichTextBox>(dat, "rtbDetalle");
+                ToolStrip formato = UiPasos.Ctl<ToolStrip>(dat, "tstFormato");
+                Texto(dat, "txtNombre", "R" + _tag);
+                rtb.Text = "grande";
+                rtb.SelectAll();
+                rtb.SelectionFont = new Font(rtb.SelectionFont, FontStyle.Bold);
+                formato.Items["tstcboSize"].Text = "14";
+                Assert.True(rtb.SelectionFont.Bold);
+                UiPasos.Click(dat, "btnAceptar");
+            });
+            DialogResult res = dat.Mostrar(FormDATBase.EnumModoFormDAT.Agrega, null);
+            pasos.Check();
+            Assert.Equal(DialogResult.OK, res);
+            Anotacion nota = new Anotacion();
+            nota.ID = Convert.ToInt64(Db.Valor("SELECT ant_ID FROM anotaciones WHERE ant_Nombre = ?", "R" + _tag));
+            Assert.True(nota.Cargar());
+            string rtf = nota.ObtenerDetalle();
+            Assert.Contains("\\b", rtf);
+            Assert.Contains("\\fs28", rtf);
+        }
+
+        /// <summary>
+        /// A birthday tomorrow gets the hint on the age label: 1 day to go.
+        /// </summary>
+        [Fact]
+        public void Contact_BirthdayTomorrow_HintsOneDay()
+        {
+            // On 31 December tomorrow's birthday is next year's, which gets no hint.
+            if (DateTime.Today.AddDays(1).Year != DateTime.Today.Year)
+                return;
+            frmDATContacto dat = new frmDATContacto();
+            string pista = null;
+            UiPasos pasos = new UiPasos(() =>
+            {
+                DateTimePicker fecNac = UiPasos.Ctl<DateTimePicker>(dat, "dtpFecNac");
+                fecNac.Checked = true;
+                fecNac.Value = DateTime.Today.AddDays(1).AddYears(-30);
+                ToolTip ttp = (ToolTip)typeof(frmDATContacto).GetField("ttpEdad", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dat);
+                pista = ttp.GetToolTip(UiPasos.Ctl<Label>(dat, "lblEdad"));
+                UiPasos.Click(dat, "btnCancelar");
+            });
+            dat.Mostrar(FormDATBase.EnumModoFormDAT.Agrega, null);
+            pasos.Check();
+            Assert.Equal(new ResourceManager("CyriZo.TORVITIA.Textos", typeof(frmGrillaStd).Assembly).GetString("FraDiasParaCumple").Replace("{0}", "1"), pista);
+        }
+
         [Fact]
         public void CalendarExport_WritesEventAndTaskIntoOneFile()
         {

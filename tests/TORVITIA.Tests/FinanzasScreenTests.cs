@@ -333,12 +333,12 @@ namespace CyriZo.TORVITIA.Tests
 
         /// <summary>
         /// A data form keeps its dialog open and saves nothing while a required field is empty or
-        /// the movement's sides do not balance (FINForceBalance).
+        /// the movement's sides do not balance to the cent (FINForceBalance); balanced, it saves.
         /// </summary>
         [Fact]
         public void DataForms_RequiredFieldOrUnbalanced_RefuseToSave()
         {
-            string origen = NuevaCuenta(0);
+            string origen = NuevaCuenta(0), destino1 = NuevaCuenta(0), destino2 = NuevaCuenta(0);
             frmDATTipoCuenta tipo = new frmDATTipoCuenta();
             frmDATMovim mov = new frmDATMovim();
             using (MsgBoxCloser msgs = new MsgBoxCloser())
@@ -359,16 +359,28 @@ namespace CyriZo.TORVITIA.Tests
                     {
                         UiPasos.Ctl<ComboBox>(mov, "cboCtaOrigen").SelectedValue = origen;
                         UiPasos.Click(mov, "btnAddCtaOrigen");
-                        UiPasos.Ctl<DataGridView>(mov, "dgvCtasOrigen").Rows[0].Cells["Ocxm_Importe"].Value = 10.0;
+                        UiPasos.Ctl<DataGridView>(mov, "dgvCtasOrigen").Rows[0].Cells["Ocxm_Importe"].Value = 3.30;
+                        DataGridView destinos = UiPasos.Ctl<DataGridView>(mov, "dgvCtasDestino");
+                        foreach (string cta in new[] { destino1, destino2 })
+                        {
+                            UiPasos.Ctl<ComboBox>(mov, "cboCtaDestino").SelectedValue = cta;
+                            UiPasos.Click(mov, "btnAddCtaDestino");
+                        }
+                        destinos.Rows[0].Cells["Dcxm_Importe"].Value = 1.10;
+                        destinos.Rows[1].Cells["Dcxm_Importe"].Value = 2.19;
                         UiPasos.Click(mov, "btnAceptar");
                     },
                     () =>
                     {
                         Assert.True(mov.Visible);
-                        UiPasos.Click(mov, "btnCancelar");
+                        UiPasos.Ctl<DataGridView>(mov, "dgvCtasDestino").Rows[1].Cells["Dcxm_Importe"].Value = 2.20;
+                        UiPasos.Click(mov, "btnAceptar");
+                        if (mov.DialogResult != DialogResult.OK)
+                            UiPasos.Click(mov, "btnCancelar");
                     });
-                Assert.Equal(DialogResult.Cancel, mov.Mostrar(FormDATBase.EnumModoFormDAT.Agrega, null));
+                Assert.Equal(DialogResult.OK, mov.Mostrar(FormDATBase.EnumModoFormDAT.Agrega, null));
                 pasos.Check();
+                Assert.Equal(2.20, Convert.ToDouble(Db.Valor("SELECT cxm_Importe FROM cuentasxmovim WHERE cxmcta_Cod = ?", destino2)));
 
                 Assert.Equal(new[] { Mensajes.ValCodigoReq, Mensajes.ValCxMReq, Mensajes.ValReqBalance }, msgs.Textos);
             }

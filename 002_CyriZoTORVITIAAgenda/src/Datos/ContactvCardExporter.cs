@@ -20,9 +20,8 @@ namespace CyriZo.TORVITIA.Agenda.Datos
         /// </summary>
         public void ExportContact(Contacto contact, string filePath)
         {
-            // ASCII encoding turns non-ASCII characters, such as accented names, into question
-            // marks.
-            StreamWriter writer = new StreamWriter(filePath, false, new ASCIIEncoding());
+            // UTF-8 without a byte-order mark, so accented names are kept.
+            StreamWriter writer = new StreamWriter(filePath, false, new UTF8Encoding(false));
 
             string vCardFile = "";
             vCardFile = "BEGIN:VCARD\r\n";                                  // Always at the begining
@@ -36,8 +35,8 @@ namespace CyriZo.TORVITIA.Agenda.Datos
             vCardFile += "TEL;CELL;VOICE:" + contact.Mobile + "\r\n";//MobilePhone
             vCardFile += "EMAIL:" + contact.EMail + "\r\n";//Email1
             vCardFile += "EMAIL:" + contact.EMail2 + "\r\n";//Email2
-            // An unset Birthdate writes DateTime.MinValue as 00010101.
-            vCardFile += "BDAY:" + contact.Birthdate.ToString("yyyyMMdd") + "\r\n";//Birthday
+            // An unset Birthdate (DateTime.MinValue) leaves the value empty.
+            vCardFile += "BDAY:" + (contact.Birthdate == DateTime.MinValue ? "" : contact.Birthdate.ToString("yyyyMMdd")) + "\r\n";//Birthday
 
             vCardFile += "URL:" + contact.WebPage + "\r\n";//PersonalWebPage
             vCardFile += "X-AIM:" + contact.IMAddresses.AIM + "\r\n";

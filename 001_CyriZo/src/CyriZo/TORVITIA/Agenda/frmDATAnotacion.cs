@@ -233,10 +233,9 @@ namespace CyriZo.TORVITIA.Agenda
                 return;
             try
             {
-                // Only family and size are used, so the new font drops the current style; a bold
-                // selection becomes regular when resized. Typing text that is not a number, or a
-                // partial entry, throws and is ignored, leaving the font unchanged.
-                rtbDetalle.SelectionFont = new System.Drawing.Font(rtbDetalle.SelectionFont.FontFamily, (Single)(Convert.ToDouble(tstcboSize.Text)));
+                // The new font keeps the current family and style. Typing text that is not a
+                // number, or a partial entry, throws and is ignored, leaving the font unchanged.
+                rtbDetalle.SelectionFont = new System.Drawing.Font(rtbDetalle.SelectionFont.FontFamily, (Single)(Convert.ToDouble(tstcboSize.Text)), rtbDetalle.SelectionFont.Style);
             }
             catch{}
         }

@@ -157,10 +157,9 @@ namespace CyriZo.TORVITIA.Agenda
 			// Moves the birthdate into the current year. For a 29 Feb birthdate in a non-leap
 			// year, AddYears lands on 28 Feb.
 			_nextBirthday = dtpFecNac.Value.AddYears(DateTime.Now.Year - dtpFecNac.Value.Year);
-			// DateTime.Now keeps the time of day, so the span has a fraction and Days truncates. A
-			// birthday later today gives 0 days, and one already past this year gives a negative
-			// value.
-			_dias = _nextBirthday - DateTime.Now;
+			// Whole days from today's date to the birthday's date. A birthday today gives 0 days,
+			// and one already past this year gives a negative value.
+			_dias = _nextBirthday.Date - DateTime.Today;
 
 			// The hint only shows for birthdays still ahead this year, within the configured
 			// "TodayPanelDaysInterval" days. Example: birthday 10 days away with an interval of 15

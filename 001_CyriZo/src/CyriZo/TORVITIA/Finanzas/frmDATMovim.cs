@@ -144,9 +144,9 @@ namespace CyriZo.TORVITIA.Finanzas
         foreach (DataGridViewRow dgRow in dgvCtasDestino.Rows)
           totD += Convert.ToDouble(dgRow.Cells["Dcxm_Importe"].Value.ToString());
 
-        // The two sums must be exactly equal. For example, origin 100 against destination 60 + 40
-        // passes, and origin 100 against destination 90 is rejected.
-        if (totO != totD)
+        // The two sums must be equal to the cent. For example, origin 3.30 against destination
+        // 1.10 + 2.20 passes, and origin 100 against destination 90 is rejected.
+        if (Math.Round(totO, 2) != Math.Round(totD, 2))
         {
           GlobalTORVITIABase.MsgValida(this.Text, Mensajes.ValReqBalance);
           return false;

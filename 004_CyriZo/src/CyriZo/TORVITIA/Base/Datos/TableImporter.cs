@@ -323,8 +323,8 @@ namespace CyriZo.TORVITIA.Base.Datos
                 if (_textDelimiter != null && _textDelimiter != "")
                 {
                     string delExpr = string.Join("|", _delimiters);
-                    string regEx = "(?<del1>^|" + delExpr + ")" + _textDelimiter + "(?<value>[^" + string.Join("", _delimiters) + _textDelimiter + "]*)" + _textDelimiter + "(?<del2>$|" + delExpr + ")";
-                    line = Regex.Replace(line, regEx, "${del1}${value}${del2}");
+                    string regEx = "(?<del1>^|" + delExpr + ")" + _textDelimiter + "(?<value>[^" + string.Join("", _delimiters) + _textDelimiter + "]*)" + _textDelimiter + "(?=$|" + delExpr + ")";
+                    line = Regex.Replace(line, regEx, "${del1}${value}");
                 }
 
                 //procesamos el delimitador en caso de que nos lo indiquen
