@@ -162,6 +162,46 @@ namespace CyriZo.TORVITIA.Tests
         }
 
         [Fact]
+        public void ImportContacts_Latin1File_ReadInTheChosenCharacterSet()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string archivo = Path.Combine(_dir, "latin1.csv");
+            File.WriteAllText(archivo, "Nombre;Apellido;Ciudad\nLucía" + tag + ";Muñoz;Cádiz\n", System.Text.Encoding.GetEncoding("iso-8859-1"));
+
+            frmImportTableText f = ImportForm(archivo);
+            UiPasos pasos = new UiPasos(
+                () =>
+                {
+                    UiPasos.Ctl<CheckBox>(f, "chkFirstRowHeaders").Checked = true;
+                    UiPasos.Ctl<CheckBox>(f, "chkDel_Semicolon").Checked = true;
+                    // A pick in the open list sets the entry, then raises SelectionChangeCommitted.
+                    ComboBox juego = UiPasos.Ctl<ComboBox>(f, "cboCharSet");
+                    juego.SelectedValue = "iso-8859-1";
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(juego, new object[] { EventArgs.Empty });
+                    Assert.Equal("Lucía" + tag, UiPasos.Ctl<DataGridView>(f, "dgvDataToImport").Rows[0].Cells[0].Value);
+                    UiPasos.Click(f, "btnNextOK");
+                },
+                () =>
+                {
+                    DataGridView asoc = UiPasos.Ctl<DataGridView>(f, "dgvFieldAsoc");
+                    UiPasos.ElegirEnCelda(asoc, asoc.Rows[0].Cells["fileField"], 1);
+                    UiPasos.ElegirEnCelda(asoc, asoc.Rows[1].Cells["fileField"], 2);
+                    UiPasos.ElegirEnCelda(asoc, asoc.Rows[3].Cells["fileField"], 3);
+                    UiPasos.Click(f, "btnNextOK");
+                },
+                () =>
+                {
+                    UiPasos.Ctl<CheckBox>(f, "chkEnableMatch").Checked = false;
+                    UiPasos.Click(f, "btnNextOK");
+                },
+                () => UiPasos.Click(f, "btnNextOK"));
+            Assert.Equal(DialogResult.OK, f.ShowDialog());
+            pasos.Check();
+
+            Assert.Equal("Muñoz Cádiz", Db.Valor("SELECT CONCAT(con_lastname, ' ', con_Direccion) FROM contactos WHERE con_Nombre = ?", "Lucía" + tag));
+        }
+
+        [Fact]
         public void RequiredFieldEmpty_ShowsMsgValida_AndKeepsTheForm()
         {
             frmExportarTabla exp = new frmExportarTabla();

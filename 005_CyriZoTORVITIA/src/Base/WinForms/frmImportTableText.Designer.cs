@@ -155,6 +155,7 @@ namespace CyriZo.TORVITIA.Base.WinForms
             this.helpProvider1.SetHelpNavigator(this.cboCharSet, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("cboCharSet.HelpNavigator"))));
             this.cboCharSet.Name = "cboCharSet";
             this.helpProvider1.SetShowHelp(this.cboCharSet, ((bool)(resources.GetObject("cboCharSet.ShowHelp"))));
+            this.cboCharSet.SelectionChangeCommitted += new System.EventHandler(this.cboCharSet_SelectionChangeCommitted);
             // 
             // label2
             // 

@@ -212,6 +212,16 @@ namespace CyriZo.TORVITIA.Base.WinForms
             }
         }
 
+        private void cboCharSet_SelectionChangeCommitted(object sender, EventArgs e) {
+            try {
+                // Only a user's choice arrives here, so the load keeps the detected encoding.
+                _tableImporter.FileEncoding = Encoding.GetEncoding((string)cboCharSet.SelectedValue);
+                refreshDataGrid();
+            } catch (Exception ex) {
+                MsgError.ShowError(ex);
+            }
+        }
+
         private void chkEnableMatch_CheckedChanged(object sender, EventArgs e) {
             try {
                 grpMatchFields.Enabled = chkEnableMatch.Checked;
