@@ -222,14 +222,17 @@ namespace CyriZo.TORVITIA.Agenda
                 {
                     frmEventos.Text += " - " + FechaHasta.ToString(formatFecha);
                 }
-                // Selection 3–5 March 2024 gives DAY 3..5, month 3 for UNI and ANIO rows and year
-                // 2024 for UNI rows only. Other codes match those days in any month and year.
-                strSQL = "DAY(eve_FecHora) BETWEEN " +
-                         FechaDesde.Day + " AND " + FechaHasta.Day;
-                strSQL = strSQL + " AND ( MONTH(eve_FecHora) = " +
-                         FechaDesde.Month + " OR evetfr_Cod NOT IN ('UNI', 'ANIO') )";
-                strSQL = strSQL + " AND ( YEAR(eve_FecHora) = " +
-                         FechaDesde.Year + " OR evetfr_Cod NOT IN ('UNI') )";
+                // Selection 3–5 March 2024 gives 20240303..20240305 for UNI rows, 303..305 for ANIO
+                // rows and DAY 3..5 for other codes; a range that wraps past a month or year end
+                // matches both sides of the wrap.
+                int mdDesde = FechaDesde.Month * 100 + FechaDesde.Day;
+                int mdHasta = FechaHasta.Month * 100 + FechaHasta.Day;
+                strSQL = "( ( evetfr_Cod IN ('UNI') AND YEAR(eve_FecHora)*10000 + MONTH(eve_FecHora)*100 + DAY(eve_FecHora) BETWEEN " +
+                         (FechaDesde.Year * 10000 + mdDesde) + " AND " + (FechaHasta.Year * 10000 + mdHasta) + " )";
+                strSQL = strSQL + " OR ( evetfr_Cod IN ('ANIO') AND ( MONTH(eve_FecHora)*100 + DAY(eve_FecHora) >= " + mdDesde +
+                         (mdDesde <= mdHasta ? " AND " : " OR ") + "MONTH(eve_FecHora)*100 + DAY(eve_FecHora) <= " + mdHasta + " ) )";
+                strSQL = strSQL + " OR ( evetfr_Cod NOT IN ('UNI', 'ANIO') AND ( DAY(eve_FecHora) >= " + FechaDesde.Day +
+                         (FechaDesde.Day <= FechaHasta.Day ? " AND " : " OR ") + "DAY(eve_FecHora) <= " + FechaHasta.Day + " ) ) )";
                 frmEventos.SQLWhereFijo = strSQL;
                 frmEventos.Habilitacion = -1;
                 frmEventos.ShowDialog(this);
@@ -246,9 +249,9 @@ namespace CyriZo.TORVITIA.Agenda
                     frmContactos.Text += " - " + FechaHasta.ToString(formatFecha);
                 }
                 // Birthdays are compared as month*100 + day, ignoring the year: 3–5 March gives
-                // 303..305.
+                // 303..305; a range that wraps past the year end matches both sides of the wrap.
                 strSQL = "DAY(con_FecNac) + MONTH(con_FecNac)*100 >= " + (FechaDesde.Day + FechaDesde.Month * 100);
-                strSQL = strSQL + " AND DAY(con_FecNac) + MONTH(con_FecNac)*100 <= " + (FechaHasta.Day + FechaHasta.Month * 100);
+                strSQL = strSQL + (FechaDesde.Month <= FechaHasta.Month ? " AND " : " OR ") + "DAY(con_FecNac) + MONTH(con_FecNac)*100 <= " + (FechaHasta.Day + FechaHasta.Month * 100);
                 frmContactos.SQLWhereFijo = strSQL;
                 frmContactos.Habilitacion = -1;
                 frmContactos.ShowDialog(this);
