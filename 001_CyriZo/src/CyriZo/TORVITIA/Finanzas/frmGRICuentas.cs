@@ -160,7 +160,7 @@ namespace CyriZo.TORVITIA.Finanzas {
 		protected override void cstGrilla_ItemClicked(object sender, ToolStripItemClickedEventArgs e) 
 		{
 			base.cstGrilla_ItemClicked(sender, e);
-			if (e.ClickedItem.Name == "itemVerMovimsCta") {
+			if (e.ClickedItem.Name == "itemVerMovimsCta" && dgvPpal.SelectedRows.Count > 0) {
 				// Uses the first selected row.
 				DataGridViewRow fila = dgvPpal.SelectedRows[0];
 				frmGRIMovimientos f = new frmGRIMovimientos();
