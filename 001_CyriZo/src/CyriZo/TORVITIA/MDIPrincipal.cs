@@ -629,8 +629,10 @@ namespace CyriZo.TORVITIA
         private void MDIPrincipal_FormClosed(object sender, FormClosedEventArgs e)
         {
             GlobalWinForms.EntornoTORVITIA.SetPropValue("MDIPpalState", this.WindowState, false);
-            GlobalWinForms.EntornoTORVITIA.SetPropValue("MDIPpalWidth", this.Width);
-            GlobalWinForms.EntornoTORVITIA.SetPropValue("MDIPpalHeight", this.Height);
+            GlobalWinForms.EntornoTORVITIA.SetPropValue("MDIPpalWidth",
+                this.WindowState == FormWindowState.Normal ? this.Width : this.RestoreBounds.Width);
+            GlobalWinForms.EntornoTORVITIA.SetPropValue("MDIPpalHeight",
+                this.WindowState == FormWindowState.Normal ? this.Height : this.RestoreBounds.Height);
             if (this.WindowState == FormWindowState.Normal)
             {
                 // In Maximized or Minimized state, Top and Left do not describe the restored
