@@ -456,6 +456,9 @@ namespace CyriZo.TORVITIA
 			this.lblRelatField.Text = "";
 			this.dtpDateIni.CustomFormat = (string)GlobalTORVITIABase.TORVITIAConfig.GetParamValueStr("DateFormat") + " " + "HH:mm";
 			this.dtpFreqStop.CustomFormat = (string)GlobalTORVITIABase.TORVITIAConfig.GetParamValueStr("DateFormat") + " " + "HH:mm";
+			// rbtNone starts checked from the designer, so its handler never ran: a new alert
+			// starts with no link and the relative option locked.
+			this.activateRelDate(false);
 		}
 		protected override void CargarDatosForm()
 		{
@@ -520,6 +523,7 @@ namespace CyriZo.TORVITIA
 			else
 			{
 				this.rbtNone.Checked = true;
+				this.activateRelDate(false);
 			}
 
 			this.txtDetail.Text = this._Alert.Detail;
