@@ -36,7 +36,7 @@ namespace CyriZo.TORVITIA
                 sSQL +=  "SELECT 0 AS mov_ID, NULL AS mov_FecHora, NULL AS movtmv_Cod, NULL AS movgmv_Cod, cta_Cod, cta_Desc, 1 AS cxm_Sentido, cta_SaldoInicial AS cxm_Importe\n";
                 sSQL +=  "FROM cuentas\n";
                 sSQL +=  "WHERE cta_SaldoInicial != 0" + "\r\n";
-                if (SQLWhere.Trim()!="") {
+                if (SQLWhereCuentas.Trim()!="") {
                     sSQL += "AND " + SQLWhereCuentas + "\r\n";
                 }
                 sSQL +=  "UNION " + "\r\n";
