@@ -504,10 +504,10 @@ namespace TORVITIA.Agenda
         {
             try
             {
-                // Only the family and size are kept, so bold, italic and underline on the
-                // selection are dropped when the size changes. Text that does not parse as a
+                // The family and style are kept, so bold, italic and underline on the selection
+                // survive a size change. Text that does not parse as a
                 // number, such as a partly typed entry, is ignored.
-                this.rtbDetalle.SelectionFont = new Font(this.rtbDetalle.SelectionFont.FontFamily, (float) Convert.ToDouble(this.tstcboSize.Text));
+                this.rtbDetalle.SelectionFont = new Font(this.rtbDetalle.SelectionFont.FontFamily, (float) Convert.ToDouble(this.tstcboSize.Text), this.rtbDetalle.SelectionFont.Style);
             }
             catch
             {
@@ -548,10 +548,9 @@ namespace TORVITIA.Agenda
 
         private void tstFormato_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            // SelectionFont is read before the clicked item is checked, so a click on any
-            // toolstrip item while the selection mixes fonts (SelectionFont null) throws here,
-            // even for the bullet and colour buttons.
-            FontStyle style = this.rtbDetalle.SelectionFont.Style;
+            // SelectionFont is not read before the clicked item is checked, so the bullet and
+            // colour buttons work while the selection mixes fonts (SelectionFont null).
+            FontStyle style = FontStyle.Regular;
             string name;
             if ((name = e.ClickedItem.Name) != null)
             {

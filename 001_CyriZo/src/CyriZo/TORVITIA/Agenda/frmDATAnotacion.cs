@@ -171,9 +171,9 @@ namespace CyriZo.TORVITIA.Agenda
             if (!_enableFormatToolbar)
                 return;
             
-            // SelectionFont is null when the selection spans more than one font. Every style case
-            // here dereferences it, so a mixed selection throws in this handler.
-            System.Drawing.FontStyle fs = rtbDetalle.SelectionFont.Style;
+            // SelectionFont is null when the selection spans more than one font. Only the style
+            // cases read it, so the bullet and colour buttons work on a mixed selection.
+            System.Drawing.FontStyle fs = FontStyle.Regular;
             switch (e.ClickedItem.Name)
             {
                 case "tstbtnStyBold" :
