@@ -889,6 +889,12 @@ namespace TORVITIA.Agenda
                     ttpEdad.SetToolTip(lblEdad, "");
                 }
             }
+            else
+            {
+                lblEdad.Text = "";
+                lblEdad.BackColor = Color.FromKnownColor(KnownColor.Control);
+                ttpEdad.SetToolTip(lblEdad, "");
+            }
 
         }
         private int calcularEdad(System.DateTime p_FecNac)

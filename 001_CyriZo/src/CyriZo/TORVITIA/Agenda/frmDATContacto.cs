@@ -385,13 +385,18 @@ namespace CyriZo.TORVITIA.Agenda
 		{
 			try
 			{
-				// Age is only shown for a checked date. Unchecking leaves the last age text and
-				// colour as they were.
+				// Age is only shown for a checked date. Unchecking clears the age text and colour.
 				if ( dtpFecNac.Checked )
 				{
 					int edad = calcularEdad( dtpFecNac.Value );
 
 					showAge( edad );
+				}
+				else
+				{
+					lblEdad.Text = "";
+					lblEdad.BackColor = Color.FromKnownColor( KnownColor.Control );
+					ttpEdad.SetToolTip( lblEdad, "");
 				}
 			}
 			catch( Exception E)
