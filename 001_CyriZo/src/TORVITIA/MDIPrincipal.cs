@@ -75,6 +75,7 @@ namespace TORVITIA
 		private System.Windows.Forms.HelpProvider helpProvider1;
 		private System.Windows.Forms.ToolStripMenuItem pIMXtremeDatabaseManagerToolStripMenuItem;
         private FormWindowState _ultWinEstado;
+        private bool _cerrarReal;
 		
 		protected override void Dispose( bool disposing )
 		{
@@ -962,13 +963,13 @@ namespace TORVITIA
 		}
 
 		/// <summary>
-		/// Hiding to the tray applies only when the close comes from the user; other close reasons
-		/// skip it and close the form for real.
+		/// Hiding to the tray applies only when the user closes the window; Salir, the tray Cerrar
+		/// item and other close reasons skip it and close the form for real.
 		/// </summary>
 		private void MDIPrincipal_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			//Si se ha solicitado, al cerrar el frmMDIPpal, éste no se cierra sino que se oculta en el tray
-			if (e.CloseReason == CloseReason.UserClosing)
+			if (e.CloseReason == CloseReason.UserClosing && !_cerrarReal)
 				if (GlobalTORVITIABase.TORVITIAConfig.GetParamValueBool("TrayClose"))
 				{
 					// Cancelling here means FormClosed never runs, so neither the window layout
@@ -1171,6 +1172,7 @@ namespace TORVITIA
 
 		private void salirToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
+			_cerrarReal = true;
 			this.Close();			
 		}
 		
@@ -1222,6 +1224,7 @@ namespace TORVITIA
 					restaurar();
 					break;
 				case "tsmCerrar":
+					_cerrarReal = true;
 					this.Close();
 					break;
 			}
