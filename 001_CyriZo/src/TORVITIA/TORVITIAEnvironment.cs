@@ -262,8 +262,9 @@ namespace TORVITIA
                     }
                 }
                 // Agregamos cada nodo de la grilla con sus atributos
+                XmlNode ColRoot = exNodeGrilla.SelectSingleNode("columns");
+                XmlNode colsPrevias = ColRoot.CloneNode(true);
                 try {
-                    XmlNode ColRoot = exNodeGrilla.SelectSingleNode("columns");
                     // RemoveAll clears both the children and any attributes of columns, so the
                     // stored set is fully replaced by p_ColsGrilla.
                     ColRoot.RemoveAll();
@@ -318,9 +319,12 @@ namespace TORVITIA
                     }
                     // Guardamos la configuración
                     GuardarConfig();
-                } catch { }
+                } catch {
+                    exNodeGrilla.ReplaceChild(colsPrevias, ColRoot);
+                    throw;
+                }
             } catch (Exception ex) {
-                // Only failures from finding or creating the grid node reach this handler.
+                // Failures from finding or creating the grid node, or from writing its columns, reach this handler.
                 throw new TORVITIA.Base.TORVITIAException("No se pudieron almacenar las columnas de la grilla.", ex);
             }
         }

@@ -210,6 +210,7 @@ namespace CyriZo.TORVITIA.Base.WinForms
                         nGridElement.AppendChild(nGridColumns);
                     }
                 }
+                XmlNode nPrevColumns = nGridColumns.CloneNode(true);
                 try
                 {
                     // Clears the columns element before rewriting it, so the saved set always
@@ -231,8 +232,8 @@ namespace CyriZo.TORVITIA.Base.WinForms
                         nColumn.Attributes.Append(newAttr);
 
                         newAttr = _configXMLFile.CreateAttribute("field");
-                        // FieldName and Title must be non-null, or this throws and the empty catch
-                        // above silently abandons the rest of the columns.
+                        // FieldName and Title must be non-null, or this throws, the columns held
+                        // before are put back and the caller gets the error.
                         newAttr.Value = col.FieldName.ToString();
                         nColumn.Attributes.Append(newAttr);
 
@@ -269,7 +270,11 @@ namespace CyriZo.TORVITIA.Base.WinForms
                     // position and size setters only change memory and need a later SaveConfig.
                     this.SaveConfig();
                 }
-                catch{}
+                catch
+                {
+                    nGridElement.ReplaceChild(nPrevColumns, nGridColumns);
+                    throw;
+                }
             } catch (Exception ex) {
                 throw new TORVITIAException("No se pudieron almacenar las columnas de la grilla.", ex);
             }
