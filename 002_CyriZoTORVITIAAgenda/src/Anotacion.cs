@@ -75,6 +75,7 @@ namespace CyriZo.TORVITIA.Agenda
         public void SetearDetalle(String p_Detalle)
         {
             this._detalleBuff = Encoding.Default.GetBytes(p_Detalle);
+            this.EncriptaDet = false;
         }
 
         public void SetearDetalle(String p_Detalle, String p_Clave)
