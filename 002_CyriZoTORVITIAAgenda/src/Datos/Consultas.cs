@@ -67,7 +67,7 @@ namespace CyriZo.TORVITIA.Agenda.Datos
             String query = "";
             query = @"SELECT *
                     FROM (SELECT *
-                            , DATE(DATE_ADD(con_FecNac, INTERVAL (YEAR(NOW()) - YEAR(con_FecNac)) YEAR)) AS con_NextBirthday
+                            , DATE(DATE_ADD(con_FecNac, INTERVAL (YEAR(NOW()) - YEAR(con_FecNac) + IF(DATE(DATE_ADD(con_FecNac, INTERVAL (YEAR(NOW()) - YEAR(con_FecNac)) YEAR)) < CURDATE(), 1, 0)) YEAR)) AS con_NextBirthday
                             FROM contactos) As contacts
                     WHERE con_NextBirthday >= CURDATE()
                     AND con_NextBirthday <= ADDDATE(CURDATE(), " + SQLConv.ToSQLNumber(daysForward) + ")" +

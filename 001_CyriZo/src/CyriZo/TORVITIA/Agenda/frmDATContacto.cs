@@ -154,16 +154,17 @@ namespace CyriZo.TORVITIA.Agenda
 			DateTime _nextBirthday;
 			TimeSpan _dias;
 
-			// Moves the birthdate into the current year. For a 29 Feb birthdate in a non-leap
-			// year, AddYears lands on 28 Feb.
+			// Moves the birthdate into the current year, or into the next one once this year's has
+			// passed. For a 29 Feb birthdate in a non-leap year, AddYears lands on 28 Feb.
 			_nextBirthday = dtpFecNac.Value.AddYears(DateTime.Now.Year - dtpFecNac.Value.Year);
-			// Whole days from today's date to the birthday's date. A birthday today gives 0 days,
-			// and one already past this year gives a negative value.
+			if (_nextBirthday.Date < DateTime.Today)
+				_nextBirthday = dtpFecNac.Value.AddYears(DateTime.Now.Year + 1 - dtpFecNac.Value.Year);
+			// Whole days from today's date to the birthday's date. A birthday today gives 0 days.
 			_dias = _nextBirthday.Date - DateTime.Today;
 
-			// The hint only shows for birthdays still ahead this year, within the configured
+			// The hint only shows for birthdays ahead, within the configured
 			// "TodayPanelDaysInterval" days. Example: birthday 10 days away with an interval of 15
-			// shows "10"; today or already passed shows nothing.
+			// shows "10"; today shows nothing.
 			if ( _dias.Days > 0 && _dias.Days <= GlobalTORVITIABase.TORVITIAConfig.GetParamValueInt32("TodayPanelDaysInterval"))
 			{
 				lblEdad.BackColor = Color.PeachPuff;
