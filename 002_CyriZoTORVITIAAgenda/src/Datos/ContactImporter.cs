@@ -139,11 +139,13 @@ namespace CyriZo.TORVITIA.Agenda.Datos
             Contacto contact;
             List<ElementoBase> list = new List<ElementoBase>();
 
-            IDataReader reader = Utilities.OpenReaderFromQuery(sql);
-            while (reader.Read())
+            using (IDataReader reader = Utilities.OpenReaderFromQuery(sql))
             {
-                contact = Consultas.GetInstance().GetContactFromReader(reader);
-                list.Add(contact);
+                while (reader.Read())
+                {
+                    contact = Consultas.GetInstance().GetContactFromReader(reader);
+                    list.Add(contact);
+                }
             }
             if (list.Count == 0)
             {
@@ -171,7 +173,7 @@ namespace CyriZo.TORVITIA.Agenda.Datos
             {
                 contact.Address = values[Convert.ToInt32(_fieldsToImport["contactos.con_Direccion"].ImportField)];
             }
-            if (_fieldsToImport["contactos.con_FecNac"].ImportField != "")
+            if (_fieldsToImport["contactos.con_FecNac"].ImportField != "" && values[Convert.ToInt32(_fieldsToImport["contactos.con_FecNac"].ImportField)].Trim() != "")
             {
                 contact.Birthdate = DateTime.Parse(values[Convert.ToInt32(_fieldsToImport["contactos.con_FecNac"].ImportField)]);
             }
