@@ -4,7 +4,6 @@ using System.Data.Odbc;
 using System.IO;
 using CyriZo.TORVITIA.Base.Datos;
 using System.Security.Cryptography;
-using System.Reflection;
 
 namespace CyriZo.TORVITIA.Agenda
 {
@@ -171,7 +170,7 @@ namespace CyriZo.TORVITIA.Agenda
 
             texto = "BEGIN:VCALENDAR\r\n";
             texto = texto + "PRODID:-//TorleVik//PIM Xtreme//ES\r\n";
-            texto = texto + "VERSION:" + Assembly.GetExecutingAssembly().GetName().Version.ToString(4) + "\r\n";
+            texto = texto + "VERSION:2.0\r\n";
             texto = texto + "BEGIN:VTIMEZONE\r\n";
             texto = texto + "TZID:" + this._TimeZoneID + "\r\n";
             texto = texto + "BEGIN:STANDARD\r\n";
