@@ -93,9 +93,8 @@ namespace TORVITIA.Agenda
                 strSQL += TORVITIA.Base.Datos.SQLConv.ToSQLText(Desc);
                 strSQL += ", " + TORVITIA.Base.Datos.SQLConv.ToSQLText(Notas);
                 strSQL += ", " + TORVITIA.Base.Datos.SQLConv.ToSQLDateTime(FechaHora);
-                // FechaHoraFin is written as given, so an event loaded with no end is saved back
-                // with DateTime.MinValue rather than NULL.
-                strSQL += ", " + TORVITIA.Base.Datos.SQLConv.ToSQLDateTime(FechaHoraFin);
+                // DateTime.MinValue in FechaHoraFin means no end and is written as NULL.
+                strSQL += ", " + (FechaHoraFin == DateTime.MinValue ? "NULL" : TORVITIA.Base.Datos.SQLConv.ToSQLDateTime(FechaHoraFin));
                 strSQL += ", " + TORVITIA.Base.Datos.SQLConv.ToSQLText(TipoFrec_Cod);
                 strSQL += ", " + TORVITIA.Base.Datos.SQLConv.ToSQLText(TipoEvento_Cod);
                 strSQL += ", " + (Contacto_ID  == 0 ? "NULL" : TORVITIA.Base.Datos.SQLConv.ToSQLNumber(Contacto_ID));
@@ -109,7 +108,7 @@ namespace TORVITIA.Agenda
                 strSQL += "eve_Desc = " + TORVITIA.Base.Datos.SQLConv.ToSQLText(Desc);
                 strSQL += ", eve_Notas = " + TORVITIA.Base.Datos.SQLConv.ToSQLText(Notas);
                 strSQL += ", eve_FecHora = " + TORVITIA.Base.Datos.SQLConv.ToSQLDateTime(FechaHora);
-                strSQL += ", eve_FecHoraFin = " + TORVITIA.Base.Datos.SQLConv.ToSQLDateTime(FechaHoraFin);
+                strSQL += ", eve_FecHoraFin = " + (FechaHoraFin == DateTime.MinValue ? "NULL" : TORVITIA.Base.Datos.SQLConv.ToSQLDateTime(FechaHoraFin));
                 strSQL += ", evetfr_Cod = " + TORVITIA.Base.Datos.SQLConv.ToSQLText(TipoFrec_Cod);
                 strSQL += ", evetev_Cod = " + TORVITIA.Base.Datos.SQLConv.ToSQLText(TipoEvento_Cod);
                 strSQL += ", evecon_ID = " + (Contacto_ID == 0 ? "NULL" : TORVITIA.Base.Datos.SQLConv.ToSQLNumber(Contacto_ID));
