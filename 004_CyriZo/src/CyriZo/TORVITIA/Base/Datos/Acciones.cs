@@ -39,8 +39,6 @@ namespace CyriZo.TORVITIA.Base.Datos
             sql = sql + ", " + (p_Etiqueta.Parent_ID == 0 ? "NULL" : SQLConv.ToSQLNumber(p_Etiqueta.Parent_ID));
             sql = sql + ")";
             Utilities.ExecuteSQLStatement(sql);
-            // The new ID is read back as MAX(lbl_ID), which holds only while no other insert lands
-            // between the two statements.
             p_Etiqueta.ID = this.obtenerUltimoID("labels", "lbl_ID");
         }
 
@@ -134,7 +132,6 @@ namespace CyriZo.TORVITIA.Base.Datos
 
             sql += ")";
             Utilities.ExecuteSQLStatement(sql);
-            // Same MAX-based read-back as for labels, with the same concurrency limit.
             alert.ID = this.obtenerUltimoID("alerts", "alt_ID");
         }
         public void UpdateAlert(Alert alert)

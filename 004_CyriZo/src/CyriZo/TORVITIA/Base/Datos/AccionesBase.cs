@@ -19,12 +19,11 @@ namespace CyriZo.TORVITIA.Base.Datos
 
         protected Int64 obtenerUltimoID(string p_Tabla, string p_Campo)
         {
-            // Table and field names are concatenated into the SQL text, so callers must pass fixed
-            // identifiers only.
-            OdbcCommand comando = new OdbcCommand("SELECT MAX(" + p_Campo + ") FROM " + p_Tabla, GlobalTORVITIABase.ConexionTORVITIA);
-            // The cast expects MAX to come back as Int64; an empty table gives DBNull and the cast
-            // throws.
-            Int64 idInsertado = (Int64)comando.ExecuteScalar();
+            // The ID is read from this connection's own last insert, so it must be called right
+            // after the insert on the same connection.
+            OdbcCommand comando = new OdbcCommand("SELECT LAST_INSERT_ID()", GlobalTORVITIABase.ConexionTORVITIA);
+            // The driver may return the value as an unsigned or decimal type, so it is converted.
+            Int64 idInsertado = Convert.ToInt64(comando.ExecuteScalar());
             return idInsertado;
         }
         /// <summary>
