@@ -210,7 +210,7 @@ LEFT JOIN (
     ) AS eventos ON eve_ID=alteve_ID
 LEFT JOIN (
     SELECT *
-    , DATE(DATE_ADD(con_FecNac, INTERVAL (YEAR(NOW()) - YEAR(con_FecNac)) YEAR)) AS con_NextBirthday
+    , DATE(DATE_ADD(con_FecNac, INTERVAL (YEAR(NOW()) - YEAR(con_FecNac) + IF(DATE(DATE_ADD(con_FecNac, INTERVAL (YEAR(NOW()) - YEAR(con_FecNac)) YEAR)) < DATE(NOW()),1,0)) YEAR)) AS con_NextBirthday
     FROM contactos
     ) AS contactos ON con_ID=altcon_ID
 WHERE alt_active = 1
