@@ -254,12 +254,12 @@ namespace CyriZo.TORVITIA.Base.Datos
             catch (Exception ex)
             {
                 // The file is also closed in finally; closing it twice has no effect.
-                _file.Close();
+                if (_file != null) _file.Close();
                 throw ex;
             }
             finally
             {
-                _file.Close();
+                if (_file != null) _file.Close();
             }
             return result;
         }
