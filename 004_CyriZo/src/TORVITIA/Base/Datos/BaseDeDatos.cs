@@ -154,6 +154,7 @@ namespace TORVITIA.Base.Datos
             {
                lbInComillas = !lbInComillas;
             }
+            lbEscapeC = lbInComillas && !lbEscapeC && char.ConvertFromUtf32(lCodChar) == "\\";
             lsSigInstruccion += char.ConvertFromUtf32(lCodChar);
          }
 
