@@ -517,14 +517,14 @@ namespace CyriZo.TORVITIA.Base.WinForms
                     }
 
                     // The import runs before page 4 is shown and before _currentPage changes.
-                    // Going Back from page 4 and pressing Next again runs it again.
+                    // Back is disabled on page 4, so the import cannot be run again from here.
                     beginImport();
 
                     pnlPage1.Visible = false;
                     pnlPage2.Visible = false;
                     pnlPage3.Visible = false;
                     pnlPage4.Visible = true;
-                    btnBack.Enabled = true;
+                    btnBack.Enabled = false;
                     btnNextOK.Enabled = true;
                     break;
             }
