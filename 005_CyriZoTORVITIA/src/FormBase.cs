@@ -35,7 +35,7 @@ namespace CyriZo.TORVITIA
         /// </summary>
         protected void CargarListCtrl(ListControl p_ListCtrl, OdbcDataReader p_Reader, string p_CampoShow, string p_CampoValue)
         {
-            if (p_ListCtrl.GetType().Name == "ComboBox")
+            if (p_ListCtrl is ComboBox)
             {
                 this.CargarListCtrl((ComboBox)p_ListCtrl, p_Reader, p_CampoShow, p_CampoValue, false);
             }
@@ -54,7 +54,7 @@ namespace CyriZo.TORVITIA
         {
             OdbcCommand comm = new OdbcCommand(p_Query, GlobalTORVITIABase.ConexionTORVITIA);
             OdbcDataReader Reader = comm.ExecuteReader();
-            if (p_ListCtrl.GetType().Name == "ComboBox")
+            if (p_ListCtrl is ComboBox)
             {
                 this.CargarListCtrl((ComboBox)p_ListCtrl, Reader, p_CampoShow, p_CampoValue, p_SinAsignar);
             }
