@@ -270,6 +270,12 @@ namespace CyriZo.TORVITIA
             {
                 this.PassDataToElement();
                 this.Grabacion();
+                if (this.ModoDAT == EnumModoFormDAT.Agrega)
+                {
+                    // Once added, later saves update the same element.
+                    this.ModoDAT = EnumModoFormDAT.Edita;
+                    this.HabilitarDatosForm();
+                }
             }
         }
 
