@@ -113,8 +113,8 @@ namespace CyriZo.TORVITIA.Finanzas.Datos
                 }
                 catch (Exception ex)
                 {
-                    // This is a plain Exception, not TORVITIAException, and only TORVITIAException is
-                    // caught below, so this path leaves the transaction without a rollback.
+                    // This is a plain Exception, not TORVITIAException, so it reaches the general
+                    // catch below, which rolls the transaction back.
                     throw new Exception(MensajesEx.ElimCxMParaModif, ex);
                 }
 
@@ -122,7 +122,7 @@ namespace CyriZo.TORVITIA.Finanzas.Datos
                 // becomes exactly the object's current set.
                 sSql = "DELETE FROM labels_movim ";
                 sSql += " WHERE lxmmov_ID = " + SQLConv.ToSQLNumber(p_Movim.ID);
-                // Any failure here is not wrapped, so it also escapes without a rollback.
+                // Any failure here is not wrapped; the general catch below rolls it back.
                 Utilities.ExecuteSQLStatement(sSql);
 
 
@@ -157,6 +157,11 @@ namespace CyriZo.TORVITIA.Finanzas.Datos
                 commitTransaction();
             }
             catch (TORVITIAException ex)
+            {
+                rollbackTransaction();
+                throw ex;
+            }
+            catch (Exception ex)
             {
                 rollbackTransaction();
                 throw ex;
