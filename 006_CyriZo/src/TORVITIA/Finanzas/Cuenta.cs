@@ -59,7 +59,14 @@ namespace TORVITIA.Finanzas
             }
             this.Tipo_Cod = p_Reader.GetString(p_Reader.GetOrdinal("ctatct_Cod"));
             this.SaldoInicial = p_Reader.GetDouble(p_Reader.GetOrdinal("cta_SaldoInicial"));
-            this.Notas = p_Reader.GetString(p_Reader.GetOrdinal("cta_Notas"));
+            if (p_Reader["cta_Notas"] == System.DBNull.Value)
+            {
+                this.Notas = null;
+            }
+            else
+            {
+                this.Notas = p_Reader.GetString(p_Reader.GetOrdinal("cta_Notas"));
+            }
         }
 
         protected override string CamposYValoresSQL(ModoConsulta p_ModoCons)

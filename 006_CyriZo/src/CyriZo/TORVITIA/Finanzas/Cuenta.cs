@@ -80,8 +80,10 @@ namespace CyriZo.TORVITIA.Finanzas
                     Contacto_ID = reader.GetInt64(reader.GetOrdinal("ctacon_ID"));
                 Tipo_Cod = reader.GetString(reader.GetOrdinal("ctatct_Cod"));
                 SaldoInicial = reader.GetDouble(reader.GetOrdinal("cta_SaldoInicial"));
-                // Notas is read without a NULL check, so a NULL value throws here.
-                Notas = reader.GetString(reader.GetOrdinal("cta_Notas"));
+                if (reader["cta_Notas"] == DBNull.Value)
+                    Notas = null;
+                else
+                    Notas = reader.GetString(reader.GetOrdinal("cta_Notas"));
             }      
 
         #endregion

@@ -191,7 +191,7 @@ namespace CyriZo.TORVITIA.Finanzas.Datos
                     cta.Contacto_ID = (Int64)getReaderValueIfNull(reader, "ctacon_ID", 0L);
                     cta.Tipo_Cod = (string)reader["ctatct_Cod"];
                     cta.SaldoInicial = (double)reader["cta_SaldoInicial"];
-                    cta.Notas = (string)reader["cta_Notas"];
+                    cta.Notas = (string)getReaderValueIfNull(reader, "cta_Notas", null);
 
 
                     return cta;
