@@ -142,7 +142,10 @@ namespace TORVITIA.Finanzas
         public override bool Agregar()
         {
             //Comando para insetar el movim en la tabla principal
-            base.Agregar();
+            if (base.Agregar() == false)
+            {
+                return false;
+            }
             string sentSQL = "";
             OdbcCommand comMain;
             bool resOp = true;
@@ -174,7 +177,10 @@ namespace TORVITIA.Finanzas
         public override bool Modificar()
         {
             //Llamo al método de la clase padre
-            base.Modificar();
+            if (base.Modificar() == false)
+            {
+                return false;
+            }
 
             string sentSQL = "";
             OdbcCommand comMain;
