@@ -87,6 +87,10 @@ namespace CyriZo.PIMXDBMan
 				// is thrown before the try and is not caught here.
 				return new Version(0, 1, 1, 0);
 			}
+			finally
+			{
+				v_Conn.Close();
+			}
 		}
 
 		/// <summary>
