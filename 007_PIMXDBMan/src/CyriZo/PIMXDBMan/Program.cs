@@ -61,7 +61,10 @@ namespace CyriZo.PIMXDBMan
                 try
                 {
                     string v_instpath = getMySQLInstallPath();
-                    PIMXDBGlobal.ConfigPIMXDB.SetParamValue("ServerInstPath", v_instpath);
+                    if (Directory.Exists(v_instpath))
+                    {
+                        PIMXDBGlobal.ConfigPIMXDB.SetParamValue("ServerInstPath", v_instpath);
+                    }
                     PIMXDBGlobal.OpenServidor(v_instpath);
                 }
                 catch (TORVITIAException ex)
