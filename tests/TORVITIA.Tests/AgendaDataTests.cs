@@ -135,6 +135,18 @@ namespace CyriZo.TORVITIA.Tests
             }
         }
 
+        /// <summary>
+        /// A birthday already passed this year is pending next year, inside a window that reaches
+        /// it (the today panel's list).
+        /// </summary>
+        [Fact]
+        public void PendingBirthdays_PassedThisYear_ComeNextYear()
+        {
+            string nombre = "Ayer" + FinanzasDataTests.Cod();
+            Db.Exec("INSERT contactos (con_Nombre, con_FecNac) VALUES (?, DATE_SUB(CURDATE(), INTERVAL 1 DAY) - INTERVAL 30 YEAR)", nombre);
+            Assert.Contains(Consultas.GetInstance().GetPendingBirthdays(366), c => c.Name == nombre);
+        }
+
         [Fact]
         public void CalendarExport_EventAndTask_InOneFile()
         {
@@ -156,6 +168,7 @@ namespace CyriZo.TORVITIA.Tests
 
             string ics = File.ReadAllText(archivo);
             Assert.StartsWith("BEGIN:VCALENDAR\r\n", ics);
+            Assert.Contains("\r\nVERSION:2.0\r\n", ics);
             Assert.Contains("SUMMARY:Evento " + cod + "\r\n", ics);
             Assert.Contains("RRULE:FREQ=WEEKLY\r\n", ics);
             Assert.Contains("BEGIN:VTODO\r\n", ics);
@@ -169,7 +182,7 @@ namespace CyriZo.TORVITIA.Tests
             string cod = FinanzasDataTests.Cod();
             Contacto existente = NuevoContacto("Imp" + cod, "Viejo");
             string archivo = Path.Combine(_dir, "contactos.txt");
-            File.WriteAllText(archivo, "\"Imp" + cod + "\";\"Nuevo\";\"\"\r\nOtro" + cod + ";Segundo;Grupo" + cod + "\r\n");
+            File.WriteAllText(archivo, "\"Imp" + cod + "\";\"Nuevo\";\"\";\"\"\r\nOtro" + cod + ";Segundo;Grupo" + cod + ";1990-05-04\r\n");
 
             ContactImporter imp = new ContactImporter();
             foreach (ImportFieldAsoc f in imp.FieldsToImport.Values)
@@ -178,6 +191,7 @@ namespace CyriZo.TORVITIA.Tests
             imp.FieldsToImport["contactos.con_nombre"].Match = true;
             imp.FieldsToImport["contactos.con_lastname"].ImportField = "1";
             imp.FieldsToImport["gruposcontacto.gco_Desc"].ImportField = "2";
+            imp.FieldsToImport["contactos.con_FecNac"].ImportField = "3";
             imp.Delimiters = new string[] { ";" };
             imp.TextDelimiter = "\"";
             imp.MatchAction = MatchActions.Ask;

@@ -100,19 +100,21 @@ namespace CyriZo.TORVITIA.Tests
         }
 
         /// <summary>
-        /// The code setter quotes the code in the WHERE that Cargar runs; NULL group and contact
-        /// come back as null and 0, through Cargar and through the query class.
+        /// The code setter quotes the code in the WHERE that Cargar runs; NULL group, contact and
+        /// notes come back as null, 0 and null, through Cargar and through the query class.
         /// </summary>
         [Fact]
         public void Cuenta_QuotedCodeWhere_AndNullColumns()
         {
             Db.Connect();
             Cuenta c = NuevaCuenta("O'" + Cod().Substring(2), false);
+            Db.Exec("UPDATE cuentas SET cta_Notas = NULL WHERE cta_Cod = ?", c.Codigo);
 
             Cuenta leida = new Cuenta(c.Codigo);
             Assert.Equal(c.Desc, leida.Desc);
             Assert.Null(leida.Grupo_Cod);
             Assert.Equal(0, leida.Contacto_ID);
+            Assert.Null(leida.Notas);
 
             using (IDataReader r = Utilities.OpenReaderFromQuery("SELECT * FROM cuentas WHERE cta_Cod = " + SQLConv.ToSQLText(c.Codigo)))
             {
@@ -121,6 +123,7 @@ namespace CyriZo.TORVITIA.Tests
                 Assert.Null(desdeReader.Grupo_Cod);
                 Assert.Equal(0, desdeReader.Contacto_ID);
                 Assert.Equal(-1, desdeReader.Signo);
+                Assert.Null(desdeReader.Notas);
             }
         }
     }

@@ -207,7 +207,7 @@ namespace CyriZo.TORVITIA.Tests
         }
 
         /// <summary>
-        /// The calendar's date menu (T21) lists the events of the chosen day.
+        /// The calendar's date menu (T21) lists the events of the chosen days, also across a month end.
         /// </summary>
         [Fact]
         public void Calendar_DateMenu_ListsTheEventsOfTheDay()
@@ -223,7 +223,7 @@ namespace CyriZo.TORVITIA.Tests
                     {
                         Item(ppal, "calendarToolStripMenuItem").PerformClick();
                         MonthCalendar mes = UiPasos.Ctl<MonthCalendar>(ppal.MdiChildren[0], "mtcCalendario");
-                        mes.SetDate(cita.Date);
+                        mes.SetSelectionRange(new DateTime(2031, 2, 27), cita.Date);
                         Clic(mes.ContextMenuStrip, "tsMnuVerEventos");
                     },
                     () =>

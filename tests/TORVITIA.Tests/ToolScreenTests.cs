@@ -112,12 +112,14 @@ namespace CyriZo.TORVITIA.Tests
             string nombre = "Alerta " + _tag;
             frmGRIAlerts g = new frmGRIAlerts();
             List<string> listadas = null;
+            bool relativa = true;
             UiPasos pasos = new UiPasos(
                 () => Boton(g, "tstGrilla", "tsbtnNuevo"),
                 () =>
                 {
                     Form d = Application.OpenForms["frmDATAlert"];
                     UiPasos.Ctl<TextBox>(d, "txtName").Text = nombre;
+                    relativa = UiPasos.Ctl<RadioButton>(d, "rbtDateIniRel").Enabled;
                     UiPasos.Ctl<DateTimePicker>(d, "dtpDateIni").Value = DateTime.Now.AddMinutes(-1);
                     UiPasos.Click(d, "btnAceptar");
                 },
@@ -125,6 +127,8 @@ namespace CyriZo.TORVITIA.Tests
             g.ShowDialog();
             pasos.Check();
             Assert.Contains(nombre, listadas);
+            // With no link, a new alert offers no relative start.
+            Assert.False(relativa);
 
             // The engine on its own thread, as MDIPrincipal starts it. Interval 0 checks at once;
             // the handler sets 1 minute, which the engine then sleeps once LastFire is stamped.

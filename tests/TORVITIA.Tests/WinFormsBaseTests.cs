@@ -146,6 +146,7 @@ namespace CyriZo.TORVITIA.Tests
                 {
                     Assert.Equal("1", UiPasos.Ctl<Label>(f, "lblResValInserted").Text);
                     Assert.Equal("1", UiPasos.Ctl<Label>(f, "lblResValOver").Text);
+                    Assert.False(UiPasos.Ctl<Button>(f, "btnBack").Enabled);
                     UiPasos.Click(f, "btnNextOK");
                 });
             Assert.Equal(DialogResult.OK, f.ShowDialog());
