@@ -148,13 +148,13 @@ namespace CyriZo.TORVITIA
                 throw new TORVITIAException(MensajesEx.FileNoExists.Replace("{0}", "'" + strPathDB + "'"));
             }
 
-            Process MyImmagine;
-            MyImmagine = new Process();
-            MyImmagine.StartInfo.FileName = strPathDB;
+            Process procPIMXDBMan;
+            procPIMXDBMan = new Process();
+            procPIMXDBMan.StartInfo.FileName = strPathDB;
             // The working directory is set to this program's folder so the tool starts from there,
             // not from the current directory.
-            MyImmagine.StartInfo.WorkingDirectory = Application.StartupPath;
-            MyImmagine.Start();
+            procPIMXDBMan.StartInfo.WorkingDirectory = Application.StartupPath;
+            procPIMXDBMan.Start();
         }
     }
 }

@@ -117,16 +117,16 @@ namespace CyriZo.PIMXDBMan
 		{
 			// Uses no credentials: ping exits with 0 whenever the server answers, even if access
 			// is denied.
-			Process retVal = new Process();
-			retVal.StartInfo.WorkingDirectory = _srvInstPath + "bin" + Path.DirectorySeparatorChar;
-			retVal.StartInfo.FileName = retVal.StartInfo.WorkingDirectory +
+			Process procPing = new Process();
+			procPing.StartInfo.WorkingDirectory = _srvInstPath + "bin" + Path.DirectorySeparatorChar;
+			procPing.StartInfo.FileName = procPing.StartInfo.WorkingDirectory +
 				@"mysqladmin.exe";
-			retVal.StartInfo.Arguments = "ping";
-			retVal.StartInfo.CreateNoWindow = true;
-			retVal.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-			retVal.Start();
-			retVal.WaitForExit();
-			return retVal.ExitCode == 0;
+			procPing.StartInfo.Arguments = "ping";
+			procPing.StartInfo.CreateNoWindow = true;
+			procPing.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+			procPing.Start();
+			procPing.WaitForExit();
+			return procPing.ExitCode == 0;
 		}
 
 		/// <summary>
@@ -136,20 +136,20 @@ namespace CyriZo.PIMXDBMan
 		/// <returns></returns>
 		public string GetStatus()
 		{
-			Process retVal = new Process();
-			retVal.StartInfo.WorkingDirectory = _srvInstPath + "bin" + Path.DirectorySeparatorChar;
-			retVal.StartInfo.FileName = retVal.StartInfo.WorkingDirectory +
+			Process procStatus = new Process();
+			procStatus.StartInfo.WorkingDirectory = _srvInstPath + "bin" + Path.DirectorySeparatorChar;
+			procStatus.StartInfo.FileName = procStatus.StartInfo.WorkingDirectory +
 				@"mysqladmin.exe";
 			// Output is redirected and read to the end before WaitForExit, so a full pipe cannot
 			// block the child while we wait.
-			retVal.StartInfo.Arguments = getArgsUserPassPort();
-			retVal.StartInfo.Arguments += " version";
-			retVal.StartInfo.UseShellExecute = false;
-			retVal.StartInfo.CreateNoWindow = true;
-			retVal.StartInfo.RedirectStandardOutput = true;
-			retVal.Start();
-			string tmpRV = retVal.StandardOutput.ReadToEnd();
-			retVal.WaitForExit();
+			procStatus.StartInfo.Arguments = getArgsUserPassPort();
+			procStatus.StartInfo.Arguments += " version";
+			procStatus.StartInfo.UseShellExecute = false;
+			procStatus.StartInfo.CreateNoWindow = true;
+			procStatus.StartInfo.RedirectStandardOutput = true;
+			procStatus.Start();
+			string tmpRV = procStatus.StandardOutput.ReadToEnd();
+			procStatus.WaitForExit();
 			// Drops the first line of the version output; the newline is kept at the start of the
 			// result. If no newline is found, IndexOf returns -1 and Remove throws.
 			if (tmpRV.Length > 0)
