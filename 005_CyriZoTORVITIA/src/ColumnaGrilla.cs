@@ -5,7 +5,7 @@ namespace CyriZo.TORVITIA
 	public class ColumnaGrilla
 	{
 		public enum DatoGrillaTipo {Texto, Numero, Numero2Dec, Fecha, Boolean, LinkURL, LinkMail, Imagen,
-			// Names the Agenda grids use (issue 8).
+			// Names the Agenda grids use.
 			Cadena = Texto, Text = Texto, DGT_STRING = Texto, Entero = Numero, InvisibleInt = Numero,
 			InvisibleBool = Boolean, FechaHora = Fecha, HipLikWeb = LinkURL, HipLikCorreo = LinkMail};
 		public enum DatoGrillaAlign {Izquierda, Derecha, Centro}

@@ -27,7 +27,7 @@ namespace CyriZo.TORVITIA
         #region × Enumerados
 
         public enum EnumModoFormDAT { Consulta, Agrega, Edita,
-            // Names the Agenda forms use (issue 8); the grids' edit path opens with Consultar.
+            // Names the Agenda forms use; the grids' edit path opens with Consultar.
             Nuevo = Agrega, EnumAlta = Agrega, Editar = Edita, Consultar = Edita, Modificacion = Edita,
             EnumModif = Edita, EnumModificacion = Edita }
 
