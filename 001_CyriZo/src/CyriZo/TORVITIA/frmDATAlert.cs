@@ -454,8 +454,8 @@ namespace CyriZo.TORVITIA
 			cboFreqUnit.SelectedValue = "";
 
 			this.lblRelatField.Text = "";
-			this.dtpDateIni.CustomFormat = (string)GlobalTORVITIABase.TORVITIAConfig.GetParamValueStr("DateFormat") + " " + "HH:mm";
-			this.dtpFreqStop.CustomFormat = (string)GlobalTORVITIABase.TORVITIAConfig.GetParamValueStr("DateFormat") + " " + "HH:mm";
+			this.dtpDateIni.CustomFormat = GlobalTORVITIABase.TORVITIAConfig.GetParamValueStr("DateFormat") + " " + "HH:mm";
+			this.dtpFreqStop.CustomFormat = GlobalTORVITIABase.TORVITIAConfig.GetParamValueStr("DateFormat") + " " + "HH:mm";
 			// rbtNone starts checked from the designer, so its handler never ran: a new alert
 			// starts with no link and the relative option locked.
 			this.activateRelDate(false);

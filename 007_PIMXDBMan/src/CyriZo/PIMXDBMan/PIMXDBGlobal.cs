@@ -30,7 +30,7 @@ namespace CyriZo.PIMXDBMan
 			// than keeping the old server.
 			ServerLocal = null;
 			ServerLocal = new ServerDB(
-				Convert.ToString(ConfigPIMXDB.GetParamValueStr("ServerInstPath")));
+				ConfigPIMXDB.GetParamValueStr("ServerInstPath"));
 		}
 
 	}

@@ -101,7 +101,7 @@ namespace CyriZo.PIMXDBMan
 			// The server executable name comes from the "mysqld" configuration entry, so the check
 			// follows whatever file that entry names.
 			if (!File.Exists(_srvInstPath + "bin" + Path.DirectorySeparatorChar +
-				Convert.ToString(PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("mysqld"))))
+				PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("mysqld")))
 				throw new TORVITIAException(MensajesEx.NoMySQLFile);
 			_procSrv = new Process();
 			
@@ -247,8 +247,7 @@ namespace CyriZo.PIMXDBMan
 		/// </summary>
 		public void GenerarBackup(string p_FilePath)
 		{
-			GenerarBackup(p_FilePath, Convert.ToString(
-				PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("CONXBase")));
+			GenerarBackup(p_FilePath, PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("CONXBase"));
 		}
 
 		public void GenerarBackup(string p_FilePath, string p_DBName)
@@ -370,7 +369,7 @@ namespace CyriZo.PIMXDBMan
 		{
 			_procSrv.StartInfo.WorkingDirectory = _srvInstPath + "bin" + Path.DirectorySeparatorChar;
 			_procSrv.StartInfo.FileName = _procSrv.StartInfo.WorkingDirectory +
-				Convert.ToString(PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("mysqld"));
+				PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("mysqld");
 			// --console makes mysqld write its log to the redirected streams, which are then
 			// passed on through ReceivedData.
 			_procSrv.StartInfo.Arguments = "--console";
@@ -407,16 +406,15 @@ namespace CyriZo.PIMXDBMan
 			string retVal = "";
 			// Only the user is always present. Password and port are added only when not blank,
 			// and any error reading them is ignored, so the arguments may hold just --user.
-			retVal = "--user=" + quoteArg(Convert.ToString(
-				PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("CONXUser")));
+			retVal = "--user=" + quoteArg(PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("CONXUser"));
 			try
 			{
 				string tmp1;
-				tmp1 = Convert.ToString(PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("CONXPass"));
+				tmp1 = PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("CONXPass");
 				if (tmp1.Trim() != "")
 					retVal += " --password=" + quoteArg(tmp1);
 				// El puerto no es obligatorio
-				tmp1 = Convert.ToString(PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("CONXPort"));
+				tmp1 = PIMXDBGlobal.ConfigPIMXDB.GetParamValueStr("CONXPort");
 				if (tmp1.Trim() != "")
 					retVal += " --port=" + tmp1;
 			}

@@ -280,8 +280,8 @@ namespace CyriZo.TORVITIA.Agenda
                 ((System.Windows.Forms.ToolStripButton)this.tstFormato.Items["tstbtnStyBold"]).Checked = this.rtbDetalle.SelectionFont.Bold;
                 ((System.Windows.Forms.ToolStripButton)this.tstFormato.Items["tstbtnStyItal"]).Checked = this.rtbDetalle.SelectionFont.Italic;
                 ((System.Windows.Forms.ToolStripButton)this.tstFormato.Items["tstbtnStyUnder"]).Checked = this.rtbDetalle.SelectionFont.Underline;
-                ((System.Windows.Forms.ToolStripComboBox)(object)this.tstFormato.Items["tstcboFuente"]).Text = this.rtbDetalle.SelectionFont.Name;
-                ((System.Windows.Forms.ToolStripComboBox)(object)this.tstFormato.Items["tstcboSize"]).Text = this.rtbDetalle.SelectionFont.Size.ToString();
+                ((System.Windows.Forms.ToolStripComboBox)this.tstFormato.Items["tstcboFuente"]).Text = this.rtbDetalle.SelectionFont.Name;
+                ((System.Windows.Forms.ToolStripComboBox)this.tstFormato.Items["tstcboSize"]).Text = this.rtbDetalle.SelectionFont.Size.ToString();
             }
             catch (Exception ex)
             {

@@ -197,7 +197,7 @@ namespace CyriZo.TORVITIA.Agenda
 			pxcbGrupo.LoadCombo(	_sql, 
 				"gco_Desc", 
 				"gco_ID");
-			((TORVITIATableCombo)pxcbGrupo).GridForm = new frmGRIGruposContacto();
+			pxcbGrupo.GridForm = new frmGRIGruposContacto();
 
 			// "<ALL>" is treated like no default, so the combo starts empty.
 			if( GrupoDefault != "" && GrupoDefault != "<ALL>" )

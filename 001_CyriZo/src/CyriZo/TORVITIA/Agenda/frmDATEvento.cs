@@ -89,7 +89,7 @@ namespace CyriZo.TORVITIA.Agenda
 			}
 			text = "SELECT * FROM tipofrecuencia";
 			base.CargarListCtrl(this.cboTipoFrec, text, "tfr_Desc", "tfr_Cod", false);
-			this.cboTipoFrec.SelectedValue = (object)"UNI";
+			this.cboTipoFrec.SelectedValue = "UNI";
 		}
 
 		protected override void CargarDatosForm()
@@ -113,8 +113,8 @@ namespace CyriZo.TORVITIA.Agenda
 					this.dtpFecHoraFin.Value = this._Evento.FechaHoraFin;
 					this.dtpFecHoraFin.Checked = true;
 				}
-				this.cboTipoEve.SelectedValue = (object)this._Evento.TipoEvento_Cod;
-				this.cboTipoFrec.SelectedValue = (object)this._Evento.TipoFrec_Cod;
+				this.cboTipoEve.SelectedValue = this._Evento.TipoEvento_Cod;
+				this.cboTipoFrec.SelectedValue = this._Evento.TipoFrec_Cod;
 				// A Contacto_ID of 0 means no linked contact. PasarDatosAElemento writes 0 back in
 				// that case.
 				if (this._Evento.Contacto_ID == 0L)

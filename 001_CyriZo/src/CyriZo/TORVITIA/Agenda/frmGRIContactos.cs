@@ -205,7 +205,7 @@ namespace CyriZo.TORVITIA.Agenda
 			frmDATContacto frmNuevo = new frmDATContacto();
 			// The new contact defaults to the group in the selected tree node, so a node must be
 			// selected.
-			frmNuevo.GrupoDefault = (string)trvArbol.SelectedNode.Name;
+			frmNuevo.GrupoDefault = trvArbol.SelectedNode.Name;
 
 			return (frmNuevo.Mostrar(EnumModoFormDAT.Nuevo, this) == DialogResult.OK);
 		}
