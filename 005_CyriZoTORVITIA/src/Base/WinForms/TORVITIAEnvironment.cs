@@ -81,8 +81,7 @@ namespace CyriZo.TORVITIA.Base.WinForms
             // 20). A missing property gives null and throws at Replace.
             string strPoint = (string) GetPropValue(p_Clave, true);
             strPoint = strPoint.Replace("{X=", "").Replace("Y=", "").Replace("}", "");
-            Point point = new Point(Convert.ToInt32(strPoint.Split(',')[0]), Convert.ToInt32(strPoint.Split(',')[1]));
-            return point;
+            return new Point(Convert.ToInt32(strPoint.Split(',')[0]), Convert.ToInt32(strPoint.Split(',')[1]));
         }
 
         /// <summary>

@@ -238,8 +238,7 @@ namespace CyriZo.PIMXDBMan
 		/// <returns></returns>
 		public BaseDatos GetBaseDatos(string p_Nombre)
 		{
-			BaseDatos retVal = new BaseDatos(this, p_Nombre);
-			return retVal;
+			return new BaseDatos(this, p_Nombre);
 		}
 		
 		/// <summary>

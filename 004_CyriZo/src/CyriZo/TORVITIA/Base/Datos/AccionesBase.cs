@@ -23,8 +23,7 @@ namespace CyriZo.TORVITIA.Base.Datos
             // after the insert on the same connection.
             OdbcCommand comando = new OdbcCommand("SELECT LAST_INSERT_ID()", GlobalTORVITIABase.ConexionTORVITIA);
             // The driver may return the value as an unsigned or decimal type, so it is converted.
-            Int64 idInsertado = Convert.ToInt64(comando.ExecuteScalar());
-            return idInsertado;
+            return Convert.ToInt64(comando.ExecuteScalar());
         }
         /// <summary>
         /// Inicia una transacción SQL
