@@ -217,25 +217,33 @@ namespace CyriZo.TORVITIA.Tests
             try
             {
                 MDIPrincipal ppal = new MDIPrincipal();
-                List<string> lista = new List<string>();
+                List<string> lista = new List<string>(), listaRango = new List<string>();
+                Action<DateTime> ver = p_Desde =>
+                {
+                    MonthCalendar mes = UiPasos.Ctl<MonthCalendar>(ppal.MdiChildren[0], "mtcCalendario");
+                    mes.SetSelectionRange(p_Desde, cita.Date);
+                    Clic(mes.ContextMenuStrip, "tsMnuVerEventos");
+                };
+                Action<List<string>> leer = p_Lista =>
+                {
+                    Form eventos = null;
+                    foreach (Form f in Application.OpenForms) if (f.Modal) eventos = f;
+                    foreach (DataGridViewRow fila in UiPasos.Ctl<DataGridView>(eventos, "dgvPpal").Rows)
+                        foreach (DataGridViewCell celda in fila.Cells) p_Lista.Add(Convert.ToString(celda.Value));
+                    eventos.Close();
+                };
                 Correr(ppal,
                     () =>
                     {
                         Item(ppal, "calendarToolStripMenuItem").PerformClick();
-                        MonthCalendar mes = UiPasos.Ctl<MonthCalendar>(ppal.MdiChildren[0], "mtcCalendario");
-                        mes.SetSelectionRange(new DateTime(2031, 2, 27), cita.Date);
-                        Clic(mes.ContextMenuStrip, "tsMnuVerEventos");
+                        ver(cita.Date);
                     },
-                    () =>
-                    {
-                        Form eventos = null;
-                        foreach (Form f in Application.OpenForms) if (f.Modal) eventos = f;
-                        foreach (DataGridViewRow fila in UiPasos.Ctl<DataGridView>(eventos, "dgvPpal").Rows)
-                            foreach (DataGridViewCell celda in fila.Cells) lista.Add(Convert.ToString(celda.Value));
-                        eventos.Close();
-                    },
+                    () => leer(lista),
+                    () => ver(new DateTime(2031, 2, 27)),
+                    () => leer(listaRango),
                     () => ppal.Close());
                 Assert.Contains("Cita del calendario", lista);
+                Assert.Contains("Cita del calendario", listaRango);
             }
             finally
             {
