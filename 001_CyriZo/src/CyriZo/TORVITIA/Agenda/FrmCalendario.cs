@@ -222,13 +222,13 @@ namespace CyriZo.TORVITIA.Agenda
                 {
                     frmEventos.Text += " - " + FechaHasta.ToString(formatFecha);
                 }
-                // Selection 3–5 March 2024 gives 20240303..20240305 for UNI rows, 303..305 for ANIO
-                // rows and DAY 3..5 for other codes; a range that wraps past a month or year end
-                // matches both sides of the wrap.
+                // Selection 3–5 March 2024 gives the dates 2024-03-03..2024-03-05 for UNI rows,
+                // 303..305 for ANIO rows and DAY 3..5 for other codes; a range that wraps past a
+                // month or year end matches both sides of the wrap.
                 int mdDesde = FechaDesde.Month * 100 + FechaDesde.Day;
                 int mdHasta = FechaHasta.Month * 100 + FechaHasta.Day;
-                strSQL = "( ( evetfr_Cod IN ('UNI') AND YEAR(eve_FecHora)*10000 + MONTH(eve_FecHora)*100 + DAY(eve_FecHora) BETWEEN " +
-                         (FechaDesde.Year * 10000 + mdDesde) + " AND " + (FechaHasta.Year * 10000 + mdHasta) + " )";
+                strSQL = "( ( evetfr_Cod IN ('UNI') AND DATE(eve_FecHora) BETWEEN " +
+                         TORVITIA.Base.Datos.SQLConv.ToSQLDateTime(FechaDesde, false) + " AND " + TORVITIA.Base.Datos.SQLConv.ToSQLDateTime(FechaHasta, false) + " )";
                 strSQL = strSQL + " OR ( evetfr_Cod IN ('ANIO') AND ( MONTH(eve_FecHora)*100 + DAY(eve_FecHora) >= " + mdDesde +
                          (mdDesde <= mdHasta ? " AND " : " OR ") + "MONTH(eve_FecHora)*100 + DAY(eve_FecHora) <= " + mdHasta + " ) )";
                 strSQL = strSQL + " OR ( evetfr_Cod NOT IN ('UNI', 'ANIO') AND ( DAY(eve_FecHora) >= " + FechaDesde.Day +
