@@ -58,6 +58,7 @@ namespace CyriZo.TORVITIA.Tests
         {
             frmExportarTabla f = new frmExportarTabla();
             UiPasos pasos;
+            string blanco = null;
             using (MsgBoxCloser msgs = new MsgBoxCloser())
             {
                 pasos = new UiPasos(
@@ -82,12 +83,24 @@ namespace CyriZo.TORVITIA.Tests
                         UiPasos.Ctl<CheckBox>(f, "chkXMLDescCpos").Checked = true;
                         UiPasos.Click(f, "btnExportar");
                     },
+                    () =>
+                    {
+                        // Field names as element names, with the blank column added.
+                        UiPasos.Ctl<TextBox>(f, "txtArch").Text = "campos.xml";
+                        UiPasos.Ctl<CheckBox>(f, "chkXMLDescCpos").Checked = false;
+                        ListBox disp = UiPasos.Ctl<ListBox>(f, "lstDisp");
+                        for (int i = 0; i < disp.Items.Count; i++)
+                            disp.SetSelected(i, disp.Items[i].ToString().StartsWith("<"));
+                        blanco = disp.SelectedItem.ToString().Replace("<", "_").Replace(">", "_");
+                        UiPasos.Click(f, "btnAdd");
+                        UiPasos.Click(f, "btnExportar");
+                    },
                     () => f.Close());
                 f.SQLValores = new object[] { "x" };
                 f.Mostrar("SELECT 'A1' AS cod, 'Uno' AS des, NULL AS nota UNION ALL SELECT 'B2', 'Dos', ?",
                     Columnas(), "tabla", ExportadorDeTabla.EnumTipoExport.TextoPlano);
                 pasos.Check();
-                Assert.Equal(new[] { Mensajes.ExportOK, Mensajes.ExportOK }, msgs.Textos);
+                Assert.Equal(new[] { Mensajes.ExportOK, Mensajes.ExportOK, Mensajes.ExportOK }, msgs.Textos);
             }
 
             // The columns in the chosen order, the separator, titles and text separator; a null is
@@ -103,6 +116,10 @@ namespace CyriZo.TORVITIA.Tests
             Assert.Equal("A1", regs[0].SelectSingleNode("Código").InnerText);
             Assert.Equal("x", regs[1].SelectSingleNode("Nota").InnerText);
             Assert.Null(regs[0].SelectSingleNode("Descripción"));
+
+            xml.Load(Path.Combine(_dir, "campos.xml"));
+            Assert.Equal("x", xml.SelectSingleNode("/Cuentas/cuenta[2]/nota").InnerText);
+            Assert.NotNull(xml.SelectSingleNode("/Cuentas/cuenta[1]/" + blanco));
         }
 
         [Fact]

@@ -239,7 +239,8 @@ namespace CyriZo.TORVITIA
 				{
 					//con caracteres que no se puede armar el Nodo lo editamos en el armado de la columna
 					//porque con el manejo de indexOf es complicado.
-					if (this.ConfigurationXML.MostrarDescCampo)
+					// A literal column has no field name, so it is named after its description.
+					if (this.ConfigurationXML.MostrarDescCampo || datoLista.Valor.StartsWith("<"))
 					{
 						// Only spaces, '%', '<' and '>' are replaced; other characters not allowed
 						// in XML names still make WriteElementString throw.
@@ -250,9 +251,6 @@ namespace CyriZo.TORVITIA
 						Val = datoLista.Valor;
 					}
 
-					// The '<' test applies to Valor even when the element name comes from ShowVal,
-					// so with MostrarDescCampo false a literal column produces an element name
-					// starting with '<'.
 					if (datoLista.Valor.StartsWith("<"))
 					{
 						// empieza con < para usar como campo con valor fijo.
