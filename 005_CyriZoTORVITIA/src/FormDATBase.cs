@@ -257,8 +257,9 @@ namespace CyriZo.TORVITIA
             }
             catch (Exception ex)
             {
-                // The close still goes ahead after an exception.
+                // A failed save keeps the dialog open, as failed validation does.
                 MsgError.ShowError(ex);
+                e.Cancel = true;
             }
         }
 

@@ -348,6 +348,13 @@ namespace CyriZo.TORVITIA.Tests
                     () =>
                     {
                         Assert.True(tipo.Visible);
+                        // A code already taken: the insert fails, and the error keeps the form open.
+                        UiPasos.Ctl<TextBox>(tipo, "txtCod").Text = Db.Valor("SELECT MIN(tct_Cod) FROM tiposcuenta");
+                        UiPasos.Click(tipo, "btnAceptar");
+                    },
+                    () =>
+                    {
+                        Assert.True(tipo.Visible);
                         UiPasos.Click(tipo, "btnCancelar");
                     });
                 Assert.Equal(DialogResult.Cancel, tipo.Mostrar(FormDATBase.EnumModoFormDAT.Agrega, null));
@@ -382,6 +389,8 @@ namespace CyriZo.TORVITIA.Tests
                 pasos.Check();
                 Assert.Equal(2.20, Convert.ToDouble(Db.Valor("SELECT cxm_Importe FROM cuentasxmovim WHERE cxmcta_Cod = ?", destino2)));
 
+                Assert.Contains("Duplicate", msgs.Textos[1]);
+                msgs.Textos.RemoveAt(1);
                 Assert.Equal(new[] { Mensajes.ValCodigoReq, Mensajes.ValCxMReq, Mensajes.ValReqBalance }, msgs.Textos);
             }
         }
