@@ -94,6 +94,10 @@ namespace CyriZo.TORVITIA.Tests
             Movimiento leido = Consultas.GetInstance().GetMovementById(m.ID);
             Assert.Equal(fecha, leido.FechaHora);
             Assert.Equal(30, leido.Cuentas["-" + banco.Codigo].Importe);
+            Movimiento cargado = new Movimiento();
+            cargado.ID = m.ID;
+            Assert.True(cargado.Cargar());
+            Assert.Equal(100, cargado.Cuentas["+" + caja.Codigo].Importe);
 
             Acciones.GetInstance().DeleteMovimiento(leido);
             Assert.DoesNotContain(Consultas.GetInstance().GetBalanceByMonths(100000), p => p.StartDate == mes.StartDate);

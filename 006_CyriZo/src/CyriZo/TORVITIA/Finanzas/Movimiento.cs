@@ -43,6 +43,7 @@ namespace CyriZo.TORVITIA.Finanzas
             Detalle = "";
             Cuentas = new SortedList<string, CuentaXMovim>();
             Etiquetas = new SortedList<long, Etiqueta>();
+            NombreTabla = "movimientos";
         }
 
         #endregion
