@@ -297,10 +297,8 @@ namespace TORVITIA.Agenda
                 // Obtener el ID que se acaba de ingresar
                 try
                 {
-                    // The new row's ID is taken as the highest ant_ID in the table, so another
-                    // insert landing between the INSERT and this query would hand this object that
-                    // row's ID.
-                    strTemp = "SELECT MAX(ant_ID) as Max FROM " + NombreTabla;
+                    // The ID of this connection's own last insert.
+                    strTemp = "SELECT LAST_INSERT_ID() as Max";
                     OdbcCommand odcTemp = new OdbcCommand(strTemp, ConexTORVITIA);
                     OdbcDataReader odrTemp = odcTemp.ExecuteReader();
                     odrTemp.Read();

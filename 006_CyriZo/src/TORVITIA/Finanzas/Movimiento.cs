@@ -154,7 +154,7 @@ namespace TORVITIA.Finanzas
             try
             {
                 //Obtengo el ultimo registro agregado a la tabla
-                sentSQL = "SELECT MAX(mov_ID) as Max FROM " + this.NombreTabla;
+                sentSQL = "SELECT LAST_INSERT_ID() as Max";
                 comMain = new OdbcCommand(sentSQL, GlobalTORVITIABase.ConexionTORVITIA);
                 OdbcDataReader readerMax = comMain.ExecuteReader();
                 readerMax.Read();
