@@ -125,6 +125,7 @@ namespace CyriZo.TORVITIA.Tests
                 s.Start();
                 Assert.True(_srv.WaitAlive());
                 Assert.Contains("Uptime", s.GetStatus());
+                Assert.NotNull(s.LeerSalidaProceso());
                 lock (output) Assert.Contains(output, d => d != null && d.Contains("ready for connections"));
                 Assert.True(s.Stop());
                 Assert.False(s.IsAlive());
@@ -190,11 +191,22 @@ namespace CyriZo.TORVITIA.Tests
             s.ExecuteCommand("INSERT INTO labels (lbl_Nombre) VALUES ('Copia ñ');", "pimx_bk");
             string file = Path.Combine(_srv.Dir, "pimx_bk.sql");
             PIMXDBGlobal.ConfigPIMXDB.SetParamValue("CONXBase", "pimx_bk");
-            s.GenerarBackup(file);
-
             s.ExecuteCommand("CREATE DATABASE pimx_rest;", null);
             BaseDatos rest = s.GetBaseDatos("pimx_rest");
-            rest.RestoreBackup(file);
+            // A console whose code page is not UTF-8, as on Windows.
+            System.Text.Encoding salida = Console.OutputEncoding, entrada = Console.InputEncoding;
+            Console.OutputEncoding = Console.InputEncoding = System.Text.Encoding.GetEncoding(28591);
+            try
+            {
+                s.GenerarBackup(file);
+                rest.RestoreBackup(file);
+            }
+            finally
+            {
+                Console.OutputEncoding = salida;
+                Console.InputEncoding = entrada;
+            }
+            Assert.Contains("'Copia ñ'", File.ReadAllText(file));
             using (OdbcConnection c = rest.GetConnection(true))
             using (OdbcCommand cmd = new OdbcCommand("SELECT lbl_Nombre FROM labels", c))
             {

@@ -44,6 +44,7 @@ namespace CyriZo.PIMXDBMan
 		private string _srvInstPath;
 		private string _hostName;
 		private Process _procSrv;
+		private StringBuilder _salidaSrv = new StringBuilder();
 
 		/// <summary>
 		/// Evento que salta cuando el proceso del servidor recibe datos.
@@ -225,9 +226,9 @@ namespace CyriZo.PIMXDBMan
 		/// <returns></returns>
 		public string LeerSalidaProceso()
 		{
-			// Blocks until the server closes its output. This clashes with the async read begun in
-			// Start, since sync and async reads cannot be mixed on one stream.
-			return _procSrv.StandardOutput.ReadToEnd();
+			// The output is read asynchronously since Start, and kept as it arrives.
+			lock (_salidaSrv)
+				return _salidaSrv.ToString();
 		}
 
 		/// <summary>
@@ -260,6 +261,7 @@ namespace CyriZo.PIMXDBMan
 			procDump.StartInfo.UseShellExecute = false;
 			procDump.StartInfo.RedirectStandardError = true;
 			procDump.StartInfo.RedirectStandardOutput = true;
+			procDump.StartInfo.StandardOutputEncoding = new UTF8Encoding();
 			procDump.StartInfo.CreateNoWindow = true;
 			procDump.Start();
 
@@ -297,14 +299,17 @@ namespace CyriZo.PIMXDBMan
 
 			System.IO.StreamReader sr = new StreamReader(p_FilePath,
 				new UTF8Encoding());
+			// The script goes to mysql as UTF-8, whatever the console's code page.
+			StreamWriter sw = new StreamWriter(procRead.StandardInput.BaseStream, new UTF8Encoding());
 			while (!sr.EndOfStream)
 			{
 				// Script lines are fed through standard input; "exit" is sent afterwards so mysql
 				// ends and WaitForExit returns.
-				procRead.StandardInput.WriteLine(sr.ReadLine());
+				sw.WriteLine(sr.ReadLine());
 			}
 			sr.Close();
-			procRead.StandardInput.WriteLine("exit");
+			sw.WriteLine("exit");
+			sw.Close();
 			procRead.WaitForExit();
 			if (procRead.ExitCode != 0)
 				throw new Exception(MensajesEx.ScriptErr + "\n\r" +
@@ -394,6 +399,8 @@ namespace CyriZo.PIMXDBMan
 
 		void _procSrv_OutputDataReceived(object sender, DataReceivedEventArgs e)
 		{
+			lock (_salidaSrv)
+				_salidaSrv.AppendLine(e.Data);
 			if (ReceivedData != null)
 			{
 				ReceivedData(this, new ReceivedDataEventArgs(e.Data));
